@@ -1,7 +1,7 @@
 /*
- * Holds the table and column mapping for the eight entities, built once and shared by every
+ * Holds the table and column mapping for the entities and views, built once and shared by every
  * DataAccessAdapter through GetInstance. The static constructor creates a single
- * PersistenceInfoProviderCore, whose constructor sizes the base provider for eight elements and
+ * PersistenceInfoProviderCore, whose constructor sizes the base provider for all elements and
  * then registers each entity's table followed by its fields. Every entity is mapped to a table in
  * the priderex catalog and Default schema. Each field mapping records the column name, whether it
  * allows null, the column type and size as given, whether it is an identity filled from a named
@@ -76,9 +76,9 @@ namespace Priderex.MemoduxPlus.DB.DatabaseSpecific
 		/// <summary> Method which initializes all datastructures in this tree. </summary>
 		private void Init()
 		{
-			// The 8 matches the eight Init...EntityMappings calls that follow; adding or removing
+			// The 55 matches the 55 Init...EntityMappings calls that follow; adding or removing
 			// an entity means changing it as well.
-			base.InitClass(8);
+			base.InitClass(55);
 			InitBookEntityMappings();
 			InitHighscoreEntityMappings();
 			InitLessonEntityMappings();
@@ -87,6 +87,53 @@ namespace Priderex.MemoduxPlus.DB.DatabaseSpecific
 			InitSeriesEntityMappings();
 			InitUsersEntityMappings();
 			InitVocableEntityMappings();
+			InitCf2LesEntityMappings();
+			InitClassattributeEntityMappings();
+			InitClassgroupEntityMappings();
+			InitClassvalueEntityMappings();
+			InitCompleteformEntityMappings();
+			InitCountercouplesbothEntityMappings();
+			InitCv2CgEntityMappings();
+			InitForeignwordEntityMappings();
+			InitFormEntityMappings();
+			InitFormattributeEntityMappings();
+			InitFormattributelessonEntityMappings();
+			InitFormvalueEntityMappings();
+			InitFormvaluetolessonEntityMappings();
+			InitFv2FormEntityMappings();
+			InitGermanwordEntityMappings();
+			InitGr2Les2CvEntityMappings();
+			InitGrammar2LessonEntityMappings();
+			InitJun2TransEntityMappings();
+			InitJunkturEntityMappings();
+			InitLanguageEntityMappings();
+			InitPre2VocEntityMappings();
+			InitPrefixEntityMappings();
+			InitScopeEntityMappings();
+			InitScope2VocEntityMappings();
+			InitSenseEntityMappings();
+			InitSense2WordEntityMappings();
+			InitSequencesEntityMappings();
+			InitSeries2Sense2WordEntityMappings();
+			InitSuf2VocEntityMappings();
+			InitSuffixEntityMappings();
+			InitTrans2LesEntityMappings();
+			InitTranslationEntityMappings();
+			InitVwArenaEntityMappings();
+			InitVwArenaCoinFlectionEntityMappings();
+			InitVwArenaGwEntityMappings();
+			InitVwCg2LgEntityMappings();
+			InitVwMemoboxCountEntityMappings();
+			InitVwScholaFlectionLessonEntityMappings();
+			InitVwScholaFormvalueSortEntityMappings();
+			InitVwScholaLg2LesEntityMappings();
+			InitVwVocableFlectionEntityMappings();
+			InitVwWordclassEntityMappings();
+			InitWf2VocEntityMappings();
+			InitWk2VocEntityMappings();
+			InitWordclassEntityMappings();
+			InitWordfamilyEntityMappings();
+			InitWordkindEntityMappings();
 		}	
 		/// <summary> Inits EntityMaps and their relations for the BookEntity and all its FieldMaps </summary>
 		private void InitBookEntityMappings()
@@ -219,6 +266,452 @@ namespace Priderex.MemoduxPlus.DB.DatabaseSpecific
 			base.AddElementFieldMapping( "VocableEntity", "Classgroupid", "CLASSGROUPID", true, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 9);
 			base.AddElementFieldMapping( "VocableEntity", "Ton", "TON", true, 16, 10, 0, 0, false, @"", (null), typeof(System.String), 10);
 			base.AddElementFieldMapping( "VocableEntity", "Grammarinvalid", "GRAMMARINVALID", true, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 11);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the Cf2LesEntity (table CF2LES) and all its FieldMaps </summary>
+		private void InitCf2LesEntityMappings()
+		{
+			base.AddElementMapping( "Cf2LesEntity", @"priderex", @"Default", "CF2LES", 4 );
+			base.AddElementFieldMapping( "Cf2LesEntity", "Completeformid", "COMPLETEFORMID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "Cf2LesEntity", "Lessonid", "LESSONID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+			base.AddElementFieldMapping( "Cf2LesEntity", "Lessonnumber", "LESSONNUMBER", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+			base.AddElementFieldMapping( "Cf2LesEntity", "SeriescodeUpper", "SERIESCODE_UPPER", false, 16, 10, 0, 0, false, @"", (null), typeof(System.String), 3);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the ClassattributeEntity (table CLASSATTRIBUTE) and all its FieldMaps </summary>
+		private void InitClassattributeEntityMappings()
+		{
+			base.AddElementMapping( "ClassattributeEntity", @"priderex", @"Default", "CLASSATTRIBUTE", 2 );
+			base.AddElementFieldMapping( "ClassattributeEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "ClassattributeEntity", "Name", "NAME", false, 16, 50, 0, 0, false, @"", (null), typeof(System.String), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the ClassgroupEntity (table CLASSGROUP) and all its FieldMaps </summary>
+		private void InitClassgroupEntityMappings()
+		{
+			base.AddElementMapping( "ClassgroupEntity", @"priderex", @"Default", "CLASSGROUP", 2 );
+			base.AddElementFieldMapping( "ClassgroupEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "ClassgroupEntity", "Code", "CODE", false, 16, 50, 0, 0, false, @"", (null), typeof(System.String), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the ClassvalueEntity (table CLASSVALUE) and all its FieldMaps </summary>
+		private void InitClassvalueEntityMappings()
+		{
+			base.AddElementMapping( "ClassvalueEntity", @"priderex", @"Default", "CLASSVALUE", 4 );
+			base.AddElementFieldMapping( "ClassvalueEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "ClassvalueEntity", "Attributeid", "ATTRIBUTEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+			base.AddElementFieldMapping( "ClassvalueEntity", "Name", "NAME", false, 16, 60, 0, 0, false, @"", (null), typeof(System.String), 2);
+			base.AddElementFieldMapping( "ClassvalueEntity", "Shortname", "SHORTNAME", false, 16, 20, 0, 0, false, @"", (null), typeof(System.String), 3);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the CompleteformEntity (table COMPLETEFORM) and all its FieldMaps </summary>
+		private void InitCompleteformEntityMappings()
+		{
+			base.AddElementMapping( "CompleteformEntity", @"priderex", @"Default", "COMPLETEFORM", 5 );
+			base.AddElementFieldMapping( "CompleteformEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "CompleteformEntity", "Vocableid", "VOCABLEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+			base.AddElementFieldMapping( "CompleteformEntity", "Wordclassid", "WORDCLASSID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+			base.AddElementFieldMapping( "CompleteformEntity", "Formid", "FORMID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 3);
+			base.AddElementFieldMapping( "CompleteformEntity", "Word", "WORD", false, 16, 60, 0, 0, false, @"", (null), typeof(System.String), 4);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the CountercouplesbothEntity (table COUNTERCOUPLESBOTH) and all its FieldMaps </summary>
+		private void InitCountercouplesbothEntityMappings()
+		{
+			base.AddElementMapping( "CountercouplesbothEntity", @"priderex", @"Default", "COUNTERCOUPLESBOTH", 4 );
+			base.AddElementFieldMapping( "CountercouplesbothEntity", "Exercisetype", "EXERCISETYPE", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "CountercouplesbothEntity", "Valuea", "VALUEA", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 1);
+			base.AddElementFieldMapping( "CountercouplesbothEntity", "Valueb", "VALUEB", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 2);
+			base.AddElementFieldMapping( "CountercouplesbothEntity", "Isboth", "ISBOTH", true, 10, 4, 0, 0, false, @"", new Priderex.MemoduxPlus.DB.HelperClasses.BooleanNumericConverter(), typeof(System.Int32), 3);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the Cv2CgEntity (table CV2CG) and all its FieldMaps </summary>
+		private void InitCv2CgEntityMappings()
+		{
+			base.AddElementMapping( "Cv2CgEntity", @"priderex", @"Default", "CV2CG", 2 );
+			base.AddElementFieldMapping( "Cv2CgEntity", "Classvalueid", "CLASSVALUEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "Cv2CgEntity", "Classgroupid", "CLASSGROUPID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the ForeignwordEntity (table FOREIGNWORD) and all its FieldMaps </summary>
+		private void InitForeignwordEntityMappings()
+		{
+			base.AddElementMapping( "ForeignwordEntity", @"priderex", @"Default", "FOREIGNWORD", 4 );
+			base.AddElementFieldMapping( "ForeignwordEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "ForeignwordEntity", "Vocableid", "VOCABLEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+			base.AddElementFieldMapping( "ForeignwordEntity", "Languageid", "LANGUAGEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+			base.AddElementFieldMapping( "ForeignwordEntity", "Word", "WORD", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 3);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the FormEntity (table FORM) and all its FieldMaps </summary>
+		private void InitFormEntityMappings()
+		{
+			base.AddElementMapping( "FormEntity", @"priderex", @"Default", "FORM", 2 );
+			base.AddElementFieldMapping( "FormEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "FormEntity", "Code", "CODE", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the FormattributeEntity (table FORMATTRIBUTE) and all its FieldMaps </summary>
+		private void InitFormattributeEntityMappings()
+		{
+			base.AddElementMapping( "FormattributeEntity", @"priderex", @"Default", "FORMATTRIBUTE", 3 );
+			base.AddElementFieldMapping( "FormattributeEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "FormattributeEntity", "Name", "NAME", false, 16, 50, 0, 0, false, @"", (null), typeof(System.String), 1);
+			base.AddElementFieldMapping( "FormattributeEntity", "Sortnumber", "SORTNUMBER", true, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the FormattributelessonEntity (table FORMATTRIBUTELESSON) and all its FieldMaps </summary>
+		private void InitFormattributelessonEntityMappings()
+		{
+			base.AddElementMapping( "FormattributelessonEntity", @"priderex", @"Default", "FORMATTRIBUTELESSON", 4 );
+			base.AddElementFieldMapping( "FormattributelessonEntity", "Seriesid", "SERIESID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "FormattributelessonEntity", "Wordclassid", "WORDCLASSID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+			base.AddElementFieldMapping( "FormattributelessonEntity", "Attributeid", "ATTRIBUTEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+			base.AddElementFieldMapping( "FormattributelessonEntity", "Lessonid", "LESSONID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 3);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the FormvalueEntity (table FORMVALUE) and all its FieldMaps </summary>
+		private void InitFormvalueEntityMappings()
+		{
+			base.AddElementMapping( "FormvalueEntity", @"priderex", @"Default", "FORMVALUE", 4 );
+			base.AddElementFieldMapping( "FormvalueEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "FormvalueEntity", "Formattributeid", "FORMATTRIBUTEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+			base.AddElementFieldMapping( "FormvalueEntity", "Name", "NAME", false, 16, 50, 0, 0, false, @"", (null), typeof(System.String), 2);
+			base.AddElementFieldMapping( "FormvalueEntity", "Shortname", "SHORTNAME", false, 16, 20, 0, 0, false, @"", (null), typeof(System.String), 3);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the FormvaluetolessonEntity (view FORMVALUETOLESSON) and all its FieldMaps </summary>
+		private void InitFormvaluetolessonEntityMappings()
+		{
+			base.AddElementMapping( "FormvaluetolessonEntity", @"priderex", @"Default", "FORMVALUETOLESSON", 5 );
+			base.AddElementFieldMapping( "FormvaluetolessonEntity", "Seriescode", "SERIESCODE", false, 16, 10, 0, 0, false, @"", (null), typeof(System.String), 0);
+			base.AddElementFieldMapping( "FormvaluetolessonEntity", "Wordclassname", "WORDCLASSNAME", false, 16, 50, 0, 0, false, @"", (null), typeof(System.String), 1);
+			base.AddElementFieldMapping( "FormvaluetolessonEntity", "Attributename", "ATTRIBUTENAME", false, 16, 50, 0, 0, false, @"", (null), typeof(System.String), 2);
+			base.AddElementFieldMapping( "FormvaluetolessonEntity", "Lessonnumber", "LESSONNUMBER", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 3);
+			base.AddElementFieldMapping( "FormvaluetolessonEntity", "Fvshortname", "FVSHORTNAME", false, 16, 20, 0, 0, false, @"", (null), typeof(System.String), 4);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the Fv2FormEntity (table FV2FORM) and all its FieldMaps </summary>
+		private void InitFv2FormEntityMappings()
+		{
+			base.AddElementMapping( "Fv2FormEntity", @"priderex", @"Default", "FV2FORM", 2 );
+			base.AddElementFieldMapping( "Fv2FormEntity", "Formid", "FORMID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "Fv2FormEntity", "Formvalueid", "FORMVALUEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the GermanwordEntity (table GERMANWORD) and all its FieldMaps </summary>
+		private void InitGermanwordEntityMappings()
+		{
+			base.AddElementMapping( "GermanwordEntity", @"priderex", @"Default", "GERMANWORD", 2 );
+			base.AddElementFieldMapping( "GermanwordEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "GermanwordEntity", "Word", "WORD", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the Gr2Les2CvEntity (table GR2LES2CV) and all its FieldMaps </summary>
+		private void InitGr2Les2CvEntityMappings()
+		{
+			base.AddElementMapping( "Gr2Les2CvEntity", @"priderex", @"Default", "GR2LES2CV", 2 );
+			base.AddElementFieldMapping( "Gr2Les2CvEntity", "Classvalueid", "CLASSVALUEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "Gr2Les2CvEntity", "Grammar2Lessonid", "GRAMMAR2LESSONID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the Grammar2LessonEntity (table GRAMMAR2LESSON) and all its FieldMaps </summary>
+		private void InitGrammar2LessonEntityMappings()
+		{
+			base.AddElementMapping( "Grammar2LessonEntity", @"priderex", @"Default", "GRAMMAR2LESSON", 4 );
+			base.AddElementFieldMapping( "Grammar2LessonEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "Grammar2LessonEntity", "Lessonid", "LESSONID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+			base.AddElementFieldMapping( "Grammar2LessonEntity", "Wordclassid", "WORDCLASSID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+			base.AddElementFieldMapping( "Grammar2LessonEntity", "Vocableid", "VOCABLEID", true, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 3);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the Jun2TransEntity (table JUN2TRANS) and all its FieldMaps </summary>
+		private void InitJun2TransEntityMappings()
+		{
+			base.AddElementMapping( "Jun2TransEntity", @"priderex", @"Default", "JUN2TRANS", 2 );
+			base.AddElementFieldMapping( "Jun2TransEntity", "Junkturid", "JUNKTURID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "Jun2TransEntity", "Translationid", "TRANSLATIONID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the JunkturEntity (table JUNKTUR) and all its FieldMaps </summary>
+		private void InitJunkturEntityMappings()
+		{
+			base.AddElementMapping( "JunkturEntity", @"priderex", @"Default", "JUNKTUR", 3 );
+			base.AddElementFieldMapping( "JunkturEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "JunkturEntity", "Latintext", "LATINTEXT", false, 16, 150, 0, 0, false, @"", (null), typeof(System.String), 1);
+			base.AddElementFieldMapping( "JunkturEntity", "Translationtext", "TRANSLATIONTEXT", false, 16, 150, 0, 0, false, @"", (null), typeof(System.String), 2);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the LanguageEntity (table LANGUAGE) and all its FieldMaps </summary>
+		private void InitLanguageEntityMappings()
+		{
+			base.AddElementMapping( "LanguageEntity", @"priderex", @"Default", "LANGUAGE", 2 );
+			base.AddElementFieldMapping( "LanguageEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "LanguageEntity", "Code", "CODE", false, 16, 5, 0, 0, false, @"", (null), typeof(System.String), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the Pre2VocEntity (table PRE2VOC) and all its FieldMaps </summary>
+		private void InitPre2VocEntityMappings()
+		{
+			base.AddElementMapping( "Pre2VocEntity", @"priderex", @"Default", "PRE2VOC", 2 );
+			base.AddElementFieldMapping( "Pre2VocEntity", "Prefixid", "PREFIXID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "Pre2VocEntity", "Vocableid", "VOCABLEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the PrefixEntity (table PREFIX) and all its FieldMaps </summary>
+		private void InitPrefixEntityMappings()
+		{
+			base.AddElementMapping( "PrefixEntity", @"priderex", @"Default", "PREFIX", 4 );
+			base.AddElementFieldMapping( "PrefixEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "PrefixEntity", "Name", "NAME", false, 16, 30, 0, 0, false, @"", (null), typeof(System.String), 1);
+			base.AddElementFieldMapping( "PrefixEntity", "Parentid", "PARENTID", true, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+			base.AddElementFieldMapping( "PrefixEntity", "Translation", "TRANSLATION", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 3);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the ScopeEntity (table SCOPE) and all its FieldMaps </summary>
+		private void InitScopeEntityMappings()
+		{
+			base.AddElementMapping( "ScopeEntity", @"priderex", @"Default", "SCOPE", 4 );
+			base.AddElementFieldMapping( "ScopeEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "ScopeEntity", "Name", "NAME", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 1);
+			base.AddElementFieldMapping( "ScopeEntity", "Description", "DESCRIPTION", false, 16, 250, 0, 0, false, @"", (null), typeof(System.String), 2);
+			base.AddElementFieldMapping( "ScopeEntity", "Types", "TYPES", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 3);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the Scope2VocEntity (table SCOPE2VOC) and all its FieldMaps </summary>
+		private void InitScope2VocEntityMappings()
+		{
+			base.AddElementMapping( "Scope2VocEntity", @"priderex", @"Default", "SCOPE2VOC", 2 );
+			base.AddElementFieldMapping( "Scope2VocEntity", "Scopeid", "SCOPEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "Scope2VocEntity", "Vocableid", "VOCABLEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the SenseEntity (table SENSE) and all its FieldMaps </summary>
+		private void InitSenseEntityMappings()
+		{
+			base.AddElementMapping( "SenseEntity", @"priderex", @"Default", "SENSE", 1 );
+			base.AddElementFieldMapping( "SenseEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the Sense2WordEntity (table SENSE2WORD) and all its FieldMaps </summary>
+		private void InitSense2WordEntityMappings()
+		{
+			base.AddElementMapping( "Sense2WordEntity", @"priderex", @"Default", "SENSE2WORD", 3 );
+			base.AddElementFieldMapping( "Sense2WordEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "Sense2WordEntity", "Senseid", "SENSEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+			base.AddElementFieldMapping( "Sense2WordEntity", "Germanwordid", "GERMANWORDID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the SequencesEntity (table SEQUENCES) and all its FieldMaps </summary>
+		private void InitSequencesEntityMappings()
+		{
+			base.AddElementMapping( "SequencesEntity", @"priderex", @"Default", "SEQUENCES", 3 );
+			base.AddElementFieldMapping( "SequencesEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "SequencesEntity", "Title", "TITLE", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 1);
+			base.AddElementFieldMapping( "SequencesEntity", "Colour", "COLOUR", false, 16, 20, 0, 0, false, @"", (null), typeof(System.String), 2);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the Series2Sense2WordEntity (table SERIES2SENSE2WORD) and all its FieldMaps </summary>
+		private void InitSeries2Sense2WordEntityMappings()
+		{
+			base.AddElementMapping( "Series2Sense2WordEntity", @"priderex", @"Default", "SERIES2SENSE2WORD", 3 );
+			base.AddElementFieldMapping( "Series2Sense2WordEntity", "Seriesid", "SERIESID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "Series2Sense2WordEntity", "Sense2Wordid", "SENSE2WORDID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+			base.AddElementFieldMapping( "Series2Sense2WordEntity", "Translationid", "TRANSLATIONID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the Suf2VocEntity (table SUF2VOC) and all its FieldMaps </summary>
+		private void InitSuf2VocEntityMappings()
+		{
+			base.AddElementMapping( "Suf2VocEntity", @"priderex", @"Default", "SUF2VOC", 2 );
+			base.AddElementFieldMapping( "Suf2VocEntity", "Suffixid", "SUFFIXID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "Suf2VocEntity", "Vocableid", "VOCABLEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the SuffixEntity (table SUFFIX) and all its FieldMaps </summary>
+		private void InitSuffixEntityMappings()
+		{
+			base.AddElementMapping( "SuffixEntity", @"priderex", @"Default", "SUFFIX", 4 );
+			base.AddElementFieldMapping( "SuffixEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "SuffixEntity", "Name", "NAME", false, 16, 30, 0, 0, false, @"", (null), typeof(System.String), 1);
+			base.AddElementFieldMapping( "SuffixEntity", "Parentid", "PARENTID", true, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+			base.AddElementFieldMapping( "SuffixEntity", "Translation", "TRANSLATION", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 3);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the Trans2LesEntity (table TRANS2LES) and all its FieldMaps </summary>
+		private void InitTrans2LesEntityMappings()
+		{
+			base.AddElementMapping( "Trans2LesEntity", @"priderex", @"Default", "TRANS2LES", 3 );
+			base.AddElementFieldMapping( "Trans2LesEntity", "Translationid", "TRANSLATIONID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "Trans2LesEntity", "Lessonid", "LESSONID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+			base.AddElementFieldMapping( "Trans2LesEntity", "Seriesid", "SERIESID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the TranslationEntity (table TRANSLATION) and all its FieldMaps </summary>
+		private void InitTranslationEntityMappings()
+		{
+			base.AddElementMapping( "TranslationEntity", @"priderex", @"Default", "TRANSLATION", 3 );
+			base.AddElementFieldMapping( "TranslationEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "TranslationEntity", "Vocableid", "VOCABLEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+			base.AddElementFieldMapping( "TranslationEntity", "Senseid", "SENSEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the VwArenaEntity (view VW_ARENA) and all its FieldMaps </summary>
+		private void InitVwArenaEntityMappings()
+		{
+			base.AddElementMapping( "VwArenaEntity", @"priderex", @"Default", "VW_ARENA", 5 );
+			base.AddElementFieldMapping( "VwArenaEntity", "Vocableid", "VOCABLEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "VwArenaEntity", "Word", "WORD", false, 16, 80, 0, 0, false, @"", (null), typeof(System.String), 1);
+			base.AddElementFieldMapping( "VwArenaEntity", "Seriescode", "SERIESCODE", false, 16, 10, 0, 0, false, @"", (null), typeof(System.String), 2);
+			base.AddElementFieldMapping( "VwArenaEntity", "Wcshort", "WCSHORT", false, 16, 20, 0, 0, false, @"", (null), typeof(System.String), 3);
+			base.AddElementFieldMapping( "VwArenaEntity", "Lessonnumber", "LESSONNUMBER", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 4);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the VwArenaCoinFlectionEntity (view VW_ARENA_COIN_FLECTION) and all its FieldMaps </summary>
+		private void InitVwArenaCoinFlectionEntityMappings()
+		{
+			base.AddElementMapping( "VwArenaCoinFlectionEntity", @"priderex", @"Default", "VW_ARENA_COIN_FLECTION", 8 );
+			base.AddElementFieldMapping( "VwArenaCoinFlectionEntity", "Vocableid", "VOCABLEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "VwArenaCoinFlectionEntity", "Seriescode", "SERIESCODE", false, 16, 10, 0, 0, false, @"", (null), typeof(System.String), 1);
+			base.AddElementFieldMapping( "VwArenaCoinFlectionEntity", "Lessonnumber", "LESSONNUMBER", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+			base.AddElementFieldMapping( "VwArenaCoinFlectionEntity", "Wcname", "WCNAME", false, 16, 50, 0, 0, false, @"", (null), typeof(System.String), 3);
+			base.AddElementFieldMapping( "VwArenaCoinFlectionEntity", "Wcid", "WCID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 4);
+			base.AddElementFieldMapping( "VwArenaCoinFlectionEntity", "Formid", "FORMID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 5);
+			base.AddElementFieldMapping( "VwArenaCoinFlectionEntity", "Formcode", "FORMCODE", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 6);
+			base.AddElementFieldMapping( "VwArenaCoinFlectionEntity", "Flection", "FLECTION", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 7);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the VwArenaGwEntity (view VW_ARENA_GW) and all its FieldMaps </summary>
+		private void InitVwArenaGwEntityMappings()
+		{
+			base.AddElementMapping( "VwArenaGwEntity", @"priderex", @"Default", "VW_ARENA_GW", 5 );
+			base.AddElementFieldMapping( "VwArenaGwEntity", "Vocableid", "VOCABLEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "VwArenaGwEntity", "Word", "WORD", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 1);
+			base.AddElementFieldMapping( "VwArenaGwEntity", "Lessonnumber", "LESSONNUMBER", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+			base.AddElementFieldMapping( "VwArenaGwEntity", "Lessonid", "LESSONID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 3);
+			base.AddElementFieldMapping( "VwArenaGwEntity", "Seriescode", "SERIESCODE", false, 16, 10, 0, 0, false, @"", (null), typeof(System.String), 4);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the VwCg2LgEntity (view VW_CG2LG) and all its FieldMaps </summary>
+		private void InitVwCg2LgEntityMappings()
+		{
+			base.AddElementMapping( "VwCg2LgEntity", @"priderex", @"Default", "VW_CG2LG", 3 );
+			base.AddElementFieldMapping( "VwCg2LgEntity", "Cgid", "CGID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "VwCg2LgEntity", "Cgcode", "CGCODE", false, 16, 50, 0, 0, false, @"", (null), typeof(System.String), 1);
+			base.AddElementFieldMapping( "VwCg2LgEntity", "Lgid", "LGID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the VwMemoboxCountEntity (view VW_MEMOBOX_COUNT) and all its FieldMaps </summary>
+		private void InitVwMemoboxCountEntityMappings()
+		{
+			base.AddElementMapping( "VwMemoboxCountEntity", @"priderex", @"Default", "VW_MEMOBOX_COUNT", 2 );
+			base.AddElementFieldMapping( "VwMemoboxCountEntity", "Userid", "USERID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "VwMemoboxCountEntity", "Vocableid", "VOCABLEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the VwScholaFlectionLessonEntity (view VW_SCHOLA_FLECTION_LESSON) and all its FieldMaps </summary>
+		private void InitVwScholaFlectionLessonEntityMappings()
+		{
+			base.AddElementMapping( "VwScholaFlectionLessonEntity", @"priderex", @"Default", "VW_SCHOLA_FLECTION_LESSON", 14 );
+			base.AddElementFieldMapping( "VwScholaFlectionLessonEntity", "Vocableid", "VOCABLEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "VwScholaFlectionLessonEntity", "Wcid", "WCID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+			base.AddElementFieldMapping( "VwScholaFlectionLessonEntity", "Formid", "FORMID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+			base.AddElementFieldMapping( "VwScholaFlectionLessonEntity", "Lessonnumber", "LESSONNUMBER", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 3);
+			base.AddElementFieldMapping( "VwScholaFlectionLessonEntity", "Wcname", "WCNAME", false, 16, 50, 0, 0, false, @"", (null), typeof(System.String), 4);
+			base.AddElementFieldMapping( "VwScholaFlectionLessonEntity", "Seriescode", "SERIESCODE", false, 16, 10, 0, 0, false, @"", (null), typeof(System.String), 5);
+			base.AddElementFieldMapping( "VwScholaFlectionLessonEntity", "Formcode", "FORMCODE", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 6);
+			base.AddElementFieldMapping( "VwScholaFlectionLessonEntity", "Flection", "FLECTION", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 7);
+			base.AddElementFieldMapping( "VwScholaFlectionLessonEntity", "Sortcolumn", "SORTCOLUMN", false, 16, 10, 0, 0, false, @"", (null), typeof(System.String), 8);
+			base.AddElementFieldMapping( "VwScholaFlectionLessonEntity", "Sortrow", "SORTROW", false, 16, 10, 0, 0, false, @"", (null), typeof(System.String), 9);
+			base.AddElementFieldMapping( "VwScholaFlectionLessonEntity", "Sortpage", "SORTPAGE", false, 16, 10, 0, 0, false, @"", (null), typeof(System.String), 10);
+			base.AddElementFieldMapping( "VwScholaFlectionLessonEntity", "Sortfolder", "SORTFOLDER", false, 16, 10, 0, 0, false, @"", (null), typeof(System.String), 11);
+			base.AddElementFieldMapping( "VwScholaFlectionLessonEntity", "Extline", "EXTLINE", false, 16, 10, 0, 0, false, @"", (null), typeof(System.String), 12);
+			base.AddElementFieldMapping( "VwScholaFlectionLessonEntity", "Nebenform", "NEBENFORM", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 13);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the VwScholaFormvalueSortEntity (view VW_SCHOLA_FORMVALUE_SORT) and all its FieldMaps </summary>
+		private void InitVwScholaFormvalueSortEntityMappings()
+		{
+			base.AddElementMapping( "VwScholaFormvalueSortEntity", @"priderex", @"Default", "VW_SCHOLA_FORMVALUE_SORT", 3 );
+			base.AddElementFieldMapping( "VwScholaFormvalueSortEntity", "Formid", "FORMID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "VwScholaFormvalueSortEntity", "Attributeid", "ATTRIBUTEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+			base.AddElementFieldMapping( "VwScholaFormvalueSortEntity", "Fvshortname", "FVSHORTNAME", false, 16, 20, 0, 0, false, @"", (null), typeof(System.String), 2);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the VwScholaLg2LesEntity (view VW_SCHOLA_LG2LES) and all its FieldMaps </summary>
+		private void InitVwScholaLg2LesEntityMappings()
+		{
+			base.AddElementMapping( "VwScholaLg2LesEntity", @"priderex", @"Default", "VW_SCHOLA_LG2LES", 8 );
+			base.AddElementFieldMapping( "VwScholaLg2LesEntity", "Lgid", "LGID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "VwScholaLg2LesEntity", "Title", "TITLE", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 1);
+			base.AddElementFieldMapping( "VwScholaLg2LesEntity", "Wcid", "WCID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+			base.AddElementFieldMapping( "VwScholaLg2LesEntity", "Wcname", "WCNAME", false, 16, 50, 0, 0, false, @"", (null), typeof(System.String), 3);
+			base.AddElementFieldMapping( "VwScholaLg2LesEntity", "Seriescode", "SERIESCODE", false, 16, 10, 0, 0, false, @"", (null), typeof(System.String), 4);
+			base.AddElementFieldMapping( "VwScholaLg2LesEntity", "Lessonnumber", "LESSONNUMBER", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 5);
+			base.AddElementFieldMapping( "VwScholaLg2LesEntity", "Isrule", "ISRULE", false, 10, 4, 0, 0, false, @"", new Priderex.MemoduxPlus.DB.HelperClasses.BooleanNumericConverter(), typeof(System.Int32), 6);
+			base.AddElementFieldMapping( "VwScholaLg2LesEntity", "Onlyform", "ONLYFORM", false, 10, 4, 0, 0, false, @"", new Priderex.MemoduxPlus.DB.HelperClasses.BooleanNumericConverter(), typeof(System.Int32), 7);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the VwVocableFlectionEntity (view VW_VOCABLE_FLECTION) and all its FieldMaps </summary>
+		private void InitVwVocableFlectionEntityMappings()
+		{
+			base.AddElementMapping( "VwVocableFlectionEntity", @"priderex", @"Default", "VW_VOCABLE_FLECTION", 7 );
+			base.AddElementFieldMapping( "VwVocableFlectionEntity", "Vocableid", "VOCABLEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "VwVocableFlectionEntity", "Lessonnumber", "LESSONNUMBER", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+			base.AddElementFieldMapping( "VwVocableFlectionEntity", "Wcid", "WCID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 2);
+			base.AddElementFieldMapping( "VwVocableFlectionEntity", "Formid", "FORMID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 3);
+			base.AddElementFieldMapping( "VwVocableFlectionEntity", "Seriescode", "SERIESCODE", false, 16, 10, 0, 0, false, @"", (null), typeof(System.String), 4);
+			base.AddElementFieldMapping( "VwVocableFlectionEntity", "Flection", "FLECTION", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 5);
+			base.AddElementFieldMapping( "VwVocableFlectionEntity", "Formcode", "FORMCODE", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 6);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the VwWordclassEntity (view VW_WORDCLASS) and all its FieldMaps </summary>
+		private void InitVwWordclassEntityMappings()
+		{
+			base.AddElementMapping( "VwWordclassEntity", @"priderex", @"Default", "VW_WORDCLASS", 2 );
+			base.AddElementFieldMapping( "VwWordclassEntity", "Vocableid", "VOCABLEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "VwWordclassEntity", "Wc", "WC", false, 16, 50, 0, 0, false, @"", (null), typeof(System.String), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the Wf2VocEntity (table WF2VOC) and all its FieldMaps </summary>
+		private void InitWf2VocEntityMappings()
+		{
+			base.AddElementMapping( "Wf2VocEntity", @"priderex", @"Default", "WF2VOC", 2 );
+			base.AddElementFieldMapping( "Wf2VocEntity", "Wordfamilyid", "WORDFAMILYID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "Wf2VocEntity", "Vocableid", "VOCABLEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the Wk2VocEntity (table WK2VOC) and all its FieldMaps </summary>
+		private void InitWk2VocEntityMappings()
+		{
+			base.AddElementMapping( "Wk2VocEntity", @"priderex", @"Default", "WK2VOC", 2 );
+			base.AddElementFieldMapping( "Wk2VocEntity", "Wordkindid", "WORDKINDID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "Wk2VocEntity", "Vocableid", "VOCABLEID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the WordclassEntity (table WORDCLASS) and all its FieldMaps </summary>
+		private void InitWordclassEntityMappings()
+		{
+			base.AddElementMapping( "WordclassEntity", @"priderex", @"Default", "WORDCLASS", 3 );
+			base.AddElementFieldMapping( "WordclassEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "WordclassEntity", "Name", "NAME", false, 16, 50, 0, 0, false, @"", (null), typeof(System.String), 1);
+			base.AddElementFieldMapping( "WordclassEntity", "Shortname", "SHORTNAME", false, 16, 20, 0, 0, false, @"", (null), typeof(System.String), 2);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the WordfamilyEntity (table WORDFAMILY) and all its FieldMaps </summary>
+		private void InitWordfamilyEntityMappings()
+		{
+			base.AddElementMapping( "WordfamilyEntity", @"priderex", @"Default", "WORDFAMILY", 2 );
+			base.AddElementFieldMapping( "WordfamilyEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "WordfamilyEntity", "Name", "NAME", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 1);
+		}
+
+		/// <summary> Inits EntityMaps and their relations for the WordkindEntity (table WORDKIND) and all its FieldMaps </summary>
+		private void InitWordkindEntityMappings()
+		{
+			base.AddElementMapping( "WordkindEntity", @"priderex", @"Default", "WORDKIND", 2 );
+			base.AddElementFieldMapping( "WordkindEntity", "Id", "ID", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
+			base.AddElementFieldMapping( "WordkindEntity", "Description", "DESCRIPTION", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 1);
 		}
 
 	}

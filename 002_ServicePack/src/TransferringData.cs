@@ -10,6 +10,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 using System.Windows.Forms;
 
@@ -20,8 +21,6 @@ using Priderex.MemoduxPlus.DB.EntityClasses;
 using Priderex.MemoduxPlus.DB.DaoClasses;
 using Priderex.MemoduxPlus.DB.FactoryClasses;
 using Priderex.MemoduxPlus.DB.HelperClasses;
-
-using Priderex.Util;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
@@ -62,9 +61,9 @@ namespace ServicePack
         public TransferringData(string strDBPath)
         {
             m_oDataAccessAdapter = new DataAccessAdapter();
-            // The path is concatenated into the connection string unchanged, and the ISO8859_1
+            // The path goes into the connection string with '/' as separator, and the ISO8859_1
             // charset sets how text columns are read.
-            m_oDataAccessAdapter.ConnectionString = @"Database=" + strDBPath + ";Charset=ISO8859_1;ServerType=1";           
+            m_oDataAccessAdapter.ConnectionString = @"Database=" + strDBPath.Replace('\\', '/') + ";Charset=ISO8859_1;ServerType=1;User=SYSDBA;ClientLibrary=libfbclient.so.2;Pooling=false";           
 
             // Each load reads a whole table with no filter, and a failure in any of them aborts
             // construction with UserInformationException.
@@ -87,7 +86,7 @@ namespace ServicePack
         {
             // Redirects the adapter to the new file; all four save methods below go through this
             // field.
-            m_oDataAccessAdapter.ConnectionString = @"Database=" + strDBPath + ";Charset=ISO8859_1;ServerType=1";
+            m_oDataAccessAdapter.ConnectionString = @"Database=" + strDBPath.Replace('\\', '/') + ";Charset=ISO8859_1;ServerType=1;User=SYSDBA;ClientLibrary=libfbclient.so.2;Pooling=false";
 
             // Users must go first: the returned list maps each old user id to its saved copy,
             // whose new Id the next two steps read.
@@ -348,7 +347,7 @@ namespace ServicePack
                         
                         // Fehlermeldung 335544665 heißt unique_key_violation
                         // Fehlermeldung 335544466 heißt foreign_key_violation
-                        if (exFbErrors[0].Number == 335544665 || exFbErrors[0].Number == 335544466) continue;
+                        if (exFbErrors.First().Number == 335544665 || exFbErrors.First().Number == 335544466) continue;
 
                         // Any other Firebird error ends the transfer, just like the other
                         // exception types.

@@ -32,7 +32,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 	/// 
 	/// </summary>
 	[Serializable]
-	public class VocableEntity : EntityBase2, ISerializable
+	public partial class VocableEntity : EntityBase2, ISerializable
 	{
 		/// <summary>
 		/// Card-box rows whose Vocableid equals this Id. The Memobox getter creates this on first

@@ -9,7 +9,7 @@
 namespace Priderex.MemoduxPlus.DB.RelationClasses
 {
 	/// <summary>Implements the relations factory for the entity: Lesson. </summary>
-	public class LessonRelations 
+	public partial class LessonRelations 
 	{
 		/// <summary>CTor</summary>
 		public LessonRelations()

@@ -15,7 +15,7 @@ using Priderex.MemoduxPlus.DB.RelationClasses;
 namespace Priderex.MemoduxPlus.DB.RelationClasses
 {
 	/// <summary>Implements the relations factory for the entity: Vocable. </summary>
-	public class VocableRelations
+	public partial class VocableRelations
 	{
 		/// <summary>CTor</summary>
 		public VocableRelations()

@@ -1,0 +1,20 @@
+/*
+ * Typed collection of JunkturEntity objects, the CollectionClasses type the program names
+ * (generated style; the first commit lacks it): a thin class over HelperClasses.EntityCollection,
+ * built with the entity's factory. Fetching comes from the runtime's collection base class.
+ */
+using Priderex.MemoduxPlus.DB.EntityClasses;
+using Priderex.MemoduxPlus.DB.FactoryClasses;
+using Priderex.MemoduxPlus.DB.HelperClasses;
+
+namespace Priderex.MemoduxPlus.DB.CollectionClasses
+{
+	/// <summary>Collection class for storing and retrieving collections of JunkturEntity objects. </summary>
+	public partial class JunkturCollection : EntityCollection<JunkturEntity>
+	{
+		/// <summary> CTor</summary>
+		public JunkturCollection() : base(new JunkturEntityFactory())
+		{
+		}
+	}
+}

@@ -1,0 +1,20 @@
+/*
+ * Typed collection of LessonEntity objects, the CollectionClasses type the program names
+ * (generated style; the first commit lacks it): a thin class over HelperClasses.EntityCollection,
+ * built with the entity's factory. Fetching comes from the runtime's collection base class.
+ */
+using Priderex.MemoduxPlus.DB.EntityClasses;
+using Priderex.MemoduxPlus.DB.FactoryClasses;
+using Priderex.MemoduxPlus.DB.HelperClasses;
+
+namespace Priderex.MemoduxPlus.DB.CollectionClasses
+{
+	/// <summary>Collection class for storing and retrieving collections of LessonEntity objects. </summary>
+	public partial class LessonCollection : EntityCollection<LessonEntity>
+	{
+		/// <summary> CTor</summary>
+		public LessonCollection() : base(new LessonEntityFactory())
+		{
+		}
+	}
+}

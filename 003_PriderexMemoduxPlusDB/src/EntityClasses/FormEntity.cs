@@ -1,0 +1,185 @@
+/*
+ * Adapter entity for one row of the table FORM: a grammatical form ('Nom. Sg.', ...). Written in
+ * the generated style of the first commit's entity classes (the first commit lacks it). Primary
+ * key: Id. Navigators: FormvalueCollectionViaFv2Form (m:n); they hold what is set into them, and
+ * GetRelationInfo<navigator> gives the filter that selects their rows.
+ */
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using Priderex.MemoduxPlus.DB;
+using Priderex.MemoduxPlus.DB.CollectionClasses;
+using Priderex.MemoduxPlus.DB.FactoryClasses;
+using Priderex.MemoduxPlus.DB.HelperClasses;
+using Priderex.MemoduxPlus.DB.RelationClasses;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+
+namespace Priderex.MemoduxPlus.DB.EntityClasses
+{
+	/// <summary>
+	/// Entity class which represents the entity 'Form'.<br/><br/>
+	/// 
+	/// </summary>
+	[Serializable]
+	public partial class FormEntity : EntityBase2
+	{
+		#region Class Member Declarations
+		private FormvalueCollection _formvalueCollectionViaFv2Form;
+		#endregion
+
+		/// <summary> CTor</summary>
+		public FormEntity():base("FormEntity")
+		{
+			InitClassEmpty(CreateValidator(), CreateFields());
+		}
+
+		/// <summary> CTor</summary>
+		/// <param name="fields">Fields object to set as the fields for this entity.</param>
+		public FormEntity(IEntityFields2 fields):base("FormEntity")
+		{
+			InitClassEmpty(CreateValidator(), fields);
+		}
+
+		/// <summary> CTor</summary>
+		/// <param name="id">PK value for Form which data should be fetched into this Form object</param>
+		public FormEntity(System.Int32 id):base("FormEntity")
+		{
+			// The fields must exist before the key is assigned.
+			InitClassEmpty(CreateValidator(), CreateFields());
+			this.Id = id;
+		}
+
+		/// <summary>Sets the value of the field with the index passed in to the value passed in. Returns true if the new value is different from the previous value, false otherwise.</summary>
+		/// <param name="fieldIndex">Index of field to set value for</param>
+		/// <param name="value">Value to set</param>
+		/// <returns>True if new value is different from previous value, false otherwise.</returns>
+		/// <remarks>Used by generated code.</remarks>
+		public override bool SetNewFieldValue(int fieldIndex, object value)
+		{
+			bool toReturn = base.SetNewFieldValue(fieldIndex, value, false);
+			if(toReturn && (Enum.IsDefined(typeof(FormFieldIndex), (int)fieldIndex)))
+			{
+				PostFieldValueSetAction(toReturn, ((IFieldInfo)this.Fields[fieldIndex]).Name);
+			}
+			return toReturn;
+		}
+
+		/// <summary>Returns a new predicate bucket to fetch the related entities of type 'FormvalueEntity' over 'Fv2Form': Fv2Form joined to Formvalue, Fv2Form.Formid = Id.</summary>
+		public virtual IRelationPredicateBucket GetRelationInfoFormvalueCollectionViaFv2Form()
+		{
+			IRelationPredicateBucket bucket = new RelationPredicateBucket();
+			bucket.Relations.Add(Fv2FormEntity.Relations.FormvalueEntityUsingFormvalueid);
+			bucket.PredicateExpression.Add(new FieldCompareValuePredicate(EntityFieldFactory.Create(Fv2FormFieldIndex.Formid), null, ComparisonOperator.Equal, this.Id));
+			return bucket;
+		}
+
+		/// <summary>Creates a new IEntityFields2 object with the structure of this entity.</summary>
+		/// <returns>Created IEntityFields2 object.</returns>
+		protected virtual IEntityFields2 CreateFields()
+		{
+			return EntityFieldsFactory.CreateEntityFieldsObject(Priderex.MemoduxPlus.DB.EntityType.FormEntity);
+		}
+
+		/// <summary>Creates a new entity factory for generating new entity objects</summary>
+		/// <returns></returns>
+		protected override IEntityFactory2 CreateEntityFactory()
+		{
+			return new FormEntityFactory();
+		}
+
+		/// <summary>Initializes all objects for the first time which are reachable through navigator-properties.</summary>
+		protected virtual void InitClassMembers()
+		{
+			_formvalueCollectionViaFv2Form = null;
+		}
+
+		/// <summary>Initializes the class with empty data, as if it is a new Entity.</summary>
+		/// <param name="validator">The validator object for this FormEntity</param>
+		/// <param name="fields">Fields of this entity</param>
+		protected virtual void InitClassEmpty(IValidator validator, IEntityFields2 fields)
+		{
+			OnInitializing();
+			InitClassMembers();
+			this.Fields = fields;
+			this.IsNew = true;
+			this.Validator = validator;
+			OnInitialized();
+		}
+
+
+		#region Class Property Declarations
+
+		/// <summary>Returns the FormRelations object which holds all relations of this entity.</summary>
+		public static FormRelations Relations
+		{
+			get { return new FormRelations(); }
+		}
+
+		/// <summary>The Id property of the Entity Form<br/><br/></summary>
+		public virtual System.Int32 Id
+		{
+			get
+			{
+				object value = base.GetCurrentFieldValue((int)FormFieldIndex.Id);
+				if(value==null)
+				{
+					value = TypeDefaultValue.GetDefaultValue(typeof(System.Int32));
+				}
+				return (System.Int32)value;
+			}
+			set { SetNewFieldValue((int)FormFieldIndex.Id, value); }
+		}
+
+		/// <summary>The Code property of the Entity Form<br/><br/></summary>
+		public virtual System.String Code
+		{
+			get
+			{
+				object value = base.GetCurrentFieldValue((int)FormFieldIndex.Code);
+				if(value==null)
+				{
+					value = TypeDefaultValue.GetDefaultValue(typeof(System.String));
+				}
+				return (System.String)value;
+			}
+			set { SetNewFieldValue((int)FormFieldIndex.Code, value); }
+		}
+
+		/// <summary>Gets the n:m related entities of type 'FormvalueEntity', over the m:n relation via 'Fv2Form'. This property is readonly.</summary>
+		[TypeContainedAttribute(typeof(FormvalueEntity))]
+		public virtual FormvalueCollection FormvalueCollectionViaFv2Form
+		{
+			get
+			{
+				if(_formvalueCollectionViaFv2Form==null)
+				{
+					_formvalueCollectionViaFv2Form = new FormvalueCollection();
+					_formvalueCollectionViaFv2Form.IsReadOnly = true;
+				}
+				return _formvalueCollectionViaFv2Form;
+			}
+		}
+
+
+		/// <summary>Gets the inheritance hierarchy type, which indicates the role this entity has in an inheritance hierarchy, if any defined on this entity's schema.</summary>
+		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
+		{
+			get { return InheritanceHierarchyType.None;}
+		}
+
+		/// <summary>Gets a value indicating if the entity is a subtype in an inheritance hierarchy.</summary>
+		protected override bool LLBLGenProIsSubType
+		{
+			get { return false;}
+		}
+
+		/// <summary>Gets the value of the entity type, of this instance.</summary>
+		[Browsable(false)]
+		[System.Xml.Serialization.XmlIgnore]
+		public override int LLBLGenProEntityTypeValue
+		{
+			get { return (int)Priderex.MemoduxPlus.DB.EntityType.FormEntity; }
+		}
+		#endregion
+	}
+}

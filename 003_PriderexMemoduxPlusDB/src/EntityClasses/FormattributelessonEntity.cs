@@ -1,0 +1,215 @@
+/*
+ * Adapter entity for one row of the table FORMATTRIBUTELESSON: the lesson of a series in which a
+ * form attribute of a word class is first taught. Written in the generated style of the first
+ * commit's entity classes (the first commit lacks it). Primary key: Seriesid, Wordclassid,
+ * Attributeid. Navigators: Lesson (m:1), Formattribute (m:1); they hold what is set into them, and
+ * GetRelationInfo<navigator> gives the filter that selects their rows.
+ */
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using Priderex.MemoduxPlus.DB;
+using Priderex.MemoduxPlus.DB.CollectionClasses;
+using Priderex.MemoduxPlus.DB.FactoryClasses;
+using Priderex.MemoduxPlus.DB.HelperClasses;
+using Priderex.MemoduxPlus.DB.RelationClasses;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+
+namespace Priderex.MemoduxPlus.DB.EntityClasses
+{
+	/// <summary>
+	/// Entity class which represents the entity 'Formattributelesson'.<br/><br/>
+	/// 
+	/// </summary>
+	[Serializable]
+	public partial class FormattributelessonEntity : EntityBase2
+	{
+		#region Class Member Declarations
+		private LessonEntity _lesson;
+		private FormattributeEntity _formattribute;
+		#endregion
+
+		/// <summary> CTor</summary>
+		public FormattributelessonEntity():base("FormattributelessonEntity")
+		{
+			InitClassEmpty(CreateValidator(), CreateFields());
+		}
+
+		/// <summary> CTor</summary>
+		/// <param name="fields">Fields object to set as the fields for this entity.</param>
+		public FormattributelessonEntity(IEntityFields2 fields):base("FormattributelessonEntity")
+		{
+			InitClassEmpty(CreateValidator(), fields);
+		}
+
+		/// <summary>Sets the value of the field with the index passed in to the value passed in. Returns true if the new value is different from the previous value, false otherwise.</summary>
+		/// <param name="fieldIndex">Index of field to set value for</param>
+		/// <param name="value">Value to set</param>
+		/// <returns>True if new value is different from previous value, false otherwise.</returns>
+		/// <remarks>Used by generated code.</remarks>
+		public override bool SetNewFieldValue(int fieldIndex, object value)
+		{
+			bool toReturn = base.SetNewFieldValue(fieldIndex, value, false);
+			if(toReturn && (Enum.IsDefined(typeof(FormattributelessonFieldIndex), (int)fieldIndex)))
+			{
+				PostFieldValueSetAction(toReturn, ((IFieldInfo)this.Fields[fieldIndex]).Name);
+			}
+			return toReturn;
+		}
+
+		/// <summary>Returns a new predicate bucket to fetch the related entity of type 'LessonEntity': Lesson.Id = Lessonid.</summary>
+		public virtual IRelationPredicateBucket GetRelationInfoLesson()
+		{
+			IRelationPredicateBucket bucket = new RelationPredicateBucket();
+			bucket.PredicateExpression.Add(new FieldCompareValuePredicate(EntityFieldFactory.Create(LessonFieldIndex.Id), null, ComparisonOperator.Equal, this.Lessonid));
+			return bucket;
+		}
+
+		/// <summary>Returns a new predicate bucket to fetch the related entity of type 'FormattributeEntity': Formattribute.Id = Attributeid.</summary>
+		public virtual IRelationPredicateBucket GetRelationInfoFormattribute()
+		{
+			IRelationPredicateBucket bucket = new RelationPredicateBucket();
+			bucket.PredicateExpression.Add(new FieldCompareValuePredicate(EntityFieldFactory.Create(FormattributeFieldIndex.Id), null, ComparisonOperator.Equal, this.Attributeid));
+			return bucket;
+		}
+
+		/// <summary>Creates a new IEntityFields2 object with the structure of this entity.</summary>
+		/// <returns>Created IEntityFields2 object.</returns>
+		protected virtual IEntityFields2 CreateFields()
+		{
+			return EntityFieldsFactory.CreateEntityFieldsObject(Priderex.MemoduxPlus.DB.EntityType.FormattributelessonEntity);
+		}
+
+		/// <summary>Creates a new entity factory for generating new entity objects</summary>
+		/// <returns></returns>
+		protected override IEntityFactory2 CreateEntityFactory()
+		{
+			return new FormattributelessonEntityFactory();
+		}
+
+		/// <summary>Initializes all objects for the first time which are reachable through navigator-properties.</summary>
+		protected virtual void InitClassMembers()
+		{
+			_lesson = null;
+			_formattribute = null;
+		}
+
+		/// <summary>Initializes the class with empty data, as if it is a new Entity.</summary>
+		/// <param name="validator">The validator object for this FormattributelessonEntity</param>
+		/// <param name="fields">Fields of this entity</param>
+		protected virtual void InitClassEmpty(IValidator validator, IEntityFields2 fields)
+		{
+			OnInitializing();
+			InitClassMembers();
+			this.Fields = fields;
+			this.IsNew = true;
+			this.Validator = validator;
+			OnInitialized();
+		}
+
+
+		#region Class Property Declarations
+
+		/// <summary>Returns the FormattributelessonRelations object which holds all relations of this entity.</summary>
+		public static FormattributelessonRelations Relations
+		{
+			get { return new FormattributelessonRelations(); }
+		}
+
+		/// <summary>The Seriesid property of the Entity Formattributelesson<br/><br/></summary>
+		public virtual System.Int32 Seriesid
+		{
+			get
+			{
+				object value = base.GetCurrentFieldValue((int)FormattributelessonFieldIndex.Seriesid);
+				if(value==null)
+				{
+					value = TypeDefaultValue.GetDefaultValue(typeof(System.Int32));
+				}
+				return (System.Int32)value;
+			}
+			set { SetNewFieldValue((int)FormattributelessonFieldIndex.Seriesid, value); }
+		}
+
+		/// <summary>The Wordclassid property of the Entity Formattributelesson<br/><br/></summary>
+		public virtual System.Int32 Wordclassid
+		{
+			get
+			{
+				object value = base.GetCurrentFieldValue((int)FormattributelessonFieldIndex.Wordclassid);
+				if(value==null)
+				{
+					value = TypeDefaultValue.GetDefaultValue(typeof(System.Int32));
+				}
+				return (System.Int32)value;
+			}
+			set { SetNewFieldValue((int)FormattributelessonFieldIndex.Wordclassid, value); }
+		}
+
+		/// <summary>The Attributeid property of the Entity Formattributelesson<br/><br/></summary>
+		public virtual System.Int32 Attributeid
+		{
+			get
+			{
+				object value = base.GetCurrentFieldValue((int)FormattributelessonFieldIndex.Attributeid);
+				if(value==null)
+				{
+					value = TypeDefaultValue.GetDefaultValue(typeof(System.Int32));
+				}
+				return (System.Int32)value;
+			}
+			set { SetNewFieldValue((int)FormattributelessonFieldIndex.Attributeid, value); }
+		}
+
+		/// <summary>The Lessonid property of the Entity Formattributelesson<br/><br/></summary>
+		public virtual System.Int32 Lessonid
+		{
+			get
+			{
+				object value = base.GetCurrentFieldValue((int)FormattributelessonFieldIndex.Lessonid);
+				if(value==null)
+				{
+					value = TypeDefaultValue.GetDefaultValue(typeof(System.Int32));
+				}
+				return (System.Int32)value;
+			}
+			set { SetNewFieldValue((int)FormattributelessonFieldIndex.Lessonid, value); }
+		}
+
+		/// <summary>Gets the related entity of type 'LessonEntity' (many-to-one, over Formattributelesson.Lessonid). Null until it is set.</summary>
+		[Browsable(false)]
+		public virtual LessonEntity Lesson
+		{
+			get { return _lesson; }
+		}
+
+		/// <summary>Gets the related entity of type 'FormattributeEntity' (many-to-one, over Formattributelesson.Attributeid). Null until it is set.</summary>
+		[Browsable(false)]
+		public virtual FormattributeEntity Formattribute
+		{
+			get { return _formattribute; }
+		}
+
+
+		/// <summary>Gets the inheritance hierarchy type, which indicates the role this entity has in an inheritance hierarchy, if any defined on this entity's schema.</summary>
+		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
+		{
+			get { return InheritanceHierarchyType.None;}
+		}
+
+		/// <summary>Gets a value indicating if the entity is a subtype in an inheritance hierarchy.</summary>
+		protected override bool LLBLGenProIsSubType
+		{
+			get { return false;}
+		}
+
+		/// <summary>Gets the value of the entity type, of this instance.</summary>
+		[Browsable(false)]
+		[System.Xml.Serialization.XmlIgnore]
+		public override int LLBLGenProEntityTypeValue
+		{
+			get { return (int)Priderex.MemoduxPlus.DB.EntityType.FormattributelessonEntity; }
+		}
+		#endregion
+	}
+}

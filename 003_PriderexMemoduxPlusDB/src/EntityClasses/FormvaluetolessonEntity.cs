@@ -1,0 +1,178 @@
+/*
+ * Adapter entity for one row of the view FORMVALUETOLESSON: the lesson number in which a form
+ * value of a word class is taught (denormalised). Written in the generated style of the first
+ * commit's entity classes (the first commit lacks it). Every column is part of the key, so two
+ * rows are the same entity only when all their values agree.
+ */
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using Priderex.MemoduxPlus.DB;
+using Priderex.MemoduxPlus.DB.FactoryClasses;
+using Priderex.MemoduxPlus.DB.HelperClasses;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+
+namespace Priderex.MemoduxPlus.DB.EntityClasses
+{
+	/// <summary>
+	/// Entity class which represents the entity 'Formvaluetolesson'.<br/><br/>
+	/// 
+	/// </summary>
+	[Serializable]
+	public partial class FormvaluetolessonEntity : EntityBase2
+	{
+		/// <summary> CTor</summary>
+		public FormvaluetolessonEntity():base("FormvaluetolessonEntity")
+		{
+			InitClassEmpty(CreateValidator(), CreateFields());
+		}
+
+		/// <summary> CTor</summary>
+		/// <param name="fields">Fields object to set as the fields for this entity.</param>
+		public FormvaluetolessonEntity(IEntityFields2 fields):base("FormvaluetolessonEntity")
+		{
+			InitClassEmpty(CreateValidator(), fields);
+		}
+
+		/// <summary>Sets the value of the field with the index passed in to the value passed in. Returns true if the new value is different from the previous value, false otherwise.</summary>
+		/// <param name="fieldIndex">Index of field to set value for</param>
+		/// <param name="value">Value to set</param>
+		/// <returns>True if new value is different from previous value, false otherwise.</returns>
+		/// <remarks>Used by generated code.</remarks>
+		public override bool SetNewFieldValue(int fieldIndex, object value)
+		{
+			bool toReturn = base.SetNewFieldValue(fieldIndex, value, false);
+			if(toReturn && (Enum.IsDefined(typeof(FormvaluetolessonFieldIndex), (int)fieldIndex)))
+			{
+				PostFieldValueSetAction(toReturn, ((IFieldInfo)this.Fields[fieldIndex]).Name);
+			}
+			return toReturn;
+		}
+
+		/// <summary>Creates a new IEntityFields2 object with the structure of this entity.</summary>
+		/// <returns>Created IEntityFields2 object.</returns>
+		protected virtual IEntityFields2 CreateFields()
+		{
+			return EntityFieldsFactory.CreateEntityFieldsObject(Priderex.MemoduxPlus.DB.EntityType.FormvaluetolessonEntity);
+		}
+
+		/// <summary>Creates a new entity factory for generating new entity objects</summary>
+		/// <returns></returns>
+		protected override IEntityFactory2 CreateEntityFactory()
+		{
+			return new FormvaluetolessonEntityFactory();
+		}
+
+		/// <summary>Initializes the class with empty data, as if it is a new Entity.</summary>
+		/// <param name="validator">The validator object for this FormvaluetolessonEntity</param>
+		/// <param name="fields">Fields of this entity</param>
+		protected virtual void InitClassEmpty(IValidator validator, IEntityFields2 fields)
+		{
+			OnInitializing();
+			this.Fields = fields;
+			this.IsNew = true;
+			this.Validator = validator;
+			OnInitialized();
+		}
+
+
+		#region Class Property Declarations
+
+		/// <summary>The Seriescode property of the Entity Formvaluetolesson<br/><br/></summary>
+		public virtual System.String Seriescode
+		{
+			get
+			{
+				object value = base.GetCurrentFieldValue((int)FormvaluetolessonFieldIndex.Seriescode);
+				if(value==null)
+				{
+					value = TypeDefaultValue.GetDefaultValue(typeof(System.String));
+				}
+				return (System.String)value;
+			}
+			set { SetNewFieldValue((int)FormvaluetolessonFieldIndex.Seriescode, value); }
+		}
+
+		/// <summary>The Wordclassname property of the Entity Formvaluetolesson<br/><br/></summary>
+		public virtual System.String Wordclassname
+		{
+			get
+			{
+				object value = base.GetCurrentFieldValue((int)FormvaluetolessonFieldIndex.Wordclassname);
+				if(value==null)
+				{
+					value = TypeDefaultValue.GetDefaultValue(typeof(System.String));
+				}
+				return (System.String)value;
+			}
+			set { SetNewFieldValue((int)FormvaluetolessonFieldIndex.Wordclassname, value); }
+		}
+
+		/// <summary>The Attributename property of the Entity Formvaluetolesson<br/><br/></summary>
+		public virtual System.String Attributename
+		{
+			get
+			{
+				object value = base.GetCurrentFieldValue((int)FormvaluetolessonFieldIndex.Attributename);
+				if(value==null)
+				{
+					value = TypeDefaultValue.GetDefaultValue(typeof(System.String));
+				}
+				return (System.String)value;
+			}
+			set { SetNewFieldValue((int)FormvaluetolessonFieldIndex.Attributename, value); }
+		}
+
+		/// <summary>The Lessonnumber property of the Entity Formvaluetolesson<br/><br/></summary>
+		public virtual System.Int32 Lessonnumber
+		{
+			get
+			{
+				object value = base.GetCurrentFieldValue((int)FormvaluetolessonFieldIndex.Lessonnumber);
+				if(value==null)
+				{
+					value = TypeDefaultValue.GetDefaultValue(typeof(System.Int32));
+				}
+				return (System.Int32)value;
+			}
+			set { SetNewFieldValue((int)FormvaluetolessonFieldIndex.Lessonnumber, value); }
+		}
+
+		/// <summary>The Fvshortname property of the Entity Formvaluetolesson<br/><br/></summary>
+		public virtual System.String Fvshortname
+		{
+			get
+			{
+				object value = base.GetCurrentFieldValue((int)FormvaluetolessonFieldIndex.Fvshortname);
+				if(value==null)
+				{
+					value = TypeDefaultValue.GetDefaultValue(typeof(System.String));
+				}
+				return (System.String)value;
+			}
+			set { SetNewFieldValue((int)FormvaluetolessonFieldIndex.Fvshortname, value); }
+		}
+
+
+		/// <summary>Gets the inheritance hierarchy type, which indicates the role this entity has in an inheritance hierarchy, if any defined on this entity's schema.</summary>
+		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
+		{
+			get { return InheritanceHierarchyType.None;}
+		}
+
+		/// <summary>Gets a value indicating if the entity is a subtype in an inheritance hierarchy.</summary>
+		protected override bool LLBLGenProIsSubType
+		{
+			get { return false;}
+		}
+
+		/// <summary>Gets the value of the entity type, of this instance.</summary>
+		[Browsable(false)]
+		[System.Xml.Serialization.XmlIgnore]
+		public override int LLBLGenProEntityTypeValue
+		{
+			get { return (int)Priderex.MemoduxPlus.DB.EntityType.FormvaluetolessonEntity; }
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,156 @@
+/*
+ * Adapter entity for one row of the table WORDCLASS: a word class (Substantiv, Verb, ...). Written
+ * in the generated style of the first commit's entity classes (the first commit lacks it). Primary
+ * key: Id.
+ */
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using Priderex.MemoduxPlus.DB;
+using Priderex.MemoduxPlus.DB.FactoryClasses;
+using Priderex.MemoduxPlus.DB.HelperClasses;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+
+namespace Priderex.MemoduxPlus.DB.EntityClasses
+{
+	/// <summary>
+	/// Entity class which represents the entity 'Wordclass'.<br/><br/>
+	/// 
+	/// </summary>
+	[Serializable]
+	public partial class WordclassEntity : EntityBase2
+	{
+		/// <summary> CTor</summary>
+		public WordclassEntity():base("WordclassEntity")
+		{
+			InitClassEmpty(CreateValidator(), CreateFields());
+		}
+
+		/// <summary> CTor</summary>
+		/// <param name="fields">Fields object to set as the fields for this entity.</param>
+		public WordclassEntity(IEntityFields2 fields):base("WordclassEntity")
+		{
+			InitClassEmpty(CreateValidator(), fields);
+		}
+
+		/// <summary> CTor</summary>
+		/// <param name="id">PK value for Wordclass which data should be fetched into this Wordclass object</param>
+		public WordclassEntity(System.Int32 id):base("WordclassEntity")
+		{
+			// The fields must exist before the key is assigned.
+			InitClassEmpty(CreateValidator(), CreateFields());
+			this.Id = id;
+		}
+
+		/// <summary>Sets the value of the field with the index passed in to the value passed in. Returns true if the new value is different from the previous value, false otherwise.</summary>
+		/// <param name="fieldIndex">Index of field to set value for</param>
+		/// <param name="value">Value to set</param>
+		/// <returns>True if new value is different from previous value, false otherwise.</returns>
+		/// <remarks>Used by generated code.</remarks>
+		public override bool SetNewFieldValue(int fieldIndex, object value)
+		{
+			bool toReturn = base.SetNewFieldValue(fieldIndex, value, false);
+			if(toReturn && (Enum.IsDefined(typeof(WordclassFieldIndex), (int)fieldIndex)))
+			{
+				PostFieldValueSetAction(toReturn, ((IFieldInfo)this.Fields[fieldIndex]).Name);
+			}
+			return toReturn;
+		}
+
+		/// <summary>Creates a new IEntityFields2 object with the structure of this entity.</summary>
+		/// <returns>Created IEntityFields2 object.</returns>
+		protected virtual IEntityFields2 CreateFields()
+		{
+			return EntityFieldsFactory.CreateEntityFieldsObject(Priderex.MemoduxPlus.DB.EntityType.WordclassEntity);
+		}
+
+		/// <summary>Creates a new entity factory for generating new entity objects</summary>
+		/// <returns></returns>
+		protected override IEntityFactory2 CreateEntityFactory()
+		{
+			return new WordclassEntityFactory();
+		}
+
+		/// <summary>Initializes the class with empty data, as if it is a new Entity.</summary>
+		/// <param name="validator">The validator object for this WordclassEntity</param>
+		/// <param name="fields">Fields of this entity</param>
+		protected virtual void InitClassEmpty(IValidator validator, IEntityFields2 fields)
+		{
+			OnInitializing();
+			this.Fields = fields;
+			this.IsNew = true;
+			this.Validator = validator;
+			OnInitialized();
+		}
+
+
+		#region Class Property Declarations
+
+		/// <summary>The Id property of the Entity Wordclass<br/><br/></summary>
+		public virtual System.Int32 Id
+		{
+			get
+			{
+				object value = base.GetCurrentFieldValue((int)WordclassFieldIndex.Id);
+				if(value==null)
+				{
+					value = TypeDefaultValue.GetDefaultValue(typeof(System.Int32));
+				}
+				return (System.Int32)value;
+			}
+			set { SetNewFieldValue((int)WordclassFieldIndex.Id, value); }
+		}
+
+		/// <summary>The Name property of the Entity Wordclass<br/><br/></summary>
+		public virtual System.String Name
+		{
+			get
+			{
+				object value = base.GetCurrentFieldValue((int)WordclassFieldIndex.Name);
+				if(value==null)
+				{
+					value = TypeDefaultValue.GetDefaultValue(typeof(System.String));
+				}
+				return (System.String)value;
+			}
+			set { SetNewFieldValue((int)WordclassFieldIndex.Name, value); }
+		}
+
+		/// <summary>The Shortname property of the Entity Wordclass<br/><br/></summary>
+		public virtual System.String Shortname
+		{
+			get
+			{
+				object value = base.GetCurrentFieldValue((int)WordclassFieldIndex.Shortname);
+				if(value==null)
+				{
+					value = TypeDefaultValue.GetDefaultValue(typeof(System.String));
+				}
+				return (System.String)value;
+			}
+			set { SetNewFieldValue((int)WordclassFieldIndex.Shortname, value); }
+		}
+
+
+		/// <summary>Gets the inheritance hierarchy type, which indicates the role this entity has in an inheritance hierarchy, if any defined on this entity's schema.</summary>
+		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
+		{
+			get { return InheritanceHierarchyType.None;}
+		}
+
+		/// <summary>Gets a value indicating if the entity is a subtype in an inheritance hierarchy.</summary>
+		protected override bool LLBLGenProIsSubType
+		{
+			get { return false;}
+		}
+
+		/// <summary>Gets the value of the entity type, of this instance.</summary>
+		[Browsable(false)]
+		[System.Xml.Serialization.XmlIgnore]
+		public override int LLBLGenProEntityTypeValue
+		{
+			get { return (int)Priderex.MemoduxPlus.DB.EntityType.WordclassEntity; }
+		}
+		#endregion
+	}
+}

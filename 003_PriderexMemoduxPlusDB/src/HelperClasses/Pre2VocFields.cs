@@ -1,0 +1,16 @@
+///<summary>
+/// Fields factory in the namespace 'Priderex.MemoduxPlus.DB.HelperClasses' for the entity Pre2Voc
+/// (generated style; the first commit lacks it): the fields the program filters, sorts or groups on.
+///</summary>
+namespace Priderex.MemoduxPlus.DB.HelperClasses
+{
+	/// <summary>Field factory for Pre2Voc entity</summary>
+	public class Pre2VocFields
+	{
+		/// <summary>Returns a new EntityField2 object for the Vocableid field.</summary>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Vocableid
+		{
+			get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(Priderex.MemoduxPlus.DB.FactoryClasses.EntityFieldFactory.Create(Pre2VocFieldIndex.Vocableid))); }
+		}
+	}
+}

@@ -1,0 +1,16 @@
+///<summary>
+/// Fields factory in the namespace 'Priderex.MemoduxPlus.DB.HelperClasses' for the entity Wordkind
+/// (generated style; the first commit lacks it): the fields the program filters, sorts or groups on.
+///</summary>
+namespace Priderex.MemoduxPlus.DB.HelperClasses
+{
+	/// <summary>Field factory for Wordkind entity</summary>
+	public class WordkindFields
+	{
+		/// <summary>Returns a new EntityField2 object for the Id field.</summary>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Id
+		{
+			get { return ((SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)(Priderex.MemoduxPlus.DB.FactoryClasses.EntityFieldFactory.Create(WordkindFieldIndex.Id))); }
+		}
+	}
+}
