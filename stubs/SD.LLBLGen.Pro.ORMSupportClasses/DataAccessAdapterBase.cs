@@ -6,6 +6,7 @@
 // exception as InnerException. Dispose only closes: the adapter can be used again afterwards.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
 using System.Globalization;
@@ -310,10 +311,16 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		/// <summary>One value over the rows the filter selects, e.g. COUNT(*) with AggregateFunction.CountRow; DBNull.Value if there is none.</summary>
 		public object GetScalar(IEntityField2 field, AggregateFunction aggregateToApply, IPredicate filter, IRelationCollection relations)
 		{
+			return GetScalar(field, aggregateToApply, filter, relations, null);
+		}
+
+		public object GetScalar(IEntityField2 field, AggregateFunction aggregateToApply, IPredicate filter, IRelationCollection relations, IGroupByCollection groupByClause)
+		{
 			field.AggregateFunctionToApply = aggregateToApply;
 			InsertPersistenceInfoObjects(filter as IPredicateExpression);
 			InsertPersistenceInfoObjects(relations);
-			SelectQuery oQuery = new SelectQuery { Fields = new IEntityFieldCore[] { field }, Filter = filter, Relations = relations };
+			InsertPersistenceInfoObjects(groupByClause);
+			SelectQuery oQuery = new SelectQuery { Fields = new IEntityFieldCore[] { field }, Filter = filter, Relations = relations, GroupBy = groupByClause };
 			return WithConnection(() => Execute(QueryEngine.CreateSelectCommand(oQuery), command => command.ExecuteScalar()));
 		}
 
@@ -370,11 +377,18 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			});
 		}
 
-		private static void ReadRow(IDataRecord record, IEntityFields2 fields)
+		/// <summary>Reads the row into the fields, through the mapping's type converter where there is one.</summary>
+		private void ReadRow(IDataRecord record, IEntityFields2 fields)
 		{
 			for(int i = 0; i < fields.Count; i++)
 			{
-				((EntityField2)fields[i]).SetFetchedValue(ConvertValue(record.GetValue(i), fields[i].DataType));
+				object oValue = record.GetValue(i);
+				TypeConverter oConverter = GetFieldPersistenceInfo(fields[i]).TypeConverterToUse;
+				if((oConverter != null) && !(oValue is DBNull))
+				{
+					oValue = oConverter.ConvertFrom(null, CultureInfo.InvariantCulture, oValue);
+				}
+				((EntityField2)fields[i]).SetFetchedValue(ConvertValue(oValue, fields[i].DataType));
 			}
 		}
 

@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Text;
 
 namespace SD.LLBLGen.Pro.ORMSupportClasses
@@ -367,11 +368,20 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 		}
 
-		/// <summary>Adds the value as a parameter typed like the field's column; returns its name.</summary>
+		/// <summary>Adds the value as a parameter typed like the field's column (an enum as its number, a value of another type through the mapping's type converter); returns its name.</summary>
 		private string AddParameter(IDbCommand command, IEntityFieldCore field, object value)
 		{
+			IFieldPersistenceInfo oInfo = Info(field);
+			if(value is Enum)
+			{
+				value = Convert.ChangeType(value, Enum.GetUnderlyingType(value.GetType()));
+			}
+			else if((oInfo.TypeConverterToUse != null) && (value != null) && !(value is DBNull) && (value.GetType() != oInfo.ActualDotNetType))
+			{
+				value = oInfo.TypeConverterToUse.ConvertTo(null, CultureInfo.InvariantCulture, value, oInfo.ActualDotNetType);
+			}
 			string strName = "@p" + command.Parameters.Count;
-			command.Parameters.Add(CreateParameter(strName, Info(field).SourceColumnDbType, value));
+			command.Parameters.Add(CreateParameter(strName, oInfo.SourceColumnDbType, value));
 			return strName;
 		}
 		#endregion

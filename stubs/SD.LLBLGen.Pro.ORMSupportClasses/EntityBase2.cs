@@ -10,7 +10,7 @@ using System.Runtime.Serialization;
 namespace SD.LLBLGen.Pro.ORMSupportClasses
 {
 	[Serializable]
-	public abstract class EntityBase2 : IEntity2, ISerializable
+	public abstract partial class EntityBase2 : IEntity2, ISerializable, ITransactionalElement
 	{
 		/// <summary>A related entity whose primary key this entity's foreign key fields follow.</summary>
 		private class FkSync

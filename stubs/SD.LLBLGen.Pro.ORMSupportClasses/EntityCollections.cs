@@ -15,10 +15,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		string ContainingEntityFieldName { get; }
 		bool RemoveEntity(IEntity2 entity);
+		/// <summary>Empties the collection before a fetch, also when it is read-only.</summary>
+		void ClearForFetch();
 	}
 
 	[Serializable]
-	public abstract class EntityCollectionBase2<TEntity> : Collection<TEntity>, IEntityCollection2, IContainingEntityCollection, ISerializable
+	public abstract partial class EntityCollectionBase2<TEntity> : Collection<TEntity>, IEntityCollection2, IContainingEntityCollection, ISerializable
 		where TEntity : EntityBase2, IEntity2
 	{
 		private IEntity2 m_oContainingEntity;

@@ -1,5 +1,7 @@
 // Stand-in for the field classes of the LLBLGen Pro runtime (SD.LLBLGen.Pro.ORMSupportClasses):
-// EntityField2 (one field with its current and database value) and EntityFields2 (an entity's set).
+// EntityField2 (one field with its current and database value; with the SelfServicing operators
+// field == value, field == field and field | SortOperator), EntityFields2 (an entity's set) and
+// ResultsetFields (the select list of a dynamic list).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,7 +10,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 {
 	/// <summary>A field of an adapter entity, or a field used in a filter, sort clause or select list.</summary>
 	[Serializable]
-	public class EntityField2 : IEntityField2
+#pragma warning disable 660, 661 // == builds a predicate; equality of fields stays reference equality
+	public class EntityField2 : IEntityField2, IEntityField
 	{
 		private readonly IFieldInfo m_oInfo;
 
@@ -60,7 +63,35 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			DbValue = value;
 			IsChanged = false;
 		}
+
+		#region Operators (SelfServicing filter and sort syntax)
+		public static FieldCompareValuePredicate operator ==(EntityField2 field, object value)
+		{
+			return new FieldCompareValuePredicate(field, ComparisonOperator.Equal, value);
+		}
+
+		public static FieldCompareValuePredicate operator !=(EntityField2 field, object value)
+		{
+			return new FieldCompareValuePredicate(field, ComparisonOperator.NotEqual, value);
+		}
+
+		public static FieldCompareExpressionPredicate operator ==(EntityField2 field, EntityField2 otherField)
+		{
+			return new FieldCompareExpressionPredicate(field, null, ComparisonOperator.Equal, new Expression(otherField));
+		}
+
+		public static FieldCompareExpressionPredicate operator !=(EntityField2 field, EntityField2 otherField)
+		{
+			return new FieldCompareExpressionPredicate(field, null, ComparisonOperator.NotEqual, new Expression(otherField));
+		}
+
+		public static ISortClause operator |(EntityField2 field, SortOperator sortOperator)
+		{
+			return new SortClause(field, null, sortOperator);
+		}
+		#endregion
 	}
+#pragma warning restore 660, 661
 
 	/// <summary>The fields of one entity, addressed by index or name.</summary>
 	[Serializable]
@@ -115,6 +146,21 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public IEnumerator GetEnumerator()
 		{
 			return m_oFields.GetEnumerator();
+		}
+	}
+
+	/// <summary>The select list of a dynamic list (TypedListDAO.GetMultiAsDataTable): each field named by its alias.</summary>
+	[Serializable]
+	public class ResultsetFields : EntityFields2
+	{
+		public ResultsetFields(int amountOfFields) : base(amountOfFields, null, null)
+		{
+		}
+
+		public void DefineField(IEntityField2 fieldToDefine, int indexInResultset, string alias)
+		{
+			fieldToDefine.Alias = alias;
+			this[indexInResultset] = fieldToDefine;
 		}
 	}
 }

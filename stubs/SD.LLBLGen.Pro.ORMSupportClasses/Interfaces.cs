@@ -95,6 +95,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 	}
 
+	/// <summary>A field as the SelfServicing predicate constructors take it (EntityField2 is one).</summary>
+	public interface IEntityField : IEntityFieldCore
+	{
+	}
+
 	public interface IEntityFields2 : IEnumerable
 	{
 		IEntityField2 this[int index] { get; set; }
@@ -253,8 +258,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IRelationCollection Relations { get; }
 	}
 
-	/// <summary>A related set to fetch along with entities (held, not executed by phase 1).</summary>
-	public interface IPrefetchPathElement2
+	/// <summary>A related set to fetch along with entities, with its own filter and the relations that filter needs.</summary>
+	public interface IPrefetchPathElement
+	{
+		IPredicateExpression Filter { get; set; }
+		IRelationCollection FilterRelations { get; set; }
+	}
+
+	/// <summary>A prefetch path element as the generated PrefetchPathXxx properties build it.</summary>
+	public interface IPrefetchPathElement2 : IPrefetchPathElement
 	{
 		IEntityCollection2 RetrievalCollection { get; }
 		IEntityRelation Relation { get; }
@@ -262,11 +274,21 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		int ToFetchEntityType { get; }
 		int MaxAmountOfItemsToReturn { get; set; }
 		ISortExpression Sorter { get; set; }
-		IPredicateExpression Filter { get; set; }
-		IRelationCollection FilterRelations { get; set; }
 		IEntityFactory2 EntityFactoryToUse { get; }
 		string PropertyName { get; }
 		RelationType TypeOfRelation { get; }
 	}
+
+	/// <summary>The related sets a GetMulti fetches along with its entities.</summary>
+	public interface IPrefetchPath : IEnumerable
+	{
+		/// <summary>Adds the element (any root type is accepted) and returns it, so its filter can be set.</summary>
+		IPrefetchPathElement Add(IPrefetchPathElement elementToAdd);
+	}
 	#endregion
+
+	/// <summary>What a Transaction can take part in (the entities).</summary>
+	public interface ITransactionalElement
+	{
+	}
 }

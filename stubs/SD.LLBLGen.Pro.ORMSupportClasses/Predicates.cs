@@ -1,6 +1,7 @@
 // Stand-in for the predicate, sort and group-by classes of the LLBLGen Pro runtime
 // (SD.LLBLGen.Pro.ORMSupportClasses). They only hold their arguments; DynamicQueryEngineBase turns
-// them into SQL.
+// them into SQL. The field predicates have the adapter constructors (field, persistence info, ...)
+// and the SelfServicing ones (field, ...) the program uses.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -111,6 +112,16 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 
 		public FieldCompareValuePredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator, object value)
+			: this((IEntityFieldCore)field, persistenceInfo, comparisonOperator, value)
+		{
+		}
+
+		public FieldCompareValuePredicate(IEntityField field, ComparisonOperator comparisonOperator, object value)
+			: this(field, null, comparisonOperator, value)
+		{
+		}
+
+		private FieldCompareValuePredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator, object value)
 			: base(PredicateType.FieldCompareValuePredicate, field, persistenceInfo, false)
 		{
 			Operator = comparisonOperator;
@@ -130,11 +141,26 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public FieldCompareRangePredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, params object[] values)
 			: base(PredicateType.FieldCompareRangePredicate, field, persistenceInfo, false)
 		{
-			Values = new List<object>();
 			Flatten(values, Values);
 		}
 
-		public List<object> Values { get; private set; }
+		/// <summary>An int[] or List&lt;int&gt; of values.</summary>
+		public FieldCompareRangePredicate(IEntityField field, ICollection values)
+			: base(PredicateType.FieldCompareRangePredicate, field, null, false)
+		{
+			Flatten(values, Values);
+		}
+
+		/// <summary>A string[], or values with nested collections.</summary>
+		public FieldCompareRangePredicate(IEntityField field, params object[] values)
+			: base(PredicateType.FieldCompareRangePredicate, field, null, false)
+		{
+			Flatten(values, Values);
+		}
+
+		private readonly List<object> m_oValues = new List<object>();
+
+		public List<object> Values { get { return m_oValues; } }
 
 		private static void Flatten(IEnumerable values, List<object> target)
 		{
@@ -162,6 +188,21 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 
 		public FieldLikePredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, string pattern, bool negate)
+			: this((IEntityFieldCore)field, persistenceInfo, pattern, negate)
+		{
+		}
+
+		public FieldLikePredicate(IEntityField field, string pattern)
+			: this(field, null, pattern, false)
+		{
+		}
+
+		public FieldLikePredicate(IEntityField field, string pattern, bool negate)
+			: this(field, null, pattern, negate)
+		{
+		}
+
+		private FieldLikePredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, string pattern, bool negate)
 			: base(PredicateType.FieldLikePredicate, field, persistenceInfo, negate)
 		{
 			Pattern = pattern;
@@ -183,6 +224,16 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		public FieldCompareNullPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, bool negate)
 			: base(PredicateType.FieldCompareNullPredicate, field, persistenceInfo, negate)
+		{
+		}
+
+		public FieldCompareNullPredicate(IEntityField field)
+			: this(field, false)
+		{
+		}
+
+		public FieldCompareNullPredicate(IEntityField field, bool negate)
+			: base(PredicateType.FieldCompareNullPredicate, field, null, negate)
 		{
 		}
 	}
@@ -224,7 +275,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class FieldCompareExpressionPredicate : FieldPredicate
 	{
-		public FieldCompareExpressionPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator, IExpression expressionToCompareWith)
+		public FieldCompareExpressionPredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator, IExpression expressionToCompareWith)
 			: base(PredicateType.FieldCompareExpressionPredicate, field, persistenceInfo, false)
 		{
 			Operator = comparisonOperator;
@@ -260,6 +311,16 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			SetFilterAsPredicateExpression = (filter as IPredicateExpression) ?? ((filter == null) ? null : new PredicateExpression(filter));
 			SetRelations = relations;
 			Negate = negate;
+		}
+
+		public FieldCompareSetPredicate(IEntityField field, IEntityField setField, SetOperator operatorToUse, IPredicate filter, IRelationCollection relations)
+			: this(field, setField, operatorToUse, filter, relations, false)
+		{
+		}
+
+		public FieldCompareSetPredicate(IEntityField field, IEntityField setField, SetOperator operatorToUse, IPredicate filter, IRelationCollection relations, bool negate)
+			: this(field, null, setField, null, operatorToUse, filter, relations, negate)
+		{
 		}
 
 		/// <summary>The outer field; null with SetOperator.Exist.</summary>

@@ -1,6 +1,6 @@
 // Stand-in for the relation classes of the LLBLGen Pro runtime (SD.LLBLGen.Pro.ORMSupportClasses):
 // relations (pk/fk field pairs), relation collections (the JOIN chain of a query), filter buckets
-// and prefetch path elements (held only).
+// and prefetch path elements (PrefetchPath in SelfServicing.cs fetches them).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -57,6 +57,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 		}
 
+		/// <summary>Holds the given relations (entity relations) in order.</summary>
+		public RelationCollection(params IRelation[] relations)
+		{
+			foreach(IRelation oRelation in relations)
+			{
+				Add((IEntityRelation)oRelation);
+			}
+		}
+
 		public int Count { get { return m_oRelations.Count; } }
 		public IEntityRelation this[int index] { get { return m_oRelations[index]; } }
 
@@ -93,6 +102,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public RelationPredicateBucket(IPredicate filter) : this()
 		{
 			PredicateExpression.Add(filter);
+		}
+
+		/// <summary>A bucket over the given filter (null = none) and relations (null = none).</summary>
+		internal RelationPredicateBucket(IPredicate filter, IRelationCollection relations)
+		{
+			PredicateExpression = (filter as IPredicateExpression) ?? new PredicateExpression(filter);
+			Relations = relations ?? new RelationCollection();
 		}
 
 		public IPredicateExpression PredicateExpression { get; private set; }
