@@ -59,7 +59,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		/// <summary>INSERT when new (identity value written back), else UPDATE of the changed fields; related entities are not saved.</summary>
 		public bool Save()
 		{
-			return DataAccessAdapterProvider.Run(m_oTransaction, a => a.SaveEntity(this));
+			// read back, so that the columns the database filled (defaults) are in the entity
+			return DataAccessAdapterProvider.Run(m_oTransaction, a => a.SaveEntity(this, true));
 		}
 
 		/// <summary>DELETE by primary key.</summary>

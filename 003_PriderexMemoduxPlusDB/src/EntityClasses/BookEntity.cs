@@ -947,6 +947,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 		{
 			get
 			{
+				if((_series == null) && LazyLoadDue("Series", false)) { this.Series = FetchRelatedEntity<SeriesEntity>(new SeriesEntityFactory(), GetRelationInfoSeries()); }
 				return _series;
 			}
 			set

@@ -1,8 +1,8 @@
 /*
  * Adapter entity for one row of the table CLASSGROUP: an inflection class group of vocables.
  * Written in the generated style of the first commit's entity classes (the first commit lacks it).
- * Primary key: Id. Navigators: ClassvalueCollectionViaCv2Cg (m:n); they hold what is set into
- * them, and GetRelationInfo<navigator> gives the filter that selects their rows.
+ * Primary key: Id. Navigators: ClassvalueCollectionViaCv2Cg (m:n); they are fetched once, on first
+ * read, and GetRelationInfo<navigator> gives the filter that selects their rows.
  */
 using System;
 using System.Collections.Generic;
@@ -147,6 +147,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_classvalueCollectionViaCv2Cg = new ClassvalueCollection();
 					_classvalueCollectionViaCv2Cg.IsReadOnly = true;
 				}
+				if(LazyLoadDue("ClassvalueCollectionViaCv2Cg", false)) { FetchRelatedEntities(_classvalueCollectionViaCv2Cg, GetRelationInfoClassvalueCollectionViaCv2Cg()); }
 				return _classvalueCollectionViaCv2Cg;
 			}
 		}

@@ -2,7 +2,7 @@
  * Adapter entity for one row of the table CLASSVALUE: a class value (gender, declension,
  * conjugation ...) of a class attribute. Written in the generated style of the first commit's
  * entity classes (the first commit lacks it). Primary key: Id. Navigators: Classattribute (m:1);
- * they hold what is set into them, and GetRelationInfo<navigator> gives the filter that selects
+ * they are fetched once, on first read, and GetRelationInfo<navigator> gives the filter that selects
  * their rows.
  */
 using System;
@@ -166,11 +166,15 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 			set { SetNewFieldValue((int)ClassvalueFieldIndex.Shortname, value); }
 		}
 
-		/// <summary>Gets the related entity of type 'ClassattributeEntity' (many-to-one, over Classvalue.Attributeid). Null until it is set.</summary>
+		/// <summary>Gets the related entity of type 'ClassattributeEntity' (many-to-one, over Classvalue.Attributeid). Fetched on first read.</summary>
 		[Browsable(false)]
 		public virtual ClassattributeEntity Classattribute
 		{
-			get { return _classattribute; }
+			get
+			{
+				if((_classattribute == null) && LazyLoadDue("Classattribute", false)) { _classattribute = FetchRelatedEntity<ClassattributeEntity>(new ClassattributeEntityFactory(), GetRelationInfoClassattribute()); }
+				return _classattribute;
+			}
 		}
 
 

@@ -1,7 +1,7 @@
 /*
  * Adapter entity for one row of the table COMPLETEFORM: one inflected form of a vocable. Written
  * in the generated style of the first commit's entity classes (the first commit lacks it). Primary
- * key: Id. Navigators: Vocable (m:1), Form (m:1); they hold what is set into them, and
+ * key: Id. Navigators: Vocable (m:1), Form (m:1); they are fetched once, on first read, and
  * GetRelationInfo<navigator> gives the filter that selects their rows.
  */
 using System;
@@ -190,18 +190,26 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 			set { SetNewFieldValue((int)CompleteformFieldIndex.Word, value); }
 		}
 
-		/// <summary>Gets the related entity of type 'VocableEntity' (many-to-one, over Completeform.Vocableid). Null until it is set.</summary>
+		/// <summary>Gets the related entity of type 'VocableEntity' (many-to-one, over Completeform.Vocableid). Fetched on first read.</summary>
 		[Browsable(false)]
 		public virtual VocableEntity Vocable
 		{
-			get { return _vocable; }
+			get
+			{
+				if((_vocable == null) && LazyLoadDue("Vocable", false)) { _vocable = FetchRelatedEntity<VocableEntity>(new VocableEntityFactory(), GetRelationInfoVocable()); }
+				return _vocable;
+			}
 		}
 
-		/// <summary>Gets the related entity of type 'FormEntity' (many-to-one, over Completeform.Formid). Null until it is set.</summary>
+		/// <summary>Gets the related entity of type 'FormEntity' (many-to-one, over Completeform.Formid). Fetched on first read.</summary>
 		[Browsable(false)]
 		public virtual FormEntity Form
 		{
-			get { return _form; }
+			get
+			{
+				if((_form == null) && LazyLoadDue("Form", false)) { _form = FetchRelatedEntity<FormEntity>(new FormEntityFactory(), GetRelationInfoForm()); }
+				return _form;
+			}
 		}
 
 

@@ -1,7 +1,7 @@
 /*
  * Adapter entity for one row of the table FOREIGNWORD: the word of a vocable in a modern foreign
  * language. Written in the generated style of the first commit's entity classes (the first commit
- * lacks it). Primary key: Id. Navigators: Language (m:1); they hold what is set into them, and
+ * lacks it). Primary key: Id. Navigators: Language (m:1); they are fetched once, on first read, and
  * GetRelationInfo<navigator> gives the filter that selects their rows.
  */
 using System;
@@ -158,11 +158,15 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 			set { SetNewFieldValue((int)ForeignwordFieldIndex.Word, value); }
 		}
 
-		/// <summary>Gets the related entity of type 'LanguageEntity' (many-to-one, over Foreignword.Languageid). Null until it is set.</summary>
+		/// <summary>Gets the related entity of type 'LanguageEntity' (many-to-one, over Foreignword.Languageid). Fetched on first read.</summary>
 		[Browsable(false)]
 		public virtual LanguageEntity Language
 		{
-			get { return _language; }
+			get
+			{
+				if((_language == null) && LazyLoadDue("Language", false)) { _language = FetchRelatedEntity<LanguageEntity>(new LanguageEntityFactory(), GetRelationInfoLanguage()); }
+				return _language;
+			}
 		}
 
 

@@ -1,7 +1,7 @@
 /*
  * Adapter entity for one row of the table FORM: a grammatical form ('Nom. Sg.', ...). Written in
  * the generated style of the first commit's entity classes (the first commit lacks it). Primary
- * key: Id. Navigators: FormvalueCollectionViaFv2Form (m:n); they hold what is set into them, and
+ * key: Id. Navigators: FormvalueCollectionViaFv2Form (m:n); they are fetched once, on first read, and
  * GetRelationInfo<navigator> gives the filter that selects their rows.
  */
 using System;
@@ -42,11 +42,10 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 
 		/// <summary> CTor</summary>
 		/// <param name="id">PK value for Form which data should be fetched into this Form object</param>
-		public FormEntity(System.Int32 id):base("FormEntity")
+		public FormEntity(System.Int32 id):this()
 		{
-			// The fields must exist before the key is assigned.
-			InitClassEmpty(CreateValidator(), CreateFields());
-			this.Id = id;
+			// Reads the row; when there is none the entity stays new.
+			FetchUsingPK(id);
 		}
 
 		/// <summary>Sets the value of the field with the index passed in to the value passed in. Returns true if the new value is different from the previous value, false otherwise.</summary>
@@ -156,6 +155,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_formvalueCollectionViaFv2Form = new FormvalueCollection();
 					_formvalueCollectionViaFv2Form.IsReadOnly = true;
 				}
+				if(LazyLoadDue("FormvalueCollectionViaFv2Form", false)) { FetchRelatedEntities(_formvalueCollectionViaFv2Form, GetRelationInfoFormvalueCollectionViaFv2Form()); }
 				return _formvalueCollectionViaFv2Form;
 			}
 		}

@@ -2,7 +2,7 @@
  * Adapter entity for one row of the table FORMATTRIBUTELESSON: the lesson of a series in which a
  * form attribute of a word class is first taught. Written in the generated style of the first
  * commit's entity classes (the first commit lacks it). Primary key: Seriesid, Wordclassid,
- * Attributeid. Navigators: Lesson (m:1), Formattribute (m:1); they hold what is set into them, and
+ * Attributeid. Navigators: Lesson (m:1), Formattribute (m:1); they are fetched once, on first read, and
  * GetRelationInfo<navigator> gives the filter that selects their rows.
  */
 using System;
@@ -176,18 +176,26 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 			set { SetNewFieldValue((int)FormattributelessonFieldIndex.Lessonid, value); }
 		}
 
-		/// <summary>Gets the related entity of type 'LessonEntity' (many-to-one, over Formattributelesson.Lessonid). Null until it is set.</summary>
+		/// <summary>Gets the related entity of type 'LessonEntity' (many-to-one, over Formattributelesson.Lessonid). Fetched on first read.</summary>
 		[Browsable(false)]
 		public virtual LessonEntity Lesson
 		{
-			get { return _lesson; }
+			get
+			{
+				if((_lesson == null) && LazyLoadDue("Lesson", false)) { _lesson = FetchRelatedEntity<LessonEntity>(new LessonEntityFactory(), GetRelationInfoLesson()); }
+				return _lesson;
+			}
 		}
 
-		/// <summary>Gets the related entity of type 'FormattributeEntity' (many-to-one, over Formattributelesson.Attributeid). Null until it is set.</summary>
+		/// <summary>Gets the related entity of type 'FormattributeEntity' (many-to-one, over Formattributelesson.Attributeid). Fetched on first read.</summary>
 		[Browsable(false)]
 		public virtual FormattributeEntity Formattribute
 		{
-			get { return _formattribute; }
+			get
+			{
+				if((_formattribute == null) && LazyLoadDue("Formattribute", false)) { _formattribute = FetchRelatedEntity<FormattributeEntity>(new FormattributeEntityFactory(), GetRelationInfoFormattribute()); }
+				return _formattribute;
+			}
 		}
 
 

@@ -1,8 +1,8 @@
 /*
  * Adapter entity for one row of the table FORMVALUE: a form value (Nominativ, Singular, ...) of a
  * form attribute. Written in the generated style of the first commit's entity classes (the first
- * commit lacks it). Primary key: Id. Navigators: Formattribute (m:1); they hold what is set into
- * them, and GetRelationInfo<navigator> gives the filter that selects their rows.
+ * commit lacks it). Primary key: Id. Navigators: Formattribute (m:1); they are fetched once, on first
+ * read, and GetRelationInfo<navigator> gives the filter that selects their rows.
  */
 using System;
 using System.Collections.Generic;
@@ -158,11 +158,15 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 			set { SetNewFieldValue((int)FormvalueFieldIndex.Shortname, value); }
 		}
 
-		/// <summary>Gets the related entity of type 'FormattributeEntity' (many-to-one, over Formvalue.Formattributeid). Null until it is set.</summary>
+		/// <summary>Gets the related entity of type 'FormattributeEntity' (many-to-one, over Formvalue.Formattributeid). Fetched on first read.</summary>
 		[Browsable(false)]
 		public virtual FormattributeEntity Formattribute
 		{
-			get { return _formattribute; }
+			get
+			{
+				if((_formattribute == null) && LazyLoadDue("Formattribute", false)) { _formattribute = FetchRelatedEntity<FormattributeEntity>(new FormattributeEntityFactory(), GetRelationInfoFormattribute()); }
+				return _formattribute;
+			}
 		}
 
 

@@ -1017,7 +1017,11 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 		[System.ComponentModel.Browsable(false)]
 		public virtual Priderex.MemoduxPlus.DB.EntityClasses.BookEntity Book
 		{
-			get { return _book; }
+			get
+			{
+				if((_book == null) && LazyLoadDue("Book", false)) { this.Book = FetchRelatedEntity<Priderex.MemoduxPlus.DB.EntityClasses.BookEntity>(new Priderex.MemoduxPlus.DB.FactoryClasses.BookEntityFactory(), GetRelationInfoBook()); }
+				return _book;
+			}
 			set
 			{
 				// During deserialization, the book is wired directly through SetupSyncBook instead

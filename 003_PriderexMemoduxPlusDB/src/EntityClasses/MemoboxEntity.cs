@@ -719,7 +719,11 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 		[Browsable(false)]
 		public virtual LessonEntity Lesson
 		{
-			get { return _lesson; }
+			get
+			{
+				if((_lesson == null) && LazyLoadDue("Lesson", false)) { this.Lesson = FetchRelatedEntity<LessonEntity>(new LessonEntityFactory(), GetRelationInfoLesson()); }
+				return _lesson;
+			}
 			set
 			{
 				if(base.IsDeserializing)
@@ -747,7 +751,11 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 		[Browsable(false)]
 		public virtual VocableEntity Vocable
 		{
-			get { return _vocable; }
+			get
+			{
+				if((_vocable == null) && LazyLoadDue("Vocable", false)) { this.Vocable = FetchRelatedEntity<VocableEntity>(new VocableEntityFactory(), GetRelationInfoVocable()); }
+				return _vocable;
+			}
 			set
 			{
 				if(base.IsDeserializing)

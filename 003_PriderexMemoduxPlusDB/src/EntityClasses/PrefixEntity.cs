@@ -35,11 +35,10 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 
 		/// <summary> CTor</summary>
 		/// <param name="id">PK value for Prefix which data should be fetched into this Prefix object</param>
-		public PrefixEntity(System.Int32 id):base("PrefixEntity")
+		public PrefixEntity(System.Int32 id):this()
 		{
-			// The fields must exist before the key is assigned.
-			InitClassEmpty(CreateValidator(), CreateFields());
-			this.Id = id;
+			// Reads the row; when there is none the entity stays new.
+			FetchUsingPK(id);
 		}
 
 		/// <summary>Sets the value of the field with the index passed in to the value passed in. Returns true if the new value is different from the previous value, false otherwise.</summary>

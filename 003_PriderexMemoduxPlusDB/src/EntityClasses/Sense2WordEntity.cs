@@ -1,7 +1,7 @@
 /*
  * Adapter entity for one row of the table SENSE2WORD: link of a sense to one German word. Written
  * in the generated style of the first commit's entity classes (the first commit lacks it). Primary
- * key: Id. Navigators: Germanword (m:1); they hold what is set into them, and
+ * key: Id. Navigators: Germanword (m:1); they are fetched once, on first read, and
  * GetRelationInfo<navigator> gives the filter that selects their rows.
  */
 using System;
@@ -150,11 +150,15 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 			set { SetNewFieldValue((int)Sense2WordFieldIndex.Germanwordid, value); }
 		}
 
-		/// <summary>Gets the related entity of type 'GermanwordEntity' (many-to-one, over Sense2Word.Germanwordid). Null until it is set.</summary>
+		/// <summary>Gets the related entity of type 'GermanwordEntity' (many-to-one, over Sense2Word.Germanwordid). Fetched on first read.</summary>
 		[Browsable(false)]
 		public virtual GermanwordEntity Germanword
 		{
-			get { return _germanword; }
+			get
+			{
+				if((_germanword == null) && LazyLoadDue("Germanword", false)) { _germanword = FetchRelatedEntity<GermanwordEntity>(new GermanwordEntityFactory(), GetRelationInfoGermanword()); }
+				return _germanword;
+			}
 		}
 
 

@@ -2,7 +2,7 @@
  * Adapter entity for one row of the table SENSE: a sense: the set of German words of a
  * translation. Written in the generated style of the first commit's entity classes (the first
  * commit lacks it). Primary key: Id. Navigators: Sense2Word (1:n),
- * GermanwordCollectionViaSense2Word (m:n); they hold what is set into them, and
+ * GermanwordCollectionViaSense2Word (m:n); they are fetched once, on first read, and
  * GetRelationInfo<navigator> gives the filter that selects their rows.
  */
 using System;
@@ -136,6 +136,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_sense2Word = new Sense2WordCollection();
 					_sense2Word.SetContainingEntityInfo(this, "Sense");
 				}
+				if(LazyLoadDue("Sense2Word", false)) { FetchRelatedEntities(_sense2Word, GetRelationInfoSense2Word()); }
 				return _sense2Word;
 			}
 		}
@@ -151,6 +152,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_germanwordCollectionViaSense2Word = new GermanwordCollection();
 					_germanwordCollectionViaSense2Word.IsReadOnly = true;
 				}
+				if(LazyLoadDue("GermanwordCollectionViaSense2Word", false)) { FetchRelatedEntities(_germanwordCollectionViaSense2Word, GetRelationInfoGermanwordCollectionViaSense2Word()); }
 				return _germanwordCollectionViaSense2Word;
 			}
 		}

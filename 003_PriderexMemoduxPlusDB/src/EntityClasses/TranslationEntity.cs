@@ -2,7 +2,7 @@
  * Adapter entity for one row of the table TRANSLATION: a translation (meaning) of a vocable.
  * Written in the generated style of the first commit's entity classes (the first commit lacks it).
  * Primary key: Id. Navigators: Sense (m:1), JunkturCollectionViaJun2Trans (m:n),
- * LessonCollectionViaTrans2Les (m:n); they hold what is set into them, and
+ * LessonCollectionViaTrans2Les (m:n); they are fetched once, on first read, and
  * GetRelationInfo<navigator> gives the filter that selects their rows.
  */
 using System;
@@ -173,11 +173,15 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 			set { SetNewFieldValue((int)TranslationFieldIndex.Senseid, value); }
 		}
 
-		/// <summary>Gets the related entity of type 'SenseEntity' (many-to-one, over Translation.Senseid). Null until it is set.</summary>
+		/// <summary>Gets the related entity of type 'SenseEntity' (many-to-one, over Translation.Senseid). Fetched on first read.</summary>
 		[Browsable(false)]
 		public virtual SenseEntity Sense
 		{
-			get { return _sense; }
+			get
+			{
+				if((_sense == null) && LazyLoadDue("Sense", false)) { _sense = FetchRelatedEntity<SenseEntity>(new SenseEntityFactory(), GetRelationInfoSense()); }
+				return _sense;
+			}
 		}
 
 		/// <summary>Gets the n:m related entities of type 'JunkturEntity', over the m:n relation via 'Jun2Trans'. This property is readonly.</summary>
@@ -191,6 +195,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_junkturCollectionViaJun2Trans = new JunkturCollection();
 					_junkturCollectionViaJun2Trans.IsReadOnly = true;
 				}
+				if(LazyLoadDue("JunkturCollectionViaJun2Trans", false)) { FetchRelatedEntities(_junkturCollectionViaJun2Trans, GetRelationInfoJunkturCollectionViaJun2Trans()); }
 				return _junkturCollectionViaJun2Trans;
 			}
 		}
@@ -206,6 +211,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_lessonCollectionViaTrans2Les = new LessonCollection();
 					_lessonCollectionViaTrans2Les.IsReadOnly = true;
 				}
+				if(LazyLoadDue("LessonCollectionViaTrans2Les", false)) { FetchRelatedEntities(_lessonCollectionViaTrans2Les, GetRelationInfoLessonCollectionViaTrans2Les()); }
 				return _lessonCollectionViaTrans2Les;
 			}
 		}

@@ -824,6 +824,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_memobox = new EntityCollection<MemoboxEntity>(new MemoboxEntityFactory());
 					_memobox.SetContainingEntityInfo(this, "Users");
 				}
+				if(LazyLoadDue("Memobox", false)) { FetchRelatedEntities(_memobox, GetRelationInfoMemobox()); }
 				return _memobox;
 			}
 		}
@@ -857,6 +858,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					// clears the flag.
 					_lessonCollectionViaSelectedlesson.IsReadOnly = true;
 				}
+				if(LazyLoadDue("LessonCollectionViaSelectedlesson", false)) { FetchRelatedEntities(_lessonCollectionViaSelectedlesson, GetRelationInfoLessonCollectionViaSelectedlesson()); }
 				return _lessonCollectionViaSelectedlesson;
 			}
 		}

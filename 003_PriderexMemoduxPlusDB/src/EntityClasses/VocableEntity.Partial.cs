@@ -2,7 +2,7 @@
  * Members of VocableEntity that the program uses and the first commit's adapter class lacks (the
  * class is partial for them): the navigators to the word class, class group, subject and word
  * fields, word families and kinds, prefixes and suffixes, foreign words, translations and word
- * classes of a vocable. They hold what is set into them; GetRelationInfo<navigator> gives the
+ * classes of a vocable. They are fetched once, on first read; GetRelationInfo<navigator> gives the
  * filter that selects their rows.
  */
 using System;
@@ -27,6 +27,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 		private ForeignwordCollection _foreignword;
 		private TranslationCollection _translation;
 		private VwWordclassCollection _vwWordclass;
+		private VwArenaGwCollection _vwArenaGw;
 		#endregion
 
 		/// <summary>Returns a new predicate bucket to fetch the related entity of type 'ClassgroupEntity': Classgroup.Id = Classgroupid.</summary>
@@ -114,20 +115,65 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 			return bucket;
 		}
 
+		/// <summary>Returns a new predicate bucket to fetch the related entities of type 'VwArenaGwEntity': VwArenaGw.Vocableid = Id.</summary>
+		public virtual IRelationPredicateBucket GetRelationInfoVwArenaGw()
+		{
+			IRelationPredicateBucket bucket = new RelationPredicateBucket();
+			bucket.PredicateExpression.Add(new FieldCompareValuePredicate(EntityFieldFactory.Create(VwArenaGwFieldIndex.Vocableid), null, ComparisonOperator.Equal, this.Id));
+			return bucket;
+		}
+
+		/// <summary>Retrieves the related entities of type 'TranslationEntity' (the Translation navigator): fetched once, again when forceFetch.</summary>
+		public TranslationCollection GetMultiTranslation(bool forceFetch)
+		{
+			if(LazyLoadDue("Translation", forceFetch))
+			{
+				FetchRelatedEntities(this.Translation, GetRelationInfoTranslation());
+			}
+			return this.Translation;
+		}
+
+		/// <summary>Retrieves the related entities of type 'VwArenaGwEntity' that also match the filter (may be null): fetched once, again when forceFetch.</summary>
+		public VwArenaGwCollection GetMultiVwArenaGw(bool forceFetch, IPredicateExpression filter)
+		{
+			if(_vwArenaGw==null)
+			{
+				_vwArenaGw = new VwArenaGwCollection();
+			}
+			if(LazyLoadDue("VwArenaGw", forceFetch))
+			{
+				IRelationPredicateBucket bucket = GetRelationInfoVwArenaGw();
+				if(filter != null)
+				{
+					bucket.PredicateExpression.Add(filter);
+				}
+				FetchRelatedEntities(_vwArenaGw, bucket);
+			}
+			return _vwArenaGw;
+		}
+
 		#region Class Property Declarations
 
-		/// <summary>Gets the related entity of type 'ClassgroupEntity' (many-to-one, over Vocable.Classgroupid). Null until it is set.</summary>
+		/// <summary>Gets the related entity of type 'ClassgroupEntity' (many-to-one, over Vocable.Classgroupid). Fetched on first read.</summary>
 		[Browsable(false)]
 		public virtual ClassgroupEntity Classgroup
 		{
-			get { return _classgroup; }
+			get
+			{
+				if((_classgroup == null) && LazyLoadDue("Classgroup", false)) { _classgroup = FetchRelatedEntity<ClassgroupEntity>(new ClassgroupEntityFactory(), GetRelationInfoClassgroup()); }
+				return _classgroup;
+			}
 		}
 
-		/// <summary>Gets the related entity of type 'WordclassEntity' (many-to-one, over Vocable.Wordclassid). Null until it is set.</summary>
+		/// <summary>Gets the related entity of type 'WordclassEntity' (many-to-one, over Vocable.Wordclassid). Fetched on first read.</summary>
 		[Browsable(false)]
 		public virtual WordclassEntity Wordclass
 		{
-			get { return _wordclass; }
+			get
+			{
+				if((_wordclass == null) && LazyLoadDue("Wordclass", false)) { _wordclass = FetchRelatedEntity<WordclassEntity>(new WordclassEntityFactory(), GetRelationInfoWordclass()); }
+				return _wordclass;
+			}
 		}
 
 		/// <summary>Gets the n:m related entities of type 'ScopeEntity', over the m:n relation via 'Scope2Voc'. This property is readonly.</summary>
@@ -141,6 +187,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_scopeCollectionViaScope2Voc = new ScopeCollection();
 					_scopeCollectionViaScope2Voc.IsReadOnly = true;
 				}
+				if(LazyLoadDue("ScopeCollectionViaScope2Voc", false)) { FetchRelatedEntities(_scopeCollectionViaScope2Voc, GetRelationInfoScopeCollectionViaScope2Voc()); }
 				return _scopeCollectionViaScope2Voc;
 			}
 		}
@@ -156,6 +203,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_wordfamilyCollectionViaWf2Voc = new WordfamilyCollection();
 					_wordfamilyCollectionViaWf2Voc.IsReadOnly = true;
 				}
+				if(LazyLoadDue("WordfamilyCollectionViaWf2Voc", false)) { FetchRelatedEntities(_wordfamilyCollectionViaWf2Voc, GetRelationInfoWordfamilyCollectionViaWf2Voc()); }
 				return _wordfamilyCollectionViaWf2Voc;
 			}
 		}
@@ -171,6 +219,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_wordkindCollectionViaWk2Cg = new WordkindCollection();
 					_wordkindCollectionViaWk2Cg.IsReadOnly = true;
 				}
+				if(LazyLoadDue("WordkindCollectionViaWk2Cg", false)) { FetchRelatedEntities(_wordkindCollectionViaWk2Cg, GetRelationInfoWordkindCollectionViaWk2Cg()); }
 				return _wordkindCollectionViaWk2Cg;
 			}
 		}
@@ -186,6 +235,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_prefixCollectionViaPre2Voc = new PrefixCollection();
 					_prefixCollectionViaPre2Voc.IsReadOnly = true;
 				}
+				if(LazyLoadDue("PrefixCollectionViaPre2Voc", false)) { FetchRelatedEntities(_prefixCollectionViaPre2Voc, GetRelationInfoPrefixCollectionViaPre2Voc()); }
 				return _prefixCollectionViaPre2Voc;
 			}
 		}
@@ -201,6 +251,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_suffixCollectionViaSuf2Voc = new SuffixCollection();
 					_suffixCollectionViaSuf2Voc.IsReadOnly = true;
 				}
+				if(LazyLoadDue("SuffixCollectionViaSuf2Voc", false)) { FetchRelatedEntities(_suffixCollectionViaSuf2Voc, GetRelationInfoSuffixCollectionViaSuf2Voc()); }
 				return _suffixCollectionViaSuf2Voc;
 			}
 		}
@@ -216,6 +267,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_foreignword = new ForeignwordCollection();
 					_foreignword.SetContainingEntityInfo(this, "Vocable");
 				}
+				if(LazyLoadDue("Foreignword", false)) { FetchRelatedEntities(_foreignword, GetRelationInfoForeignword()); }
 				return _foreignword;
 			}
 		}
@@ -231,6 +283,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_translation = new TranslationCollection();
 					_translation.SetContainingEntityInfo(this, "Vocable");
 				}
+				if(LazyLoadDue("Translation", false)) { FetchRelatedEntities(_translation, GetRelationInfoTranslation()); }
 				return _translation;
 			}
 		}
@@ -246,6 +299,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_vwWordclass = new VwWordclassCollection();
 					_vwWordclass.SetContainingEntityInfo(this, "Vocable");
 				}
+				if(LazyLoadDue("VwWordclass", false)) { FetchRelatedEntities(_vwWordclass, GetRelationInfoVwWordclass()); }
 				return _vwWordclass;
 			}
 		}

@@ -956,7 +956,11 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 		[Browsable(false)]
 		public virtual VocableEntity Vocable
 		{
-			get { return _vocable; }
+			get
+			{
+				if((_vocable == null) && LazyLoadDue("Vocable", false)) { this.Vocable = FetchRelatedEntity<VocableEntity>(new VocableEntityFactory(), GetRelationInfoVocable()); }
+				return _vocable;
+			}
 			set
 			{
 				// While deserializing, the link is set directly and no call is made into the base

@@ -2,7 +2,7 @@
  * Adapter entity for one row of the view VW_ARENA: the arena vocables per series and lesson.
  * Written in the generated style of the first commit's entity classes (the first commit lacks it).
  * Every column is part of the key, so two rows are the same entity only when all their values
- * agree. Navigators: VwWordclass (1:n); they hold what is set into them, and
+ * agree. Navigators: VwWordclass (1:n); they are fetched once, on first read, and
  * GetRelationInfo<navigator> gives the filter that selects their rows.
  */
 using System;
@@ -26,6 +26,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 	{
 		#region Class Member Declarations
 		private VwWordclassCollection _vwWordclass;
+		private VwArenaGwCollection _vwArenaGw;
 		#endregion
 
 		/// <summary> CTor</summary>
@@ -66,6 +67,8 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 			switch(propertyName)
 			{
 				case "VwWordclass":
+					// the prefetch fills the navigator: it is not to be fetched again on read
+					LazyLoadDue("VwWordclass", false);
 					this.VwWordclass.Add((VwWordclassEntity)entity);
 					break;
 				default:
@@ -79,6 +82,33 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 			IRelationPredicateBucket bucket = new RelationPredicateBucket();
 			bucket.PredicateExpression.Add(new FieldCompareValuePredicate(EntityFieldFactory.Create(VwWordclassFieldIndex.Vocableid), null, ComparisonOperator.Equal, this.Vocableid));
 			return bucket;
+		}
+
+		/// <summary>Returns a new predicate bucket to fetch the related entities of type 'VwArenaGwEntity': VwArenaGw.Vocableid = Vocableid.</summary>
+		public virtual IRelationPredicateBucket GetRelationInfoVwArenaGw()
+		{
+			IRelationPredicateBucket bucket = new RelationPredicateBucket();
+			bucket.PredicateExpression.Add(new FieldCompareValuePredicate(EntityFieldFactory.Create(VwArenaGwFieldIndex.Vocableid), null, ComparisonOperator.Equal, this.Vocableid));
+			return bucket;
+		}
+
+		/// <summary>Retrieves the related entities of type 'VwArenaGwEntity' that also match the filter (may be null): fetched once, again when forceFetch.</summary>
+		public VwArenaGwCollection GetMultiVwArenaGw(bool forceFetch, IPredicateExpression filter)
+		{
+			if(_vwArenaGw==null)
+			{
+				_vwArenaGw = new VwArenaGwCollection();
+			}
+			if(LazyLoadDue("VwArenaGw", forceFetch))
+			{
+				IRelationPredicateBucket bucket = GetRelationInfoVwArenaGw();
+				if(filter != null)
+				{
+					bucket.PredicateExpression.Add(filter);
+				}
+				FetchRelatedEntities(_vwArenaGw, bucket);
+			}
+			return _vwArenaGw;
 		}
 
 		/// <summary>Creates a new IEntityFields2 object with the structure of this entity.</summary>
@@ -215,6 +245,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 					_vwWordclass = new VwWordclassCollection();
 					_vwWordclass.SetContainingEntityInfo(this, "VwArena");
 				}
+				if(LazyLoadDue("VwWordclass", false)) { FetchRelatedEntities(_vwWordclass, GetRelationInfoVwWordclass()); }
 				return _vwWordclass;
 			}
 		}
