@@ -29,7 +29,7 @@ namespace Priderex.MemoduxPlus
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            DbUtils.ActualConnectionString = "Database=" + @".\res\DB\MD-PLUS" + ";Charset=ISO8859_1;ServerType=1";
+            DbUtils.ActualConnectionString = "Database=" + @"./res/DB/MD-PLUS" + ";Charset=ISO8859_1;ServerType=1;User=SYSDBA;ClientLibrary=libfbclient.so.2;Pooling=false";
 
             try
             {

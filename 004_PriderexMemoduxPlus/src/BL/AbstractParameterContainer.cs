@@ -3,6 +3,7 @@
  * a lesson title, a target form name, a vocable flag, free string parameters and the current
  * selection. AbstractParameterContainer is an empty common base.
  */
+using Priderex.MemoduxPlus.Tools;
 namespace Priderex.MemoduxPlus.BL
 {
 	public abstract class AbstractParameterContainer

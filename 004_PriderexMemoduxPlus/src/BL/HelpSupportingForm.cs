@@ -25,7 +25,6 @@ using System.Text.RegularExpressions; // class Regex
 using Microsoft.Win32; // class RegistryKey
 using Priderex.MemoduxPlus.Tools; // Exceptions, Logger.cs
 using Priderex.MemoduxPlus.GUI;
-using Priderex.MemoduxPlus.DataAccessLayer; // DAOBuilder, DB-Server List, class EmployeePF, class RemoteDAO
 using Priderex.MemoduxPlus.BL;
 using Priderex.MemoduxPlus.DB;
 using Priderex.MemoduxPlus.DB.HelperClasses;
@@ -74,6 +73,25 @@ namespace Priderex.MemoduxPlus.BL
          // Subscribed once per instance in the constructor, so every derived form answers help
          // requests without wiring its own handler.
          this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.HelpSupportingForm_HelpRequested);
+      }
+
+      /// <summary>
+      /// .NET raises Shown from the message loop after the first Show; Mono raises it inside Show.
+      /// Raised from the message loop here too, so Shown handlers run after the showing code (the
+      /// MainFrame constructor shows its embedded forms before MainFrame.Instance is set).
+      /// </summary>
+      protected override void OnShown(EventArgs e)
+      {
+         EventHandler oRaiseShown = null;
+         oRaiseShown = delegate(object sender, EventArgs args)
+         {
+            Application.Idle -= oRaiseShown;
+            if (!this.IsDisposed)
+            {
+               base.OnShown(e);
+            }
+         };
+         Application.Idle += oRaiseShown;
       }
 
       private void HelpSupportingForm_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)

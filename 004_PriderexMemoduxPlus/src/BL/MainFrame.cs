@@ -664,7 +664,7 @@ namespace Priderex.MemoduxPlus.BL
             // form.
             if (this.m_strLastBackgroundImage != oContentForm.BackgroundFileName)
             {
-                m_oBackgroundImage = new Bitmap(ResourcesLocations.GetImageLocation() + @"Background\Main\" + oContentForm.BackgroundFileName + ".jpg");
+                m_oBackgroundImage = new Bitmap(new MemoryStream(File.ReadAllBytes(ResourcesLocations.GetImageLocation() + @"Background\Main\" + oContentForm.BackgroundFileName + ".jpg")));
                 m_oContentPanel.BackgroundImage = m_oBackgroundImage;
 
                 // hier: neu setzen und aufrufen der entsprechenden Hintergrundimages für die PensumSelection

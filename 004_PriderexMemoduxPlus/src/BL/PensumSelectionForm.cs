@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using Priderex.MemoduxPlus.GUI.Flash;
 using Priderex.MemoduxPlus.GUI.Events;
 using Priderex.MemoduxPlus.Tools;
-using Priderex.MemoduxPlus.Tools.Logger;
 using Priderex.MemoduxPlus.DB;
 using Priderex.MemoduxPlus.DB.EntityClasses;
 

@@ -14,7 +14,7 @@ namespace Priderex.MemoduxPlus.BL{
 	/// <summary>
 	/// Summary description for TooMuchSelectedLectionsForm.
 	/// </summary>
-	public class TooMuchSelectedLectionsForm : Priderex.MemoduxPlus.GUI.IndependentFlashWindow{
+	public class TooMuchSelectedLectionsForm : Priderex.MemoduxPlus.BL.IndependentFlashWindow{
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>

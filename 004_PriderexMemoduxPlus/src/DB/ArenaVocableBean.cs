@@ -7,6 +7,7 @@
  * it also carry that condition.
  */
 using System.Collections.Generic;
+using Priderex.MemoduxPlus.DB.CollectionClasses;
 using Priderex.MemoduxPlus.DB.EntityClasses;
 using Priderex.MemoduxPlus.DB.HelperClasses;
 using Priderex.MemoduxPlus.Tools;

@@ -33,7 +33,6 @@ using Priderex.MemoduxPlus.DB.HelperClasses;
 
 using Priderex.MemoduxPlus.DB.RelationClasses;
 
-using Priderex.MemoduxPlus.DB.TypedListClasses;
 
 using Priderex.MemoduxPlus.DB.Schola;
 
@@ -712,8 +711,8 @@ namespace Priderex.MemoduxPlus.DB
         }
         
         /// <summary>
-        /// Loads the series' lessons in ascending lesson-number order, restricted to numbers of 500
-        /// and above.
+        /// Loads the series' lessons in ascending lesson-number order, restricted to numbers below
+        /// 500.
         /// </summary>
         public static IList loadLessonsForSeries(string strSeries)
         {
@@ -727,11 +726,11 @@ namespace Priderex.MemoduxPlus.DB
                     ComparisonOperator.Equal,
                     strSeries.ToUpper());
                 oSeriesPred.CaseSensitiveCollation = true;
-                // The lower bound 500 applies to every call, so lessons numbered below 500 are
-                // never returned here or by getMaxLessonForSeries.
+                // Lessons numbered 500 and above are additional lessons; they are never returned
+                // here or by getMaxLessonForSeries.
                 IPredicate oFilterLessonPredicate = 
                     new FieldCompareValuePredicate(LessonFields.Lessonnumber,
-                    ComparisonOperator.GreaterEqual, 500);
+                    ComparisonOperator.LesserThan, 500);
 		        
 				IPredicateExpression oFilterPredExp = new PredicateExpression();
 				oFilterPredExp.Add(oSeriesPred);
@@ -759,7 +758,7 @@ namespace Priderex.MemoduxPlus.DB
 		public static int getMaxLessonForSeries(string strSeries)
 		{
 			// Relies on the ascending sort of loadLessonsForSeries: the last element has the
-			// highest lesson number, for example lessons 500, 501 and 510 give 510.
+			// highest lesson number, for example lessons 1, 2 and 10 give 10.
 			System.Collections.IList oLessonCol = ObjectLoader.loadLessonsForSeries(strSeries);
 			if(oLessonCol.Count >0)
             {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Priderex.MemoduxPlus.DB.Memobox;
 using Priderex.MemoduxPlus.DB.Schola;
-using Priderex.MemoduxPlus.Resources;
 using Priderex.MemoduxPlus.Tools;
 using Priderex.MemoduxPlus.DB.HelperClasses;
 using System;
@@ -30,7 +29,7 @@ namespace Priderex.MemoduxPlus.DB
             m_oUser = new UsersEntity();
             m_oUser.Name = strUserName;
             m_oUser.Passwd = strPassword;
-            m_oUser.Scholagrammarshortcut = true;
+            m_oUser.Scholagrammarshortcut = 1;
             m_oUser.Save();
             m_oSeries = oSeries;
             List<int> oList = new List<int>();
@@ -72,14 +71,14 @@ namespace Priderex.MemoduxPlus.DB
         
         public bool Talk
         {
-            get { return m_oUser.Talk; }
-            set { m_oUser.Talk = value; }
+            get { return m_oUser.Talk != 0; }
+            set { m_oUser.Talk = value ? 1 : 0; }
         }
 
         public bool Sound
         {
-            get { return m_oUser.Sound; }
-            set { m_oUser.Sound = value; }
+            get { return m_oUser.Sound != 0; }
+            set { m_oUser.Sound = value ? 1 : 0; }
         }
 
         public int Volume
@@ -108,8 +107,8 @@ namespace Priderex.MemoduxPlus.DB
 
         public bool ScholaGrammarShortcut
         {
-            get { return m_oUser.Scholagrammarshortcut; }
-            set { m_oUser.Scholagrammarshortcut = value; }
+            get { return m_oUser.Scholagrammarshortcut != 0; }
+            set { m_oUser.Scholagrammarshortcut = value ? 1 : 0; }
         }
 
         public void setUserPassword(String strUserPassword)

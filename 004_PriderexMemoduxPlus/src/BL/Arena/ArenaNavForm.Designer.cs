@@ -84,7 +84,7 @@ namespace Priderex.MemoduxPlus.BL.Arena
         private void ArenaNavForm_FLStartOneFromFourClick(object sender, GUI.Events.FLStartLessonClickEventArgs e)
         {
             MainFrame.SetCursor(Cursors.WaitCursor);
-            var container = new Priderex.MemoduxPlus.GUI.CSharp.SliderParameterContainer(min: 2, max: 20, stepSize: 10, defaultCount: 1, lessonCount: 50, selectedCount: 25, titleExercise: "- Eins aus Vier -", lessonName: "OneFromFourForm",allowsZeroSelection:true);
+            var container = new SliderParameterContainer(2, 20, 10, 1, 50, 25, "- Eins aus Vier -", "OneFromFourForm", true);
             container.MaxCount = DB.ObjectLoader.loadVocableForArena(DataContainer.Instance.SelectedLectionnumbers.ToArray(), ResourcesLocations.GetSeriesCode()).Count;
             container.SelectedCount = container.DefaultCount = container.MaxCount > 1 ? container.MaxCount / 2 : 1;
             MainFrame.SetCursor(Cursors.Default);
@@ -114,7 +114,7 @@ namespace Priderex.MemoduxPlus.BL.Arena
 
             hasVerbs = Priderex.MemoduxPlus.DB.Arena.ArenaLoader.isInflectTimePossible(lectionNumber, DataContainer.Instance.User.getSeriesCode(), "Verb");
 
-            var container = new GUI.CSharp.InflectSliderParameterContainer("", 10, 120, 60, 1, 1, 1, "- Flektieren auf Zeit -", "InflectTimeForm", false);
+            var container = new InflectSliderParameterContainer("", 10, 120, 60, 1, 1, 1, "- Flektieren auf Zeit -", "InflectTimeForm", false);
 
             if (hasNouns) { sum++; }
             if (hasAdjectives) { sum++; }

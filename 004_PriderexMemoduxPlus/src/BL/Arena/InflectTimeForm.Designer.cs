@@ -12,7 +12,6 @@ using Priderex.MemoduxPlus.GUI.CSharp;
 using Priderex.MemoduxPlus.GUI.Events;
 using Priderex.MemoduxPlus.GUI.Flash.Arena;
 using Priderex.MemoduxPlus.Tools;
-using Priderex.MemoduxPlus.GUI.Flash.HD2;
 
 #endregion
 

@@ -25,7 +25,6 @@ using Priderex.MemoduxPlus.DB.Memobox;
 using Priderex.MemoduxPlus.DB.Arena;
 using Priderex.MemoduxPlus.GUI;
 using Priderex.MemoduxPlus.Tools;
-using Priderex.Flash;
 
 namespace Priderex.MemoduxPlus.BL.Arena
 {

@@ -8,7 +8,6 @@ using Priderex.MemoduxPlus.GUI;
 using Priderex.MemoduxPlus.GUI.Events;
 using Priderex.MemoduxPlus.GUI.CSharp;
 using Priderex.MemoduxPlus.GUI.Flash.Campus;
-using Priderex.MemoduxPlus.Tools.Config;
 
 namespace Priderex.MemoduxPlus.BL.Campus
 {

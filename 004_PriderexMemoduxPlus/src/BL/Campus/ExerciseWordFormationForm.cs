@@ -193,7 +193,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
                     // for Prefix
                     strType1 = "Präfix";
                     strType2 = "Wortbasis";
-                    strWord1 = ((PrefixEntityBase)oVocableBean.getPrefix()).Name;
+                    strWord1 = ((PrefixEntity)oVocableBean.getPrefix()).Name;
                     strWord2 = oVocableBean.getSimplex().getWord();
                     bOK = true;
                 }
@@ -204,7 +204,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
                     strType1 = "Wortbasis";
                     strType2 = "Suffix";
                     strWord1 = oVocableBean.getSimplex().getWord();
-                    strWord2 = ((SuffixEntityBase)oVocableBean.getSuffix()).Name;
+                    strWord2 = ((SuffixEntity)oVocableBean.getSuffix()).Name;
                     bOK = true;
                 }
 
@@ -218,7 +218,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
                         {
                             strType1 = "Präfix";
                             strType2 = "Wortbasis";
-                            strWord1 = ((PrefixEntityBase)oVocableBean.getPrefix()).Name;
+                            strWord1 = ((PrefixEntity)oVocableBean.getPrefix()).Name;
                             strWord2 = oVocableBean.getSimplex().getWord();
                             bOK = true;
                         }
@@ -228,7 +228,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
                                 strType1 = "Wortbasis";
                                 strType2 = "Suffix";
                                 strWord1 = oVocableBean.getSimplex().getWord();
-                                strWord2 = ((SuffixEntityBase)oVocableBean.getSuffix()).Name;
+                                strWord2 = ((SuffixEntity)oVocableBean.getSuffix()).Name;
                                 bOK = true;
                             }
                     }
@@ -239,7 +239,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
                             strType1 = "Wortbasis";
                             strType2 = "Suffix";
                             strWord1 = oVocableBean.getSimplex().getWord();
-                            strWord2 = ((SuffixEntityBase)oVocableBean.getSuffix()).Name;
+                            strWord2 = ((SuffixEntity)oVocableBean.getSuffix()).Name;
                             bOK = true;
                         }
                         else
@@ -248,7 +248,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
                                 // for Prefix
                                 strType1 = "Präfix";
                                 strType2 = "Wortbasis";
-                                strWord1 = ((PrefixEntityBase)oVocableBean.getPrefix()).Name;
+                                strWord1 = ((PrefixEntity)oVocableBean.getPrefix()).Name;
                                 strWord2 = oVocableBean.getSimplex().getWord();
                                 bOK = true;
                             }
@@ -351,8 +351,8 @@ namespace Priderex.MemoduxPlus.BL.Campus
             if (strWord == "Präfix")
             {
                 // for Prefix
-                strPart = ((PrefixEntityBase)oVocableBean.getPrefix()).Name;
-                strTranslation = ((PrefixEntityBase)oVocableBean.getPrefix()).Translation;
+                strPart = ((PrefixEntity)oVocableBean.getPrefix()).Name;
+                strTranslation = ((PrefixEntity)oVocableBean.getPrefix()).Translation;
             }
             else
                 if (strWord == "Wortbasis")
@@ -383,8 +383,8 @@ namespace Priderex.MemoduxPlus.BL.Campus
                     if (strWord == "Suffix")
                     {
                         // for Suffix
-                        strPart = ((SuffixEntityBase)oVocableBean.getSuffix()).Name;
-                        strTranslation = ((SuffixEntityBase)oVocableBean.getSuffix()).Translation;
+                        strPart = ((SuffixEntity)oVocableBean.getSuffix()).Name;
+                        strTranslation = ((SuffixEntity)oVocableBean.getSuffix()).Translation;
                     }
 
             // create the WordFormationHelp form and display the hint

@@ -5,12 +5,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Priderex.MemoduxPlus.DB.Campus;
-using Priderex.MemoduxPlus.GUI.Campus.CSharp;
 using Priderex.MemoduxPlus.GUI.Events;
 using Priderex.MemoduxPlus.GUI.Flash.Campus;
 using Priderex.MemoduxPlus.Tools;
-using Priderex.MemoduxPlus.GUI.Campus;
-using Priderex.MemoduxPlus.GUI.Flash.HD2;
 
 #endregion
 

@@ -4,7 +4,6 @@
  */
 #region Usings
 
-using Priderex.MemoduxPlus.GUI.DialogForms;
 using Priderex.MemoduxPlus.GUI.Flash;
 
 #endregion

@@ -12,8 +12,6 @@ using Priderex.MemoduxPlus.GUI.CSharp;
 using Priderex.MemoduxPlus.GUI.Flash.Schola;
 using System.Windows.Forms;
 using Priderex.MemoduxPlus.GUI.Events;
-using Priderex.MemoduxPlus.Tools.Config;
-using Priderex.MemoduxPlus.BL.Schola.LemmaPhrase;
 
 namespace Priderex.MemoduxPlus.BL.Schola
 {

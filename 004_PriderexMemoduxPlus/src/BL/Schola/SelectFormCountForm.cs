@@ -13,7 +13,6 @@ using Priderex.MemoduxPlus.GUI;
 using Priderex.MemoduxPlus.GUI.CSharp;
 using Priderex.MemoduxPlus.GUI.Flash.Schola;
 using Priderex.MemoduxPlus.GUI.Events;
-using Priderex.MemoduxPlus.Tools.Config;
 
 namespace Priderex.MemoduxPlus.BL.Schola
 {

@@ -6,7 +6,6 @@
  * lesson numbers, so rows from lessons near that one score higher.
  */
 using Priderex.MemoduxPlus.DB.EntityClasses;
-using Priderex.MemoduxPlus.GUI.Type;
 using Priderex.MemoduxPlus.BL;
 using Priderex.MemoduxPlus.Tools;
 

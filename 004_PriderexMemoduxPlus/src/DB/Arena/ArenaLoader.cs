@@ -65,11 +65,11 @@ namespace Priderex.MemoduxPlus.DB.Arena
                         // These relations must join each table to the next in this chain, so that
                         // the lesson and series predicates can reach tables not directly related
                         // to vocables.
-                        relCollection.Add(VocableEntityBase.Relations.TranslationEntityUsingVocableid);
-                        relCollection.Add(TranslationEntityBase.Relations.Trans2LesEntityUsingTranslationid);
-                        relCollection.Add(Trans2LesEntityBase.Relations.LessonEntityUsingLessonid);
-                        relCollection.Add(LessonEntityBase.Relations.BookEntityUsingBookid);
-                        relCollection.Add(BookEntityBase.Relations.SeriesEntityUsingSeriesid);
+                        relCollection.Add(VocableEntity.Relations.TranslationEntityUsingVocableid);
+                        relCollection.Add(TranslationEntity.Relations.Trans2LesEntityUsingTranslationid);
+                        relCollection.Add(Trans2LesEntity.Relations.LessonEntityUsingLessonid);
+                        relCollection.Add(LessonEntity.Relations.BookEntityUsingBookid);
+                        relCollection.Add(BookEntity.Relations.SeriesEntityUsingSeriesid);
 
                         IPredicateExpression filter = new PredicateExpression();
                         filter.Add(predLesson); //Lektionenfilter
@@ -98,7 +98,7 @@ namespace Priderex.MemoduxPlus.DB.Arena
                         }
                         // Added after the switch because every surviving case filters on
                         // WordclassFields, which needs this join.
-                        relCollection.Add(VocableEntityBase.Relations.WordclassEntityUsingWordclassid);
+                        relCollection.Add(VocableEntity.Relations.WordclassEntityUsingWordclassid);
 
                         VocableCollection voc = new VocableCollection();
                         try
@@ -262,14 +262,14 @@ namespace Priderex.MemoduxPlus.DB.Arena
                         filter = new PredicateExpression(predSeries);
                         filter.Add(combinedLessonFilter);
                         RelationCollection relCollection = new RelationCollection();
-                        relCollection.Add(VocableEntityBase.Relations.TranslationEntityUsingVocableid);
-                        relCollection.Add(TranslationEntityBase.Relations.Trans2LesEntityUsingTranslationid);
-                        relCollection.Add(Trans2LesEntityBase.Relations.LessonEntityUsingLessonid);
-                        relCollection.Add(LessonEntityBase.Relations.BookEntityUsingBookid);
-                        relCollection.Add(BookEntityBase.Relations.SeriesEntityUsingSeriesid);
+                        relCollection.Add(VocableEntity.Relations.TranslationEntityUsingVocableid);
+                        relCollection.Add(TranslationEntity.Relations.Trans2LesEntityUsingTranslationid);
+                        relCollection.Add(Trans2LesEntity.Relations.LessonEntityUsingLessonid);
+                        relCollection.Add(LessonEntity.Relations.BookEntityUsingBookid);
+                        relCollection.Add(BookEntity.Relations.SeriesEntityUsingSeriesid);
 
                         filter.Add(WordclassFields.Name == strWordClass);
-                        relCollection.Add(VocableEntityBase.Relations.WordclassEntityUsingWordclassid);
+                        relCollection.Add(VocableEntity.Relations.WordclassEntityUsingWordclassid);
 
                         VocableCollection voc = new VocableCollection();
 

@@ -68,14 +68,14 @@ namespace Priderex.MemoduxPlus.DB.Campus
 				predExpr.Add(new FieldCompareValuePredicate(VwVocableFlectionFields.Lessonnumber, ComparisonOperator.NotEqual, m_oVocable.Lessonnumber));
 
 				// 1.3 Lesson
-				relations.Add(VwVocableFlectionEntityBase.Relations.VocableEntityUsingVocableid);
+				relations.Add(VwVocableFlectionEntity.Relations.VocableEntityUsingVocableid);
 				// Join chain from the view through vocable, translation, lesson link, lesson and
 				// book to series, so lesson and series columns can be filtered.
-				relations.Add(VocableEntityBase.Relations.TranslationEntityUsingVocableid);
-				relations.Add(TranslationEntityBase.Relations.Trans2LesEntityUsingTranslationid);
-				relations.Add(Trans2LesEntityBase.Relations.LessonEntityUsingLessonid);
-				relations.Add(LessonEntityBase.Relations.BookEntityUsingBookid);
-				relations.Add(BookEntityBase.Relations.SeriesEntityUsingSeriesid);
+				relations.Add(VocableEntity.Relations.TranslationEntityUsingVocableid);
+				relations.Add(TranslationEntity.Relations.Trans2LesEntityUsingTranslationid);
+				relations.Add(Trans2LesEntity.Relations.LessonEntityUsingLessonid);
+				relations.Add(LessonEntity.Relations.BookEntityUsingBookid);
+				relations.Add(BookEntity.Relations.SeriesEntityUsingSeriesid);
 				predExpr.Add( new FieldCompareValuePredicate( LessonFields.Lessonnumber, ComparisonOperator.NotEqual, m_oVocable.Lessonnumber ) );
 				// predicate1 is reused for the series filter on the joined Series entity. The
 				// first predicate is already in predExpr, so reassigning the variable does not
@@ -96,21 +96,21 @@ namespace Priderex.MemoduxPlus.DB.Campus
 				// Word-class exercises match the counter value against the word class name of the
 				// form.
 				case CounterCouplesLoader.Types.WORDCLASSDIFFER:
-					relations.Add(VwVocableFlectionEntityBase.Relations.WordclassEntityUsingWcid);
+					relations.Add(VwVocableFlectionEntity.Relations.WordclassEntityUsingWcid);
 					predExpr.Add( WordclassFields.Name == m_oVocable.CounterValueDB);
 					break;
 				case CounterCouplesLoader.Types.CONJUGATIONDIFFER: // Wortart bleibt gleich, deshalb keine Ünderung
 				case CounterCouplesLoader.Types.DECLINSIONDIFFER: // Wortart bleibt gleich, deshalb keine Ünderung
 					// Conjugation and declension exercises reach the class value through the
 					// vocable's class group and its value links.
-					relations.Add(VwVocableFlectionEntityBase.Relations.VocableEntityUsingVocableid);
-					relations.Add(VocableEntityBase.Relations.ClassgroupEntityUsingClassgroupid);
-					relations.Add(ClassgroupEntityBase.Relations.Cv2CgEntityUsingClassgroupid);
-					relations.Add(Cv2CgEntityBase.Relations.ClassvalueEntityUsingClassvalueid);
+					relations.Add(VwVocableFlectionEntity.Relations.VocableEntityUsingVocableid);
+					relations.Add(VocableEntity.Relations.ClassgroupEntityUsingClassgroupid);
+					relations.Add(ClassgroupEntity.Relations.Cv2CgEntityUsingClassgroupid);
+					relations.Add(Cv2CgEntity.Relations.ClassvalueEntityUsingClassvalueid);
 					predExpr.Add( ClassvalueFields.Name == m_oVocable.CounterValueDB);
 					break;
 				case CounterCouplesLoader.Types.VERBFORMDIFFER:
-					relations.Add(VwVocableFlectionEntityBase.Relations.WordclassEntityUsingWcid);
+					relations.Add(VwVocableFlectionEntity.Relations.WordclassEntityUsingWcid);
 					predExpr.Add( WordclassFields.Name == m_oVocable.CounterValueDB);
 					break;
 				case CounterCouplesLoader.Types.CASEDIFFER: // Wortart bleibt gleich, deshalb keine Ünderung
@@ -119,9 +119,9 @@ namespace Priderex.MemoduxPlus.DB.Campus
 				case CounterCouplesLoader.Types.GENUSVERBIDIFFER: // Wortart bleibt gleich, deshalb keine Ünderung
 					// Case, tense, mode and genus exercises reach the form value through the form
 					// and its value links.
-					relations.Add(VwVocableFlectionEntityBase.Relations.FormEntityUsingFormid);
-					relations.Add(FormEntityBase.Relations.Fv2FormEntityUsingFormid);
-					relations.Add(Fv2FormEntityBase.Relations.FormvalueEntityUsingFormvalueid);
+					relations.Add(VwVocableFlectionEntity.Relations.FormEntityUsingFormid);
+					relations.Add(FormEntity.Relations.Fv2FormEntityUsingFormid);
+					relations.Add(Fv2FormEntity.Relations.FormvalueEntityUsingFormvalueid);
 					predExpr.Add( FormvalueFields.Name == m_oVocable.CounterValueDB);
 					break;
 			}

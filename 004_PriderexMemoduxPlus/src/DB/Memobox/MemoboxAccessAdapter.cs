@@ -101,7 +101,7 @@ namespace Priderex.MemoduxPlus.DB.Memobox
             for (int i = 0; i < oVocableList.Count && oMBIDList.Count < MAX_ROW_COUNT; i++)
             {
                 IVocable oVocable = (IVocable)oVocableList[i];
-                int[] vokLessIDs = oVocable.getLessonIDs();
+                List<int> vokLessIDs = oVocable.getLessonIDs();
                 foreach (int iLessID in vokLessIDs)
                 {
                     LessonEntity oLesson = new LessonEntity(iLessID);

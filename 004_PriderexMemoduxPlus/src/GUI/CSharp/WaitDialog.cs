@@ -286,6 +286,11 @@ namespace Priderex.MemoduxPlus.GUI.CSharp {
                 } catch (NullReferenceException) {
                     logger.Warning("NullReferenceException beim Zeichnen des Bildes.", "s_oInstance_Paint");
 
+                } catch (Exception ex) {
+                    // Mono's CopyFromScreen (X11) throws for a region partly off the screen, where
+                    // Windows copies what is on it; the overlay then stays without the snapshot.
+                    s_bPainted = true;
+                    logger.Warning("Exception beim Zeichnen des Bildes: " + ex.Message, "s_oInstance_Paint");
                 }
             }
             Thread.EndCriticalRegion();

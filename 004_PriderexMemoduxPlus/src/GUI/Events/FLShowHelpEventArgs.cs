@@ -2,7 +2,6 @@
  * Event data carrying a single word from the Flash movie; the word is set once in the constructor
  * and can only be read afterwards.
  */
-using Priderex.MemoduxPlus.CustomDB;
 
 namespace Priderex.MemoduxPlus.GUI.Events
 {

@@ -28,7 +28,7 @@ namespace Priderex.MemoduxPlus.GUI.Flash
       InitializeComponent();
       // The movie path is set after InitializeComponent and is built from the shared FlashFilePath
       // base folder.
-      this.AXShockwaveFlash.FlashProperty_Movie = DictionaryControl.FlashFilePath + "Dictionary.swf";
+      this.AXShockwaveFlash.FlashProperty_Movie = FlashFilePath + "Dictionary.swf";
     }
 
     public override void FlashCall( string strAreaName , string strClassName , string strAction , List<string> strParameterList )

@@ -31,7 +31,7 @@ namespace Priderex.MemoduxPlus.GUI.Flash.Arena
     {
       InitializeComponent();
 
-      this.AXShockwaveFlash.FlashProperty_Movie = ContentControl.FlashFilePath + "Arena//Coin.swf";
+      this.AXShockwaveFlash.FlashProperty_Movie = FlashFilePath + "Arena//Coin.swf";
     }
 
     public override void FlashCall( string strAreaName , string strClassName , string strAction , List<string> strParameterList )

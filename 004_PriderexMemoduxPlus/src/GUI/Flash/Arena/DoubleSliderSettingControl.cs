@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Priderex.MemoduxPlus.GUI;
 using System.Collections.Generic;
-using Priderex.MemoduxPlus.BL.Utils;
 using Priderex.MemoduxPlus.GUI.Events;
 
 namespace Priderex.MemoduxPlus.GUI.Flash.Arena
@@ -20,7 +19,7 @@ namespace Priderex.MemoduxPlus.GUI.Flash.Arena
     /// <summary>
     /// Interaktionslogik für Seiten, die die Flash-REssource DoubleSliderSetting.swf nutzen.
     /// </summary>
-    public class DoubleSliderSettingControl : Priderex.MemoduxPlus.GUI.ContentControl
+    public class DoubleSliderSettingControl : Priderex.MemoduxPlus.GUI.Flash.ContentControl
     {
         #region member_variables
 

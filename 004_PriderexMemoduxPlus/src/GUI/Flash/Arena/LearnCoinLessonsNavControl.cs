@@ -28,7 +28,7 @@ namespace Priderex.MemoduxPlus.GUI.Flash.Arena
     public LearnCoinLessonsNavControl()
     {
       InitializeComponent();
-      this.AXShockwaveFlash.FlashProperty_Movie = ContentControl.FlashFilePath + "Arena\\LearnCoinLessons.swf";
+      this.AXShockwaveFlash.FlashProperty_Movie = FlashFilePath + "Arena\\LearnCoinLessons.swf";
     }
 
     public override void FlashCall( string strAreaName , string strClassName , string strAction , List<string> strParameterList )

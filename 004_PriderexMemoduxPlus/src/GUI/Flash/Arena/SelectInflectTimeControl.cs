@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Priderex.MemoduxPlus.GUI;
 using System.Collections.Generic;
-using Priderex.MemoduxPlus.BL.Utils;
 using Priderex.MemoduxPlus.GUI.Events;
 
 namespace Priderex.MemoduxPlus.GUI.Flash.Arena
@@ -18,7 +17,7 @@ namespace Priderex.MemoduxPlus.GUI.Flash.Arena
     /// <summary>
     /// Interaktionslogik für Seiten, die die Flash-REssource SelectInflectTime.swf nutzen.
     /// </summary>
-    public class SelectInflectTimeControl : Priderex.MemoduxPlus.GUI.ContentControl
+    public class SelectInflectTimeControl : Priderex.MemoduxPlus.GUI.Flash.ContentControl
     {
         #region member_variables
 

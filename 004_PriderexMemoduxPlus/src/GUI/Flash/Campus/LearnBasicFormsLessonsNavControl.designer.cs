@@ -9,7 +9,6 @@ using Priderex.MemoduxPlus.DB;
 using Priderex.MemoduxPlus.DB.EntityClasses;
 using System.Collections.Generic;
 using Priderex.MemoduxPlus.Tools;
-using Priderex.MemoduxPlus.GUI.Control;
 
 namespace Priderex.MemoduxPlus.GUI.Flash.Campus
 {

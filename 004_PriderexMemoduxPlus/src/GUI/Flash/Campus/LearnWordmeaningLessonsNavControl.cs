@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Priderex.MemoduxPlus.GUI.Events;
 using System;
-using Priderex.MemoduxPlus.Resources;
 using System.Collections.Generic;
 namespace Priderex.MemoduxPlus.GUI.Flash.Campus
 {

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using Priderex.MemoduxPlus.BL;
 using Priderex.MemoduxPlus.DB;
 using Priderex.MemoduxPlus.GUI.Events;
+using FlashCall2FSCommand = Priderex.MemoduxPlus.GUI.Flash;
 
 namespace Priderex.MemoduxPlus.GUI.Flash.Campus
 {

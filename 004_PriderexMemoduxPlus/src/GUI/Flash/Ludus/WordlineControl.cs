@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Priderex.MemoduxPlus.GUI;
 using System.Collections.Generic;
-using Priderex.MemoduxPlus.BL.Utils;
 using Priderex.MemoduxPlus.GUI.Events;
 using Priderex.MemoduxPlus.DB.EntityClasses;
 using Priderex.MemoduxPlus.DB.HelperClasses;
@@ -22,7 +21,7 @@ namespace Priderex.MemoduxPlus.GUI.Flash.Ludus
     /// <summary>
     /// Interaktionslogik für Seiten, die die Flash-REssource Wordline.swf nutzen.
     /// </summary>
-    public class WordlineControl : Priderex.MemoduxPlus.GUI.ContentControl
+    public class WordlineControl : Priderex.MemoduxPlus.GUI.Flash.ContentControl
     {
         #region member_variables
 

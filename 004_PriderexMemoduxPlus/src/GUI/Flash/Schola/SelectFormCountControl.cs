@@ -8,8 +8,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Priderex.MemoduxPlus.BL;
-using Priderex.MemoduxPlus.BL.CrossSeries;
-using Priderex.MemoduxPlus.CustomDB;
 using Priderex.MemoduxPlus.DB;
 using Priderex.MemoduxPlus.GUI.Events;
 

@@ -1,0 +1,209 @@
+/*
+ * Test helper: runs the program's own Main in an AppDomain of its own, with the current
+ * directory on a fresh database, and plays the movie's part: it calls FlashCall on the control
+ * of the page on screen, as the movie would, and answers the program's message boxes.
+ */
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Security;
+using System.Threading;
+using System.Windows.Forms;
+using Priderex.MemoduxPlus.BL;
+using Priderex.MemoduxPlus.GUI.CSharp;
+using Priderex.MemoduxPlus.GUI.Flash;
+
+namespace Priderex.MemoduxPlus.Tests
+{
+    public sealed class ProgramDriver : IDisposable
+    {
+        private readonly AppDomain m_oDomain;
+        private readonly Thread m_oThread;
+        public readonly string Database;
+
+        /// <summary>Starts the program on the given database file, which lies in res/DB below its folder.</summary>
+        public ProgramDriver(string strDatabase)
+        {
+            Database = strDatabase;
+            Environment.CurrentDirectory = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(strDatabase), "..", ".."));
+            string strBase = AppDomain.CurrentDomain.BaseDirectory;
+            AppDomainSetup oSetup = new AppDomainSetup();
+            oSetup.ApplicationBase = strBase;
+            oSetup.ConfigurationFile = Path.Combine(strBase, "MemoduxPLUS.exe.config");
+            AppDomain oDomain = m_oDomain = AppDomain.CreateDomain("MemoduxPLUS", null, oSetup);
+            m_oThread = new Thread(() =>
+            {
+                try { oDomain.ExecuteAssembly(Path.Combine(strBase, "MemoduxPLUS.exe")); }
+                catch (Exception ex) { Console.WriteLine("MemoduxPLUS ended with " + ex); }
+            });
+            m_oThread.IsBackground = true;
+            m_oThread.SetApartmentState(ApartmentState.STA);
+            m_oThread.Start();
+            Stopwatch oWatch = Stopwatch.StartNew();
+            while (Page() == null)
+            {
+                if (oWatch.Elapsed.TotalSeconds > 60 || !m_oThread.IsAlive) throw new TimeoutException("the main window did not open");
+                Thread.Sleep(100);
+            }
+        }
+
+        public ProgramDriver() : this(TestDatabase.Create()) { }
+
+        private object Call(string strMethod, params object[] oArgs)
+        {
+            m_oDomain.SetData("method", strMethod);
+            m_oDomain.SetData("args", oArgs);
+            m_oDomain.DoCallBack(InProgram.Dispatch);
+            return m_oDomain.GetData("result");
+        }
+
+        /// <summary>The class name of the page on screen, null before the main window is shown.</summary>
+        public string Page() { return (string)Call("Page"); }
+
+        /// <summary>
+        /// The movie of the page on screen calls FlashCall(area, class, action, parameters). Returns
+        /// when the program has handled it, or with the caption of the dialog it opened meanwhile.
+        /// </summary>
+        public string Flash(string strArea, string strClass, string strAction, params string[] strParameters)
+        {
+            return (string)Call("Flash", "Page", strArea, strClass, strAction, strParameters);
+        }
+
+        /// <summary>The same for the movie of the lesson picker ("Pensum") or of the open dialog ("Dialog").</summary>
+        public string FlashIn(string strTarget, string strAction, params string[] strParameters)
+        {
+            return (string)Call("Flash", strTarget, "", "", strAction, strParameters);
+        }
+
+        /// <summary>Answers the open message box with its first button (OK, Yes) or its second (No) and returns the next dialog, if one opens.</summary>
+        public string Answer(bool bFirstButton) { return (string)Call("Answer", bFirstButton); }
+
+        /// <summary>Reads a value of the running program: a public static property path such as "BL.DataContainer.Instance.User" or "Application.ProductVersion".</summary>
+        public object Read(string strExpression) { return Call("Read", strExpression); }
+
+        /// <summary>Closes the main window as the user does and waits for Main to return.</summary>
+        public string Close() { return (string)Call("Close"); }
+
+        public bool HasExited { get { return !m_oThread.IsAlive; } }
+
+        public void Dispose()
+        {
+            if (m_oThread.IsAlive)
+            {
+                string strDialog = Close();
+                while (strDialog != null) strDialog = Answer(true);
+            }
+            // the domain stays loaded: unloading a domain that ran Windows Forms crashes Mono
+            m_oThread.Join(20000);
+        }
+    }
+
+    /// <summary>Runs inside the program's AppDomain; every member works on the program's UI thread.</summary>
+    public static class InProgram
+    {
+        private static IAsyncResult s_oPending;
+
+        public static void Dispatch()
+        {
+            AppDomain oDomain = AppDomain.CurrentDomain;
+            MethodInfo oMethod = typeof(InProgram).GetMethod((string)oDomain.GetData("method"));
+            oDomain.SetData("result", oMethod.Invoke(null, (object[])oDomain.GetData("args")));
+        }
+
+        private static MainFrame Frame()
+        {
+            return Application.OpenForms.OfType<MainFrame>().FirstOrDefault();
+        }
+
+        private static object OnUi(Func<object> oFunction)
+        {
+            return Frame().Invoke(oFunction);
+        }
+
+        public static string Page()
+        {
+            MainFrame oFrame = Frame();
+            if (oFrame == null || !MainFrame.Loaded) return null;
+            return (string)oFrame.Invoke(new Func<object>(() => oFrame.Visible && oFrame.CurrentContentForm != null ? oFrame.CurrentContentForm.GetType().Name : null));
+        }
+
+        /// <summary>Starts the call on the UI thread and waits until it is done or a dialog is open.</summary>
+        private static string Await(Action oAction)
+        {
+            s_oPending = Frame().BeginInvoke(oAction);
+            return WaitPending();
+        }
+
+        private static string WaitPending()
+        {
+            Stopwatch oWatch = Stopwatch.StartNew();
+            while (oWatch.Elapsed.TotalSeconds < 60)
+            {
+                MainFrame oFrame = Frame();
+                if (s_oPending.IsCompleted || oFrame == null) return null;
+                string strDialog = (string)oFrame.Invoke(new Func<object>(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).Select(f => f.Text).LastOrDefault()));
+                if (strDialog != null) return strDialog;
+                Thread.Sleep(50);
+            }
+            throw new TimeoutException("the program did not answer");
+        }
+
+        public static string Flash(string strTarget, string strArea, string strClass, string strAction, string[] strParameters)
+        {
+            MainFrame oFrame = Frame();
+            FlashControl oControl = (FlashControl)OnUi(() =>
+                strTarget == "Pensum" ? (object)oFrame.PensumSelection.EmbeddedGUIControl
+                : strTarget == "Dialog" ? Application.OpenForms.OfType<IndependentFlashWindow>().Last().EmbeddedGUIControl
+                : oFrame.CurrentContentForm.EmbeddedGUIControl);
+            // the movie's ExternalInterface call, as the Flash object hands it to the control
+            string strRequest = "<invoke name=\"FlashCall\" returntype=\"xml\"><arguments>"
+                + string.Concat(new[] { strArea, strClass, strAction }.Concat(strParameters).Select(p => "<string>" + SecurityElement.Escape(p) + "</string>"))
+                + "</arguments></invoke>";
+            return Await(() => oControl.FlashCall(oControl, strRequest));
+        }
+
+        public static string Answer(bool bFirstButton)
+        {
+            OnUi(() =>
+            {
+                Form oDialog = Application.OpenForms.Cast<Form>().Last(f => f.Modal && f.Visible);
+                if (oDialog is MDMessageBox)
+                {
+                    MessageBoxButtons oButtons = (MessageBoxButtons)typeof(MDMessageBox).GetField("s_oButtons", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                    bool bYesNo = oButtons == MessageBoxButtons.YesNo || oButtons == MessageBoxButtons.YesNoCancel;
+                    MDMessageBox.DialogResult = !bFirstButton ? DialogResult.No : bYesNo ? DialogResult.Yes : DialogResult.OK;
+                }
+                oDialog.Close();
+                return null;
+            });
+            return WaitPending();
+        }
+
+        public static string Close()
+        {
+            MainFrame oFrame = Frame();
+            return Await(() => oFrame.Close());
+        }
+
+        public static object Read(string strExpression)
+        {
+            return OnUi(() =>
+            {
+                string[] strParts = strExpression.Split('.');
+                int i = 2;
+                Type oType = strParts[0] == "Application" ? typeof(Application) : typeof(MainFrame).Assembly.GetType("Priderex.MemoduxPlus." + strParts[0] + "." + strParts[1]);
+                if (oType == typeof(Application)) i = 1;
+                object oValue = null;
+                for (; i < strParts.Length; i++)
+                {
+                    PropertyInfo oProperty = (oValue == null ? oType : oValue.GetType()).GetProperty(strParts[i]);
+                    oValue = oProperty.GetValue(oValue, null);
+                }
+                return oValue is string || oValue is bool || oValue is int || oValue == null ? oValue : oValue.ToString();
+            });
+        }
+    }
+}
