@@ -185,7 +185,7 @@ namespace Priderex.MemoduxPlus.Tests
         public static string Close()
         {
             MainFrame oFrame = Frame();
-            return Await(() => oFrame.Close());
+            return oFrame == null ? null : Await(() => oFrame.Close());
         }
 
         public static object Read(string strExpression)

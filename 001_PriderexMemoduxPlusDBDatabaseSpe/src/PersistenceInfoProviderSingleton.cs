@@ -322,7 +322,7 @@ namespace Priderex.MemoduxPlus.DB.DatabaseSpecific
 			base.AddElementFieldMapping( "CountercouplesbothEntity", "Exercisetype", "EXERCISETYPE", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 0);
 			base.AddElementFieldMapping( "CountercouplesbothEntity", "Valuea", "VALUEA", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 1);
 			base.AddElementFieldMapping( "CountercouplesbothEntity", "Valueb", "VALUEB", false, 16, 100, 0, 0, false, @"", (null), typeof(System.String), 2);
-			base.AddElementFieldMapping( "CountercouplesbothEntity", "Isboth", "ISBOTH", true, 10, 4, 0, 0, false, @"", new Priderex.MemoduxPlus.DB.HelperClasses.BooleanNumericConverter(), typeof(System.Int32), 3);
+			base.AddElementFieldMapping( "CountercouplesbothEntity", "Isboth", "ISBOTH", true, 10, 4, 0, 0, false, @"", new SD.LLBLGen.Pro.TypeConverters.BooleanNumericConverter(), typeof(System.Int32), 3);
 		}
 
 		/// <summary> Inits EntityMaps and their relations for the Cv2CgEntity (table CV2CG) and all its FieldMaps </summary>
@@ -648,8 +648,8 @@ namespace Priderex.MemoduxPlus.DB.DatabaseSpecific
 			base.AddElementFieldMapping( "VwScholaLg2LesEntity", "Wcname", "WCNAME", false, 16, 50, 0, 0, false, @"", (null), typeof(System.String), 3);
 			base.AddElementFieldMapping( "VwScholaLg2LesEntity", "Seriescode", "SERIESCODE", false, 16, 10, 0, 0, false, @"", (null), typeof(System.String), 4);
 			base.AddElementFieldMapping( "VwScholaLg2LesEntity", "Lessonnumber", "LESSONNUMBER", false, 10, 4, 0, 0, false, @"", (null), typeof(System.Int32), 5);
-			base.AddElementFieldMapping( "VwScholaLg2LesEntity", "Isrule", "ISRULE", false, 10, 4, 0, 0, false, @"", new Priderex.MemoduxPlus.DB.HelperClasses.BooleanNumericConverter(), typeof(System.Int32), 6);
-			base.AddElementFieldMapping( "VwScholaLg2LesEntity", "Onlyform", "ONLYFORM", false, 10, 4, 0, 0, false, @"", new Priderex.MemoduxPlus.DB.HelperClasses.BooleanNumericConverter(), typeof(System.Int32), 7);
+			base.AddElementFieldMapping( "VwScholaLg2LesEntity", "Isrule", "ISRULE", false, 10, 4, 0, 0, false, @"", new SD.LLBLGen.Pro.TypeConverters.BooleanNumericConverter(), typeof(System.Int32), 6);
+			base.AddElementFieldMapping( "VwScholaLg2LesEntity", "Onlyform", "ONLYFORM", false, 10, 4, 0, 0, false, @"", new SD.LLBLGen.Pro.TypeConverters.BooleanNumericConverter(), typeof(System.Int32), 7);
 		}
 
 		/// <summary> Inits EntityMaps and their relations for the VwVocableFlectionEntity (view VW_VOCABLE_FLECTION) and all its FieldMaps </summary>

@@ -1,15 +1,15 @@
 /*
  * Stand-in for LLBLGen Pro's type converter of the same name (shipped with the designer, not with
  * the runtime): maps a .NET bool field onto a numeric column, because the database keeps truth
- * values as INTEGER 0/1. PersistenceInfoProviderCore passes it for the bool fields; the runtime
- * converts a column value with ConvertFrom (non-zero = true) and a field value for a parameter
- * with ConvertTo (true = 1, false = 0).
+ * values as INTEGER 0/1. The project's PersistenceInfoProviderCore passes it for the bool
+ * fields; the runtime converts a column value with ConvertFrom (non-zero = true) and a field value
+ * for a parameter with ConvertTo (true = 1, false = 0).
  */
 using System;
 using System.ComponentModel;
 using System.Globalization;
 
-namespace Priderex.MemoduxPlus.DB.HelperClasses
+namespace SD.LLBLGen.Pro.TypeConverters
 {
 	/// <summary>Converts between bool and the numeric value stored in the database.</summary>
 	public class BooleanNumericConverter : TypeConverter
