@@ -43,7 +43,8 @@ namespace Priderex.MemoduxPlus.Tests
             m_oThread.SetApartmentState(ApartmentState.STA);
             m_oThread.Start();
             Stopwatch oWatch = Stopwatch.StartNew();
-            while (Page() == null)
+            // as a user does, wait until the window is up and the start-up timer has loaded the lesson picker
+            while (Page() == null || (int)Call("Read", "BL.DataContainer.Instance.LastLectionNumber") == -1)
             {
                 if (oWatch.Elapsed.TotalSeconds > 60 || !m_oThread.IsAlive) throw new TimeoutException("the main window did not open");
                 Thread.Sleep(100);

@@ -512,6 +512,16 @@ COMMIT;
    matches whether a caller compares it upper-cased or as stored.
    LESSONNUMBER is the number of the lesson in which the vocable / form is taught. */
 
+/* the lessons, with their series, in which a vocable is taught through its translations; the
+   procedures below ask it for "taught in lesson LESSON or later of the series" */
+CREATE VIEW VW_VOCABLE_LESSON (VOCABLEID, LESSONNUMBER, SERIESCODE) AS
+SELECT T.VOCABLEID, L.LESSONNUMBER, S.CODE
+FROM TRANSLATION T
+  JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID
+  JOIN LESSON L ON L.ID = TL.LESSONID
+  JOIN BOOK B ON B.ID = L.BOOKID
+  JOIN SERIES S ON S.ID = B.SERIESID;
+
 /* arena vocables: one row per vocable and lesson in which one of its translations is taught;
    WCSHORT is the short name of the vocable's word class */
 CREATE VIEW VW_ARENA (VOCABLEID, WORD, SERIESCODE, WCSHORT, LESSONNUMBER) AS
@@ -654,13 +664,9 @@ BEGIN
         JOIN VOCABLE V ON V.ID = X.VOCABLEID
       WHERE SC.TYPES = :TYPE
         AND V.CAVE <> 'unübersetzte Fragepartikel'
-        AND EXISTS (SELECT 1 FROM TRANSLATION T
-                      JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID
-                      JOIN LESSON L ON L.ID = TL.LESSONID
-                      JOIN BOOK B ON B.ID = L.BOOKID
-                      JOIN SERIES S ON S.ID = B.SERIESID
-                    WHERE T.VOCABLEID = V.ID AND L.LESSONNUMBER >= :LESSON
-                      AND UPPER(S.CODE) = UPPER(:SERIESCODE))
+        AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                      AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY SC.NAME
       INTO :ID, :NAME
   DO SUSPEND;
@@ -674,13 +680,9 @@ BEGIN
         JOIN WF2VOC X ON X.WORDFAMILYID = WF.ID
         JOIN VOCABLE V ON V.ID = X.VOCABLEID
       WHERE V.CAVE <> 'unübersetzte Fragepartikel'
-        AND EXISTS (SELECT 1 FROM TRANSLATION T
-                      JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID
-                      JOIN LESSON L ON L.ID = TL.LESSONID
-                      JOIN BOOK B ON B.ID = L.BOOKID
-                      JOIN SERIES S ON S.ID = B.SERIESID
-                    WHERE T.VOCABLEID = V.ID AND L.LESSONNUMBER >= :LESSON
-                      AND UPPER(S.CODE) = UPPER(:SERIESCODE))
+        AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                      AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY WF.NAME
       INTO :ID, :NAME
   DO SUSPEND;
@@ -697,13 +699,9 @@ BEGIN
         JOIN VOCABLE V ON V.CLASSGROUPID = X.CLASSGROUPID
       WHERE CA.NAME = 'Genus'
         AND V.CAVE <> 'unübersetzte Fragepartikel'
-        AND EXISTS (SELECT 1 FROM TRANSLATION T
-                      JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID
-                      JOIN LESSON L ON L.ID = TL.LESSONID
-                      JOIN BOOK B ON B.ID = L.BOOKID
-                      JOIN SERIES S ON S.ID = B.SERIESID
-                    WHERE T.VOCABLEID = V.ID AND L.LESSONNUMBER >= :LESSON
-                      AND UPPER(S.CODE) = UPPER(:SERIESCODE))
+        AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                      AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY CV.NAME
       INTO :ID, :NAME
   DO SUSPEND;
@@ -720,13 +718,9 @@ BEGIN
         JOIN VOCABLE V ON V.CLASSGROUPID = X.CLASSGROUPID
       WHERE CA.NAME = 'Perfektbildung'
         AND V.CAVE <> 'unübersetzte Fragepartikel'
-        AND EXISTS (SELECT 1 FROM TRANSLATION T
-                      JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID
-                      JOIN LESSON L ON L.ID = TL.LESSONID
-                      JOIN BOOK B ON B.ID = L.BOOKID
-                      JOIN SERIES S ON S.ID = B.SERIESID
-                    WHERE T.VOCABLEID = V.ID AND L.LESSONNUMBER >= :LESSON
-                      AND UPPER(S.CODE) = UPPER(:SERIESCODE))
+        AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                      AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY CV.NAME
       INTO :ID, :NAME
   DO SUSPEND;
@@ -741,13 +735,9 @@ BEGIN
         JOIN WK2VOC X ON X.WORDKINDID = WK.ID
         JOIN VOCABLE V ON V.ID = X.VOCABLEID
       WHERE V.CAVE <> 'unübersetzte Fragepartikel'
-        AND EXISTS (SELECT 1 FROM TRANSLATION T
-                      JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID
-                      JOIN LESSON L ON L.ID = TL.LESSONID
-                      JOIN BOOK B ON B.ID = L.BOOKID
-                      JOIN SERIES S ON S.ID = B.SERIESID
-                    WHERE T.VOCABLEID = V.ID AND L.LESSONNUMBER >= :LESSON
-                      AND UPPER(S.CODE) = UPPER(:SERIESCODE))
+        AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                      AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY WK.DESCRIPTION
       INTO :ID, :NAME
   DO SUSPEND;
@@ -763,13 +753,9 @@ BEGIN
         JOIN VOCABLE V ON V.ID = X.VOCABLEID
       WHERE V.SIMPLEXID IS NOT NULL
         AND V.CAVE <> 'unübersetzte Fragepartikel'
-        AND EXISTS (SELECT 1 FROM TRANSLATION T
-                      JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID
-                      JOIN LESSON L ON L.ID = TL.LESSONID
-                      JOIN BOOK B ON B.ID = L.BOOKID
-                      JOIN SERIES S ON S.ID = B.SERIESID
-                    WHERE T.VOCABLEID = V.ID AND L.LESSONNUMBER >= :LESSON
-                      AND UPPER(S.CODE) = UPPER(:SERIESCODE))
+        AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                      AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY P.NAME
       INTO :ID, :NAME
   DO SUSPEND;
@@ -785,13 +771,9 @@ BEGIN
         JOIN VOCABLE V ON V.ID = X.VOCABLEID
       WHERE V.SIMPLEXID IS NOT NULL
         AND V.CAVE <> 'unübersetzte Fragepartikel'
-        AND EXISTS (SELECT 1 FROM TRANSLATION T
-                      JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID
-                      JOIN LESSON L ON L.ID = TL.LESSONID
-                      JOIN BOOK B ON B.ID = L.BOOKID
-                      JOIN SERIES S ON S.ID = B.SERIESID
-                    WHERE T.VOCABLEID = V.ID AND L.LESSONNUMBER >= :LESSON
-                      AND UPPER(S.CODE) = UPPER(:SERIESCODE))
+        AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                      AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY SU.NAME
       INTO :ID, :NAME
   DO SUSPEND;
@@ -810,13 +792,9 @@ BEGIN
                      WHERE X.VOCABLEID = V.ID AND P.PARENTID IS NULL)
           OR EXISTS (SELECT 1 FROM SUF2VOC X JOIN SUFFIX SU ON SU.ID = X.SUFFIXID
                      WHERE X.VOCABLEID = V.ID AND SU.PARENTID IS NULL AND SU.NAME NOT LIKE '#%'))
-        AND EXISTS (SELECT 1 FROM TRANSLATION T
-                      JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID
-                      JOIN LESSON L ON L.ID = TL.LESSONID
-                      JOIN BOOK B ON B.ID = L.BOOKID
-                      JOIN SERIES S ON S.ID = B.SERIESID
-                    WHERE T.VOCABLEID = V.ID AND L.LESSONNUMBER >= :LESSON
-                      AND UPPER(S.CODE) = UPPER(:SERIESCODE))
+        AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                      AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY SX.WORD
       INTO :ID, :NAME
   DO SUSPEND;
@@ -837,13 +815,9 @@ BEGIN
     AND F.LESSONNUMBER >= :LESSON
     AND F.WCNAME IN (:WORDFORM, :NEXTWORDFORM)
     AND VWC.NAME = :WORDCLASS
-    AND EXISTS (SELECT 1 FROM TRANSLATION T
-                  JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID
-                  JOIN LESSON L ON L.ID = TL.LESSONID
-                  JOIN BOOK B ON B.ID = L.BOOKID
-                  JOIN SERIES S ON S.ID = B.SERIESID
-                WHERE T.VOCABLEID = V.ID AND L.LESSONNUMBER >= :LESSON
-                  AND UPPER(S.CODE) = UPPER(:SERIESCODE))
+    AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
+                WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                  AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
   INTO :OUT_COUNT;
   IF (OUT_COUNT > CAP) THEN OUT_COUNT = CAP;
   SUSPEND;
@@ -875,13 +849,9 @@ BEGIN
                     AND P.FORMCODE <> 'Nom. Sg. Gerund'
                     AND NOT EXISTS (SELECT 1 FROM FV2FORM FF JOIN FORMVALUE FV ON FV.ID = FF.FORMVALUEID
                                     WHERE FF.FORMID = P.FORMID AND FV.SHORTNAME IN ('Nf.:', 'Vok.', 'Adv.')))
-      AND EXISTS (SELECT 1 FROM TRANSLATION T
-                    JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID
-                    JOIN LESSON L ON L.ID = TL.LESSONID
-                    JOIN BOOK B ON B.ID = L.BOOKID
-                    JOIN SERIES S ON S.ID = B.SERIESID
-                  WHERE T.VOCABLEID = V.ID AND L.LESSONNUMBER >= :LESSON
-                    AND UPPER(S.CODE) = UPPER(:SERIESCODE))
+      AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
+                  WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                    AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
   ) PAGES
   INTO :OUT_COUNT;
   IF (OUT_COUNT > CAP) THEN OUT_COUNT = CAP;
@@ -912,13 +882,9 @@ BEGIN
          OR EXISTS (SELECT 1 FROM CV2CG X JOIN CLASSVALUE CV ON CV.ID = X.CLASSVALUEID
                     WHERE X.CLASSGROUPID = V.CLASSGROUPID AND CV.NAME = :SUBFORM))
     AND (:FORM = '#empty#' OR FWC.NAME = :FORM)
-    AND EXISTS (SELECT 1 FROM TRANSLATION T
-                  JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID
-                  JOIN LESSON L ON L.ID = TL.LESSONID
-                  JOIN BOOK B ON B.ID = L.BOOKID
-                  JOIN SERIES S ON S.ID = B.SERIESID
-                WHERE T.VOCABLEID = V.ID AND L.LESSONNUMBER >= :MAXLESSON
-                  AND UPPER(S.CODE) = UPPER(:SERIESCODE))
+    AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
+                WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :MAXLESSON
+                  AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
   INTO :OUT_COUNT;
   IF (OUT_COUNT > CAP) THEN OUT_COUNT = CAP;
   SUSPEND;
