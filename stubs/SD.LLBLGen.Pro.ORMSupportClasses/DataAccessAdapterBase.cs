@@ -88,6 +88,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 		}
 
+		/// <summary>The generated override calls these for the parts of a sub-query; there is nothing to attach.</summary>
 		protected void InsertPersistenceInfoObjects(IRelationCollection relations)
 		{
 		}
@@ -193,7 +194,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 			catch(DbException ex)
 			{
-				throw new ORMQueryExecutionException("Ending the transaction failed: " + ex.Message, commit ? "COMMIT" : "ROLLBACK", ex);
+				throw new ORMQueryExecutionException("Ending the transaction failed: " + ex.Message, ex);
 			}
 			finally
 			{
@@ -247,7 +248,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				catch(DbException ex)
 				{
 					throw new ORMQueryExecutionException("An exception was caught during the execution of a query: " + ex.Message
-						+ ". Check InnerException and QueryExecuted of this exception.", command.CommandText, ex);
+						+ ". Check InnerException of this exception.", ex);
 				}
 			}
 		}
@@ -308,18 +309,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return WithConnection(() => FetchEntityByPk(entityToFetch));
 		}
 
-		/// <summary>One value over the rows the filter selects, e.g. COUNT(*) with AggregateFunction.CountRow; DBNull.Value if there is none.</summary>
-		public object GetScalar(IEntityField2 field, AggregateFunction aggregateToApply, IPredicate filter, IRelationCollection relations)
-		{
-			return GetScalar(field, aggregateToApply, filter, relations, null);
-		}
-
+		/// <summary>One value over the rows the filter selects, e.g. COUNT(*) with AggregateFunction.CountRow.</summary>
 		public object GetScalar(IEntityField2 field, AggregateFunction aggregateToApply, IPredicate filter, IRelationCollection relations, IGroupByCollection groupByClause)
 		{
 			field.AggregateFunctionToApply = aggregateToApply;
 			InsertPersistenceInfoObjects(filter as IPredicateExpression);
-			InsertPersistenceInfoObjects(relations);
-			InsertPersistenceInfoObjects(groupByClause);
 			SelectQuery oQuery = new SelectQuery { Fields = new IEntityFieldCore[] { field }, Filter = filter, Relations = relations, GroupBy = groupByClause };
 			return WithConnection(() => Execute(QueryEngine.CreateSelectCommand(oQuery), command => command.ExecuteScalar()));
 		}
@@ -348,12 +342,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			if(filterBucket != null)
 			{
 				InsertPersistenceInfoObjects(filterBucket.PredicateExpression);
-				InsertPersistenceInfoObjects(filterBucket.Relations);
 				oQuery.Filter = filterBucket.PredicateExpression;
 				oQuery.Relations = filterBucket.Relations;
 			}
-			InsertPersistenceInfoObjects(sorter);
-			InsertPersistenceInfoObjects(groupBy);
 			return oQuery;
 		}
 
@@ -537,18 +528,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		#endregion
 	}
 
-	/// <summary>Base of the generated ComPlusAdapterContext (no COM+ here: it only holds its adapter).</summary>
+	/// <summary>Base of the generated ComPlusAdapterContext (no COM+ here: its adapter is not kept).</summary>
 	public abstract class ComPlusAdapterContextBase : IComPlusAdapterContext
 	{
 		protected ComPlusAdapterContextBase()
 		{
 		}
 
-		public DataAccessAdapterBase Adapter { get; private set; }
-
 		protected void SetAdapter(DataAccessAdapterBase adapter)
 		{
-			Adapter = adapter;
 		}
 
 		protected abstract IDbConnection CreateDatabaseConnection(string connectionString);

@@ -112,8 +112,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				for(int i = 0; i < query.Sorter.Count; i++)
 				{
 					ISortClause oClause = query.Sorter[i];
-					oSql.Append((i > 0) ? ", " : string.Empty).Append(Column(oClause.FieldToSortCore, oScope))
-						.Append((oClause.SortOperatorToUse == SortOperator.Descending) ? " DESC" : " ASC");
+					oSql.Append((i > 0) ? ", " : string.Empty).Append(Column(oClause.FieldToSortCore, oScope)).Append(" ASC");
 				}
 			}
 			oCommand.CommandText = oSql.ToString();
@@ -177,7 +176,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		#endregion
 
 		#region FROM and JOIN
-		/// <summary>The FROM clause: the entity's table, or the start entity of the first relation followed by a JOIN per relation, each joining the side not yet read.</summary>
+		/// <summary>The FROM clause: the entity's table, or the start entity of the first relation followed by an INNER JOIN per relation, each joining the side not yet read.</summary>
 		private string From(string entityName, IRelationCollection relations, Scope scope)
 		{
 			if((relations == null) || (relations.Count == 0))
@@ -205,19 +204,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				{
 					continue;
 				}
-				string strJoin = "INNER";
-				if(oRelation.HintForJoins == JoinHint.Left)
-				{
-					strJoin = bJoinEnd ? "LEFT" : "RIGHT";
-				}
-				else if(oRelation.HintForJoins == JoinHint.Right)
-				{
-					strJoin = bJoinEnd ? "RIGHT" : "LEFT";
-				}
 				string strJoined = bJoinEnd ? strEnd : strStart;
 				string strJoinedAlias = bJoinEnd ? strEndAlias : strStartAlias;
 				scope.Add(strJoined, strJoinedAlias);
-				oSql.Append(' ').Append(strJoin).Append(" JOIN ").Append(TableReference(strJoined, strJoinedAlias)).Append(" ON ");
+				oSql.Append(" INNER JOIN ").Append(TableReference(strJoined, strJoinedAlias)).Append(" ON ");
 				string strPkQualifier = Qualifier(strPkEntity, oRelation.StartEntityIsPkSide ? strStartAlias : strEndAlias);
 				string strFkQualifier = Qualifier(strFkEntity, oRelation.StartEntityIsPkSide ? strEndAlias : strStartAlias);
 				for(int j = 0; j < oRelation.AmountFields; j++)
@@ -299,12 +289,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				case PredicateType.FieldCompareNullPredicate:
 					strSql = Column(((FieldCompareNullPredicate)predicate).FieldCore, scope) + " IS NULL";
 					break;
-				case PredicateType.FieldBetweenPredicate:
-					FieldBetweenPredicate oBetween = (FieldBetweenPredicate)predicate;
-					strSql = Column(oBetween.FieldCore, scope) + " BETWEEN "
-						+ (oBetween.BeginIsField ? Column(oBetween.FieldBeginCore, scope) : AddParameter(command, oBetween.FieldCore, oBetween.ValueBegin))
-						+ " AND " + (oBetween.EndIsField ? Column(oBetween.FieldEndCore, scope) : AddParameter(command, oBetween.FieldCore, oBetween.ValueEnd));
-					break;
 				case PredicateType.FieldCompareExpressionPredicate:
 					FieldCompareExpressionPredicate oFieldField = (FieldCompareExpressionPredicate)predicate;
 					strSql = Column(oFieldField.FieldCore, scope) + Operator(oFieldField.Operator) + Column(oFieldField.ExpressionToCompareWith.FieldCore, scope);
@@ -361,8 +345,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				case ComparisonOperator.Equal: return " = ";
 				case ComparisonOperator.GreaterEqual: return " >= ";
-				case ComparisonOperator.GreaterThan: return " > ";
-				case ComparisonOperator.LessEqual: return " <= ";
 				case ComparisonOperator.LesserThan: return " < ";
 				default: return " <> ";
 			}

@@ -21,7 +21,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		private readonly string m_strEntityName;
 		private IEntityFields2 m_oFields;
-		private IContext m_oActiveContext;
 		[NonSerialized]
 		private List<FkSync> m_oFkSyncs = new List<FkSync>();
 		[NonSerialized]
@@ -60,7 +59,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public virtual bool IsDirty
 		{
 			get { return (m_oFields != null) && m_oFields.IsDirty; }
-			set { m_oFields.IsDirty = value; }
 		}
 
 		public IValidator Validator { get; set; }
@@ -147,19 +145,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		#endregion
 
 		#region Context
-		/// <summary>Stored only; setting a different context hands it to the entity's members (AddInternalsToContext).</summary>
-		public IContext ActiveContext
-		{
-			get { return m_oActiveContext; }
-			set
-			{
-				if(!object.ReferenceEquals(m_oActiveContext, value))
-				{
-					m_oActiveContext = value;
-					AddInternalsToContext();
-				}
-			}
-		}
+		/// <summary>Stored only (always null: the project has no IContext).</summary>
+		public IContext ActiveContext { get; set; }
 
 		protected virtual void AddInternalsToContext()
 		{

@@ -25,9 +25,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		private IEntity2 m_oContainingEntity;
 		private string m_strContainingEntityFieldName;
-		private IContext m_oActiveContext;
-		[NonSerialized]
-		private EntityView2<TEntity> m_oDefaultView;
 
 		protected EntityCollectionBase2(IEntityFactory2 entityFactoryToUse)
 		{
@@ -67,18 +64,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		/// <summary>A read-only collection refuses Add/Remove/Clear.</summary>
 		public bool IsReadOnly { get; set; }
 
-		public IContext ActiveContext
-		{
-			get { return m_oActiveContext; }
-			set
-			{
-				m_oActiveContext = value;
-				foreach(TEntity oEntity in Items)
-				{
-					oEntity.ActiveContext = value;
-				}
-			}
-		}
+		/// <summary>Stored only (always null: the project has no IContext).</summary>
+		public IContext ActiveContext { get; set; }
 
 		/// <summary>Makes this the member collection of containingEntity; fieldName is the property on the contained entities that points back to it.</summary>
 		public void SetContainingEntityInfo(IEntity2 containingEntity, string fieldName)
@@ -97,11 +84,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return IndexOf(entityToAdd);
 		}
 
-		public EntityView2<TEntity> DefaultView
-		{
-			get { return m_oDefaultView ?? (m_oDefaultView = GetDefaultView()); }
-		}
-
+		/// <summary>Overridden by the generated collection; nothing asks for a view.</summary>
 		protected virtual EntityView2<TEntity> GetDefaultView()
 		{
 			return new EntityView2<TEntity>(this);
@@ -185,16 +168,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 	}
 
-	/// <summary>A view on a collection (no filtering or sorting: nobody asks for them).</summary>
+	/// <summary>A view on a collection; the generated GetDefaultView creates one, nobody reads it.</summary>
 	public class EntityView2<TEntity> where TEntity : EntityBase2, IEntity2
 	{
 		public EntityView2(EntityCollectionBase2<TEntity> relatedCollection)
 		{
-			RelatedCollection = relatedCollection;
 		}
-
-		public EntityCollectionBase2<TEntity> RelatedCollection { get; private set; }
-		public int Count { get { return RelatedCollection.Count; } }
-		public TEntity this[int index] { get { return RelatedCollection[index]; } }
 	}
 }

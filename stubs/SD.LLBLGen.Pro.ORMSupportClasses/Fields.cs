@@ -27,13 +27,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public string ContainingObjectName { get { return m_oInfo.ContainingObjectName; } }
 		public Type DataType { get { return m_oInfo.DataType; } }
 		public bool IsPrimaryKey { get { return m_oInfo.IsPrimaryKey; } }
-		public bool IsForeignKey { get { return m_oInfo.IsForeignKey; } }
-		public bool IsReadOnly { get { return m_oInfo.IsReadOnly; } }
-		public bool IsNullable { get { return m_oInfo.IsNullable; } }
 		public int FieldIndex { get { return m_oInfo.FieldIndex; } }
-		public int MaxLength { get { return m_oInfo.MaxLength; } }
-		public byte Scale { get { return m_oInfo.Scale; } }
-		public byte Precision { get { return m_oInfo.Precision; } }
 		#endregion
 
 		public object CurrentValue { get; private set; }
@@ -87,7 +81,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		public static ISortClause operator |(EntityField2 field, SortOperator sortOperator)
 		{
-			return new SortClause(field, null, sortOperator);
+			return new SortClause(field);
 		}
 		#endregion
 	}

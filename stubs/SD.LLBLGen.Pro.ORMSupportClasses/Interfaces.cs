@@ -16,27 +16,17 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		string ContainingObjectName { get; }
 		Type DataType { get; }
 		bool IsPrimaryKey { get; }
-		bool IsForeignKey { get; }
-		bool IsReadOnly { get; }
-		bool IsNullable { get; }
 		int FieldIndex { get; }
-		int MaxLength { get; }
-		byte Scale { get; }
-		byte Precision { get; }
 	}
 
 	/// <summary>Where a field lives in the database.</summary>
 	public interface IFieldPersistenceInfo
 	{
-		string SourceCatalogName { get; }
-		string SourceSchemaName { get; }
 		/// <summary>Table or view name.</summary>
 		string SourceObjectName { get; }
 		string SourceColumnName { get; }
-		bool SourceColumnIsNullable { get; }
 		/// <summary>The provider's type code, for Firebird an (int)FbDbType.</summary>
 		int SourceColumnDbType { get; }
-		int SourceColumnMaxLength { get; }
 		bool IsIdentity { get; }
 		string IdentityValueSequenceName { get; }
 		TypeConverter TypeConverterToUse { get; }
@@ -67,7 +57,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		IInheritanceInfo GetInheritanceInfo(string entityName, bool forPkSide);
 		IPredicateExpression GetEntityTypeFilter(string entityName, bool negate);
-		IEntityFieldCore[] GetEntityFields(string entityName);
 	}
 	#endregion
 
@@ -117,18 +106,16 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		IEntityFields2 Fields { get; set; }
 		bool IsNew { get; set; }
-		bool IsDirty { get; set; }
+		bool IsDirty { get; }
 		string LLBLGenProEntityName { get; }
 		event EventHandler AfterSave;
 		void SetRelatedEntity(IEntity2 relatedEntity, string fieldName);
 		void UnsetRelatedEntity(IEntity2 relatedEntity, string fieldName, bool signalRelatedEntityManyToOne);
-		void SetRelatedEntityProperty(string propertyName, IEntity2 entity);
 	}
 
-	/// <summary>Creates entities and their fields for one element. No other members: the generated factories implement exactly these.</summary>
+	/// <summary>Creates entities and their fields for one element (the generated factories name it beside IEntityFactory2; nothing is called through it).</summary>
 	public interface IEntityFactoryCore
 	{
-		string ForEntityName { get; }
 	}
 
 	public interface IEntityFactory2 : IEntityFactoryCore
@@ -136,19 +123,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IEntity2 Create();
 		IEntity2 Create(IEntityFields2 fields);
 		IEntityFields2 CreateFields();
-		IEntityFields2 CreateHierarchyFields();
-		IRelationCollection CreateHierarchyRelations();
-		IEntityFactory2 GetEntityFactory(object[] fieldValues, Dictionary<string, int> entityFieldStartIndexesPerEntity);
-		IPredicateExpression GetEntityTypeFilter(bool negate);
 	}
 
 	public interface IEntityCollection2 : IEnumerable
 	{
 		IEntityFactory2 EntityFactoryToUse { get; set; }
-		int Count { get; }
 		/// <summary>Adds a fetched entity as it is (no relation sync).</summary>
 		int Add(IEntity2 entity);
-		void Clear();
 	}
 
 	/// <summary>Validates entities (never used: generated code passes what CreateValidator returns).</summary>
@@ -201,15 +182,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public interface ISortClause
 	{
 		IEntityFieldCore FieldToSortCore { get; }
-		IFieldPersistenceInfo PersistenceInfo { get; set; }
-		SortOperator SortOperatorToUse { get; }
 	}
 
 	public interface ISortExpression : IEnumerable
 	{
 		int Count { get; }
 		ISortClause this[int index] { get; }
-		int Add(ISortClause clause);
 	}
 
 	public interface IGroupByCollection : IEnumerable
@@ -226,14 +204,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		string AliasStartEntity { get; }
 		string AliasEndEntity { get; }
-		JoinHint HintForJoins { get; set; }
 		void SetAliases(string aliasStartEntity, string aliasEndEntity);
 	}
 
 	/// <summary>A relation over primary key / foreign key field pairs.</summary>
 	public interface IEntityRelation : IRelation
 	{
-		RelationType TypeOfRelation { get; }
 		bool StartEntityIsPkSide { get; set; }
 		IInheritanceInfo InheritanceInfoPkSideEntity { get; set; }
 		IInheritanceInfo InheritanceInfoFkSideEntity { get; set; }
@@ -268,11 +244,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	/// <summary>A prefetch path element as the generated PrefetchPathXxx properties build it.</summary>
 	public interface IPrefetchPathElement2 : IPrefetchPathElement
 	{
-		IEntityCollection2 RetrievalCollection { get; }
 		IEntityRelation Relation { get; }
-		int DestinationEntityType { get; }
-		int ToFetchEntityType { get; }
-		int MaxAmountOfItemsToReturn { get; set; }
 		ISortExpression Sorter { get; set; }
 		IEntityFactory2 EntityFactoryToUse { get; }
 		string PropertyName { get; }

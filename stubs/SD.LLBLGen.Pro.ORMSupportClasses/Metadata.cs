@@ -12,62 +12,41 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class FieldInfo : IFieldInfo
 	{
-		public FieldInfo(string name, string containingObjectName, Type dataType, bool isPrimaryKey, bool isForeignKey,
-			bool isReadOnly, bool isNullable, int fieldIndex, int maxLength, byte scale, byte precision)
+		public FieldInfo(string name, string containingObjectName, Type dataType, bool isPrimaryKey, int fieldIndex)
 		{
 			Name = name;
 			ContainingObjectName = containingObjectName;
 			DataType = dataType;
 			IsPrimaryKey = isPrimaryKey;
-			IsForeignKey = isForeignKey;
-			IsReadOnly = isReadOnly;
-			IsNullable = isNullable;
 			FieldIndex = fieldIndex;
-			MaxLength = maxLength;
-			Scale = scale;
-			Precision = precision;
 		}
 
 		public string Name { get; private set; }
 		public string ContainingObjectName { get; private set; }
 		public Type DataType { get; private set; }
 		public bool IsPrimaryKey { get; private set; }
-		public bool IsForeignKey { get; private set; }
-		public bool IsReadOnly { get; private set; }
-		public bool IsNullable { get; private set; }
 		public int FieldIndex { get; private set; }
-		public int MaxLength { get; private set; }
-		public byte Scale { get; private set; }
-		public byte Precision { get; private set; }
 	}
 
 	/// <summary>Where a field lives in the database.</summary>
 	[Serializable]
 	public class FieldPersistenceInfo : IFieldPersistenceInfo
 	{
-		public FieldPersistenceInfo(string catalog, string schema, string table, string column, bool isNullable, int dbType,
-			int maxLength, bool isIdentity, string sequenceName, TypeConverter converter, Type dotNetType)
+		public FieldPersistenceInfo(string table, string column, int dbType, bool isIdentity, string sequenceName, TypeConverter converter,
+			Type dotNetType)
 		{
-			SourceCatalogName = catalog;
-			SourceSchemaName = schema;
 			SourceObjectName = table;
 			SourceColumnName = column;
-			SourceColumnIsNullable = isNullable;
 			SourceColumnDbType = dbType;
-			SourceColumnMaxLength = maxLength;
 			IsIdentity = isIdentity;
 			IdentityValueSequenceName = sequenceName;
 			TypeConverterToUse = converter;
 			ActualDotNetType = dotNetType;
 		}
 
-		public string SourceCatalogName { get; private set; }
-		public string SourceSchemaName { get; private set; }
 		public string SourceObjectName { get; private set; }
 		public string SourceColumnName { get; private set; }
-		public bool SourceColumnIsNullable { get; private set; }
 		public int SourceColumnDbType { get; private set; }
-		public int SourceColumnMaxLength { get; private set; }
 		public bool IsIdentity { get; private set; }
 		public string IdentityValueSequenceName { get; private set; }
 		public TypeConverter TypeConverterToUse { get; private set; }
@@ -95,8 +74,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				oList = new List<IFieldInfo>();
 				m_oInfos.Add(elementName, oList);
 			}
-			oList.Add(new FieldInfo(elementFieldName, elementName, dataType, isPrimaryKey, isForeignKey, isReadOnly,
-				isNullable, fieldIndex, maxLength, scale, precision));
+			oList.Add(new FieldInfo(elementFieldName, elementName, dataType, isPrimaryKey, fieldIndex));
 		}
 
 		/// <summary>Orders every element's fields by index and builds the name-to-index maps.</summary>
@@ -147,7 +125,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		private class ElementMapping
 		{
-			public string Catalog, Schema, Table;
+			public string Table;
 			public SortedList<int, IFieldPersistenceInfo> ByIndex = new SortedList<int, IFieldPersistenceInfo>();
 			public Dictionary<string, IFieldPersistenceInfo> ByName = new Dictionary<string, IFieldPersistenceInfo>();
 		}
@@ -161,7 +139,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		protected void AddElementMapping(string elementName, string catalogName, string schemaName, string elementTargetName, int amountOfFields)
 		{
-			m_oElements[elementName] = new ElementMapping { Catalog = catalogName, Schema = schemaName, Table = elementTargetName };
+			m_oElements[elementName] = new ElementMapping { Table = elementTargetName };
 		}
 
 		protected void AddElementFieldMapping(string elementName, string elementFieldName, string sourceColumnName,
@@ -170,8 +148,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			Type typeOfValueToUse, int fieldIndex)
 		{
 			ElementMapping oElement = GetElement(elementName);
-			FieldPersistenceInfo oInfo = new FieldPersistenceInfo(oElement.Catalog, oElement.Schema, oElement.Table,
-				sourceColumnName, isSourceColumnNullable, sourceColumnDbType, sourceColumnMaxLength, isIdentity,
+			FieldPersistenceInfo oInfo = new FieldPersistenceInfo(oElement.Table, sourceColumnName, sourceColumnDbType, isIdentity,
 				identityValueSequenceName, typeConverterToUse, typeOfValueToUse);
 			oElement.ByIndex[fieldIndex] = oInfo;
 			oElement.ByName[elementFieldName] = oInfo;
@@ -256,16 +233,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 	}
 
-	/// <summary>Names the entity type a collection property holds.</summary>
+	/// <summary>Names the entity type a collection property holds (nothing reads it).</summary>
 	[AttributeUsage(AttributeTargets.Property)]
 	public sealed class TypeContainedAttribute : Attribute
 	{
 		public TypeContainedAttribute(Type typeContainedInCollection)
 		{
-			TypeContainedInCollection = typeContainedInCollection;
 		}
-
-		public Type TypeContainedInCollection { get; private set; }
 	}
 
 	/// <summary>Error of the ORM layer.</summary>
@@ -280,12 +254,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class ORMQueryExecutionException : ORMException
 	{
-		public ORMQueryExecutionException(string message, string queryExecuted, Exception innerException)
+		public ORMQueryExecutionException(string message, Exception innerException)
 			: base(message, innerException)
 		{
-			QueryExecuted = queryExecuted;
 		}
-
-		public string QueryExecuted { get; private set; }
 	}
 }

@@ -1,7 +1,7 @@
 // Stand-in for the predicate, sort and group-by classes of the LLBLGen Pro runtime
 // (SD.LLBLGen.Pro.ORMSupportClasses). They only hold their arguments; DynamicQueryEngineBase turns
-// them into SQL. The field predicates have the adapter constructors (field, persistence info, ...)
-// and the SelfServicing ones (field, ...) the program uses.
+// them into SQL. The field predicates have the constructors that the generated code (field,
+// persistence info, ...) and the program (SelfServicing: field, ...) call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -182,28 +182,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class FieldLikePredicate : FieldPredicate
 	{
-		public FieldLikePredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, string pattern)
-			: this(field, persistenceInfo, pattern, false)
-		{
-		}
-
-		public FieldLikePredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, string pattern, bool negate)
-			: this((IEntityFieldCore)field, persistenceInfo, pattern, negate)
-		{
-		}
-
 		public FieldLikePredicate(IEntityField field, string pattern)
-			: this(field, null, pattern, false)
+			: this(field, pattern, false)
 		{
 		}
 
 		public FieldLikePredicate(IEntityField field, string pattern, bool negate)
-			: this(field, null, pattern, negate)
-		{
-		}
-
-		private FieldLikePredicate(IEntityFieldCore field, IFieldPersistenceInfo persistenceInfo, string pattern, bool negate)
-			: base(PredicateType.FieldLikePredicate, field, persistenceInfo, negate)
+			: base(PredicateType.FieldLikePredicate, field, null, negate)
 		{
 			Pattern = pattern;
 		}
@@ -217,16 +202,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class FieldCompareNullPredicate : FieldPredicate
 	{
-		public FieldCompareNullPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo)
-			: this(field, persistenceInfo, false)
-		{
-		}
-
-		public FieldCompareNullPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, bool negate)
-			: base(PredicateType.FieldCompareNullPredicate, field, persistenceInfo, negate)
-		{
-		}
-
 		public FieldCompareNullPredicate(IEntityField field)
 			: this(field, false)
 		{
@@ -238,23 +213,18 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 	}
 
-	/// <summary>field BETWEEN begin AND end; a bound may be a value or another field.</summary>
+	/// <summary>field BETWEEN begin AND end: nobody filters so; the class exists for the generated code's type switch.</summary>
 	[Serializable]
 	public class FieldBetweenPredicate : FieldPredicate
 	{
-		public FieldBetweenPredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, object valueBegin, object valueEnd)
-			: base(PredicateType.FieldBetweenPredicate, field, persistenceInfo, false)
+		private FieldBetweenPredicate() : base(PredicateType.FieldBetweenPredicate, null, null, false)
 		{
-			ValueBegin = valueBegin;
-			ValueEnd = valueEnd;
 		}
 
-		public object ValueBegin { get; private set; }
-		public object ValueEnd { get; private set; }
-		public bool BeginIsField { get { return ValueBegin is IEntityFieldCore; } }
-		public bool EndIsField { get { return ValueEnd is IEntityFieldCore; } }
-		public IEntityFieldCore FieldBeginCore { get { return ValueBegin as IEntityFieldCore; } }
-		public IEntityFieldCore FieldEndCore { get { return ValueEnd as IEntityFieldCore; } }
+		public bool BeginIsField { get; private set; }
+		public bool EndIsField { get; private set; }
+		public IEntityFieldCore FieldBeginCore { get; private set; }
+		public IEntityFieldCore FieldEndCore { get; private set; }
 		public IFieldPersistenceInfo PersistenceInfoBegin { get; set; }
 		public IFieldPersistenceInfo PersistenceInfoEnd { get; set; }
 	}
@@ -342,16 +312,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class SortClause : ISortClause
 	{
-		public SortClause(IEntityFieldCore fieldToSort, IFieldPersistenceInfo persistenceInfo, SortOperator operatorToUse)
+		/// <summary>Ascending (the only SortOperator).</summary>
+		public SortClause(IEntityFieldCore fieldToSort)
 		{
 			FieldToSortCore = fieldToSort;
-			PersistenceInfo = persistenceInfo;
-			SortOperatorToUse = operatorToUse;
 		}
 
 		public IEntityFieldCore FieldToSortCore { get; private set; }
-		public IFieldPersistenceInfo PersistenceInfo { get; set; }
-		public SortOperator SortOperatorToUse { get; private set; }
 	}
 
 	[Serializable]
@@ -359,23 +326,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		private readonly List<ISortClause> m_oClauses = new List<ISortClause>();
 
-		public SortExpression()
-		{
-		}
-
 		public SortExpression(ISortClause clause)
 		{
-			Add(clause);
+			m_oClauses.Add(clause);
 		}
 
 		public int Count { get { return m_oClauses.Count; } }
 		public ISortClause this[int index] { get { return m_oClauses[index]; } }
-
-		public int Add(ISortClause clause)
-		{
-			m_oClauses.Add(clause);
-			return m_oClauses.Count - 1;
-		}
 
 		public IEnumerator GetEnumerator()
 		{

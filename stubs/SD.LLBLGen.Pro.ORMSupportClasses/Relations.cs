@@ -14,21 +14,19 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		private readonly List<IEntityFieldCore> m_oPkFields = new List<IEntityFieldCore>();
 		private readonly List<IEntityFieldCore> m_oFkFields = new List<IEntityFieldCore>();
 
+		/// <summary>typeOfRelation is not kept: the prefetch path element tells it.</summary>
 		public EntityRelation(RelationType typeOfRelation)
 		{
-			TypeOfRelation = typeOfRelation;
 			AliasStartEntity = string.Empty;
 			AliasEndEntity = string.Empty;
 		}
 
-		public RelationType TypeOfRelation { get; private set; }
 		/// <summary>True if the start entity (the one the relation is read from) holds the primary key.</summary>
 		public bool StartEntityIsPkSide { get; set; }
 		public IInheritanceInfo InheritanceInfoPkSideEntity { get; set; }
 		public IInheritanceInfo InheritanceInfoFkSideEntity { get; set; }
 		public string AliasStartEntity { get; private set; }
 		public string AliasEndEntity { get; private set; }
-		public JoinHint HintForJoins { get; set; }
 
 		public void SetAliases(string aliasStartEntity, string aliasEndEntity)
 		{
@@ -76,10 +74,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return m_oRelations.Count - 1;
 		}
 
+		/// <summary>Adds with the given aliases; hint is always JoinHint.None (an INNER JOIN).</summary>
 		public int Add(IEntityRelation relationToAdd, string aliasRelationStartEntity, string aliasRelationEndEntity, JoinHint hint)
 		{
 			relationToAdd.SetAliases(aliasRelationStartEntity, aliasRelationEndEntity);
-			relationToAdd.HintForJoins = hint;
 			return Add(relationToAdd);
 		}
 
@@ -97,11 +95,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 			PredicateExpression = new PredicateExpression();
 			Relations = new RelationCollection();
-		}
-
-		public RelationPredicateBucket(IPredicate filter) : this()
-		{
-			PredicateExpression.Add(filter);
 		}
 
 		/// <summary>A bucket over the given filter (null = none) and relations (null = none).</summary>
@@ -123,11 +116,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			int toFetchEntityType, int maxAmountOfItemsToReturn, ISortExpression sorter, IRelationPredicateBucket filter,
 			IRelationCollection filterRelations, IEntityFactory2 entityFactoryToUse, string propertyName, RelationType typeOfRelation)
 		{
-			RetrievalCollection = retrievalCollection;
 			Relation = relation;
-			DestinationEntityType = destinationEntityType;
-			ToFetchEntityType = toFetchEntityType;
-			MaxAmountOfItemsToReturn = maxAmountOfItemsToReturn;
 			Sorter = sorter;
 			Filter = (filter == null) ? new PredicateExpression() : filter.PredicateExpression;
 			FilterRelations = filterRelations ?? ((filter == null) ? new RelationCollection() : filter.Relations);
@@ -136,11 +125,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			TypeOfRelation = typeOfRelation;
 		}
 
-		public IEntityCollection2 RetrievalCollection { get; private set; }
 		public IEntityRelation Relation { get; private set; }
-		public int DestinationEntityType { get; private set; }
-		public int ToFetchEntityType { get; private set; }
-		public int MaxAmountOfItemsToReturn { get; set; }
 		public ISortExpression Sorter { get; set; }
 		public IPredicateExpression Filter { get; set; }
 		public IRelationCollection FilterRelations { get; set; }

@@ -211,7 +211,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 		#endregion
 
-		/// <summary>COUNT(field) / COUNT(*) (as Int32) or the field's value over the rows the filter selects; expressionToExecute is not supported (callers pass null).</summary>
+		/// <summary>COUNT(field) / COUNT(*) as Int32 over the rows the filter selects; expressionToExecute is not supported (callers pass null).</summary>
 		public object GetScalar(Enum fieldIndex, IExpression expressionToExecute, AggregateFunction aggregateToApply, IPredicate filter)
 		{
 			return GetScalar(fieldIndex, expressionToExecute, aggregateToApply, filter, null, null);
@@ -222,7 +222,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 			IEntityField2 oField = EntityFactoryToUse.CreateFields()[Convert.ToInt32(fieldIndex)];
 			object oValue = DataAccessAdapterProvider.Run(null, a => a.GetScalar(oField, aggregateToApply, filter, relations, groupByClause));
-			return (aggregateToApply == AggregateFunction.None) ? oValue : Convert.ToInt32(oValue);
+			return Convert.ToInt32(oValue);
 		}
 
 		/// <summary>The collection itself as an IList.</summary>

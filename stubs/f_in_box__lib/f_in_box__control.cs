@@ -1,7 +1,7 @@
 /*
  * Stand-in for f_in_box__lib.f_in_box__control, the commercial Windows Forms control that embeds
  * the Flash Player. The Flash Player is a renderer and is not rebuilt: this is a plain control
- * with only the members the program uses. It remembers the movie's path but plays nothing.
+ * with only the members the program uses. It takes the movie's path but plays nothing.
  * Calls into the movie (ExternalInterface "<invoke>" requests) are answered as a movie function
  * that returns nothing answers them: "<undefined/>". Calls from the movie come through the
  * OnFlashCall event with the request string; without a movie nothing raises it here.
@@ -23,15 +23,12 @@ namespace f_in_box__lib
         /// </summary>
         public event OnFlashCallEventHandler OnFlashCall;
 
-        private string m_strMovie = "";
-
         /// <summary>
-        /// Path of the movie to play.
+        /// Path of the movie to play (not kept: nothing plays it or reads it back).
         /// </summary>
         public string FlashProperty_Movie
         {
-            get { return m_strMovie; }
-            set { m_strMovie = value; }
+            set { }
         }
 
         /// <summary>
