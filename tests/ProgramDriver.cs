@@ -58,6 +58,9 @@ namespace Priderex.MemoduxPlus.Tests
             m_oDomain.SetData("method", strMethod);
             m_oDomain.SetData("args", oArgs);
             m_oDomain.DoCallBack(InProgram.Dispatch);
+            string strError = (string)m_oDomain.GetData("error");
+            m_oDomain.SetData("error", null);
+            if (strError != null) throw new InvalidOperationException("a handler of the program threw " + strError);
             return m_oDomain.GetData("result");
         }
 
@@ -163,7 +166,16 @@ namespace Priderex.MemoduxPlus.Tests
             string strRequest = "<invoke name=\"FlashCall\" returntype=\"xml\"><arguments>"
                 + string.Concat(new[] { strArea, strClass, strAction }.Concat(strParameters).Select(p => "<string>" + SecurityElement.Escape(p) + "</string>"))
                 + "</arguments></invoke>";
-            return Await(() => oControl.FlashCall(oControl, strRequest));
+            // an exception of a handler goes to Application.ThreadException, as from the control's event
+            return Await(() =>
+            {
+                try { oControl.FlashCall(oControl, strRequest); }
+                catch (Exception ex)
+                {
+                    AppDomain.CurrentDomain.SetData("error", ex.ToString());
+                    Application.OnThreadException(ex);
+                }
+            });
         }
 
         public static string Answer(bool bFirstButton)

@@ -345,6 +345,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				case ComparisonOperator.Equal: return " = ";
 				case ComparisonOperator.GreaterEqual: return " >= ";
+				case ComparisonOperator.GreaterThan: return " > ";
+				case ComparisonOperator.LessEqual: return " <= ";
 				case ComparisonOperator.LesserThan: return " < ";
 				default: return " <> ";
 			}

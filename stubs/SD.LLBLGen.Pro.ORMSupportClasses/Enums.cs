@@ -9,7 +9,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public enum JoinHint { None }
 
 	/// <summary>Operator of a field/value comparison.</summary>
-	public enum ComparisonOperator { Equal, GreaterEqual, LesserThan, NotEqual }
+	public enum ComparisonOperator { Equal, GreaterEqual, GreaterThan, LessEqual, LesserThan, NotEqual }
 
 	/// <summary>Kind of sub-query test of a FieldCompareSetPredicate.</summary>
 	public enum SetOperator { In, Exist }

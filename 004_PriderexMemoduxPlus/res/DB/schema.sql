@@ -513,7 +513,7 @@ COMMIT;
    LESSONNUMBER is the number of the lesson in which the vocable / form is taught. */
 
 /* the lessons, with their series, in which a vocable is taught through its translations; the
-   procedures below ask it for "taught in lesson LESSON or later of the series" */
+   procedures below ask it for "taught in lesson LESSON or earlier of the series" */
 CREATE VIEW VW_VOCABLE_LESSON (VOCABLEID, LESSONNUMBER, SERIESCODE) AS
 SELECT T.VOCABLEID, L.LESSONNUMBER, S.CODE
 FROM TRANSLATION T
@@ -648,7 +648,7 @@ COMMIT;
 
    Category procedures (campus): the rows (ID, NAME) of one category for which the campus finds
    vocables, i.e. vocables other than 'unübersetzte Fragepartikel' with a translation taught in a
-   lesson numbered LESSON or higher of the series SERIESCODE (any case) - the same selection as
+   lesson numbered LESSON or lower of the series SERIESCODE (any case) - the same selection as
    ObjectLoader.loadVocableForCampus. Sorted by NAME.
    Count procedures: one row, OUT_COUNT = the count, but at most CAP. */
 
@@ -665,7 +665,7 @@ BEGIN
       WHERE SC.TYPES = :TYPE
         AND V.CAVE <> 'unübersetzte Fragepartikel'
         AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
-                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER <= :LESSON
                       AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY SC.NAME
       INTO :ID, :NAME
@@ -681,7 +681,7 @@ BEGIN
         JOIN VOCABLE V ON V.ID = X.VOCABLEID
       WHERE V.CAVE <> 'unübersetzte Fragepartikel'
         AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
-                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER <= :LESSON
                       AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY WF.NAME
       INTO :ID, :NAME
@@ -700,7 +700,7 @@ BEGIN
       WHERE CA.NAME = 'Genus'
         AND V.CAVE <> 'unübersetzte Fragepartikel'
         AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
-                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER <= :LESSON
                       AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY CV.NAME
       INTO :ID, :NAME
@@ -719,7 +719,7 @@ BEGIN
       WHERE CA.NAME = 'Perfektbildung'
         AND V.CAVE <> 'unübersetzte Fragepartikel'
         AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
-                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER <= :LESSON
                       AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY CV.NAME
       INTO :ID, :NAME
@@ -736,7 +736,7 @@ BEGIN
         JOIN VOCABLE V ON V.ID = X.VOCABLEID
       WHERE V.CAVE <> 'unübersetzte Fragepartikel'
         AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
-                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER <= :LESSON
                       AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY WK.DESCRIPTION
       INTO :ID, :NAME
@@ -754,7 +754,7 @@ BEGIN
       WHERE V.SIMPLEXID IS NOT NULL
         AND V.CAVE <> 'unübersetzte Fragepartikel'
         AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
-                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER <= :LESSON
                       AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY P.NAME
       INTO :ID, :NAME
@@ -772,7 +772,7 @@ BEGIN
       WHERE V.SIMPLEXID IS NOT NULL
         AND V.CAVE <> 'unübersetzte Fragepartikel'
         AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
-                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER <= :LESSON
                       AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY SU.NAME
       INTO :ID, :NAME
@@ -793,7 +793,7 @@ BEGIN
           OR EXISTS (SELECT 1 FROM SUF2VOC X JOIN SUFFIX SU ON SU.ID = X.SUFFIXID
                      WHERE X.VOCABLEID = V.ID AND SU.PARENTID IS NULL AND SU.NAME NOT LIKE '#%'))
         AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
-                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                    WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER <= :LESSON
                       AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
       ORDER BY SX.WORD
       INTO :ID, :NAME
@@ -801,8 +801,8 @@ BEGIN
 END^
 
 /* coin exercise: forms (VW_ARENA_COIN_FLECTION) of word class WORDFORM or NEXTWORDFORM
-   ('#empty#' = none) taught in lesson LESSON or later, of vocables of word class WORDCLASS
-   taught in lesson LESSON or later (ArenaLoader.loadVocable + CoinVocableBean) */
+   ('#empty#' = none) taught in lesson LESSON or earlier, of vocables of word class WORDCLASS
+   taught in lesson LESSON or earlier (ArenaLoader.loadVocable + CoinVocableBean) */
 CREATE PROCEDURE PROC_ARENA_COIN_COUNT (LESSON INTEGER, WORDCLASS VARCHAR(50), SERIESCODE VARCHAR(50),
   CAP INTEGER, WORDFORM VARCHAR(50), NEXTWORDFORM VARCHAR(50))
 RETURNS (OUT_COUNT INTEGER) AS
@@ -812,11 +812,11 @@ BEGIN
     JOIN VOCABLE V ON V.ID = F.VOCABLEID
     JOIN WORDCLASS VWC ON VWC.ID = V.WORDCLASSID
   WHERE UPPER(F.SERIESCODE) = UPPER(:SERIESCODE)
-    AND F.LESSONNUMBER >= :LESSON
+    AND F.LESSONNUMBER <= :LESSON
     AND F.WCNAME IN (:WORDFORM, :NEXTWORDFORM)
     AND VWC.NAME = :WORDCLASS
     AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
-                WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER <= :LESSON
                   AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
   INTO :OUT_COUNT;
   IF (OUT_COUNT > CAP) THEN OUT_COUNT = CAP;
@@ -824,7 +824,7 @@ BEGIN
 END^
 
 /* inflect-on-time: tables (distinct vocable, SORTPAGE, SORTFOLDER) of VW_SCHOLA_FLECTION_LESSON
-   with WCNAME = WORDCLASS for vocables of word class WORDCLASS taught in lesson LESSON or later;
+   with WCNAME = WORDCLASS for vocables of word class WORDCLASS taught in lesson LESSON or earlier;
    without forms having a value 'Nf.:', 'Vok.' or 'Adv.'; only pages that hold a form taught in
    lessons 1..LESSON (any lesson for Pronomina) other than 'Nom. Sg. Gerund'
    (ArenaLoader.loadVocablesForInflectTime + ArenaFlectionVocable) */
@@ -850,7 +850,7 @@ BEGIN
                     AND NOT EXISTS (SELECT 1 FROM FV2FORM FF JOIN FORMVALUE FV ON FV.ID = FF.FORMVALUEID
                                     WHERE FF.FORMID = P.FORMID AND FV.SHORTNAME IN ('Nf.:', 'Vok.', 'Adv.')))
       AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
-                  WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :LESSON
+                  WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER <= :LESSON
                     AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
   ) PAGES
   INTO :OUT_COUNT;
@@ -858,8 +858,8 @@ BEGIN
   SUSPEND;
 END^
 
-/* counter couples: inflected forms (VW_VOCABLE_FLECTION) taught in lesson MAXLESSON or later of
-   vocables of word class WORDCLASS taught in lesson MAXLESSON or later; '#empty#' = no
+/* counter couples: inflected forms (VW_VOCABLE_FLECTION) taught in lesson MAXLESSON or earlier of
+   vocables of word class WORDCLASS taught in lesson MAXLESSON or earlier; '#empty#' = no
    restriction, else FORMVALUE = a value NAME of the form, SUBFORM = a class value NAME of the
    vocable's class group, FORM = the word class NAME of the form
    (CounterCouplesLoader + CounterCouplesVocableBean) */
@@ -873,7 +873,7 @@ BEGIN
     JOIN WORDCLASS VWC ON VWC.ID = V.WORDCLASSID
     JOIN WORDCLASS FWC ON FWC.ID = F.WCID
   WHERE UPPER(F.SERIESCODE) = UPPER(:SERIESCODE)
-    AND F.LESSONNUMBER >= :MAXLESSON
+    AND F.LESSONNUMBER <= :MAXLESSON
     AND VWC.NAME = :WORDCLASS
     AND (:FORMVALUE = '#empty#'
          OR EXISTS (SELECT 1 FROM FV2FORM FF JOIN FORMVALUE FV ON FV.ID = FF.FORMVALUEID
@@ -883,7 +883,7 @@ BEGIN
                     WHERE X.CLASSGROUPID = V.CLASSGROUPID AND CV.NAME = :SUBFORM))
     AND (:FORM = '#empty#' OR FWC.NAME = :FORM)
     AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
-                WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER >= :MAXLESSON
+                WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER <= :MAXLESSON
                   AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
   INTO :OUT_COUNT;
   IF (OUT_COUNT > CAP) THEN OUT_COUNT = CAP;

@@ -244,7 +244,7 @@ namespace Priderex.MemoduxPlus.DB
         public static System.Collections.IList loadVocableForCampus(int iLesson, string strSeriesCode, CampusCategorie oCatObjekt)
         {
             // Wraps the single lesson in a one-element array; because a category is passed,
-            // loadVocable then filters lessons by "greater or equal" to this lesson and not by
+            // loadVocable then filters lessons by "less or equal" to this lesson and not by
             // exact match.
             int[] oLessonReport = new int[1];
             oLessonReport[0] = iLesson;
@@ -259,8 +259,7 @@ namespace Priderex.MemoduxPlus.DB
 			VocableCollection oCol = new VocableCollection();
 
             // Without a category the lesson must be one of aLessonIds; with a category only
-            // aLessonIds[0] is used as a lower bound, for example {5} keeps lessons 5, 6, 7 and
-            // on.
+            // aLessonIds[0] is used as an upper bound, for example {5} keeps lessons 1 to 5.
             IPredicate oFilterLessonPredicate = null;
             // Neccesary to do this check, because <code>LessonFields.LessonNumber</code>
             // is used in many instances, where its not clear if oCatObjekt is null.
@@ -273,7 +272,7 @@ namespace Priderex.MemoduxPlus.DB
                 // Reads only the first element, so with a category the array must hold at least
                 // one lesson number.
                 oFilterLessonPredicate = new FieldCompareValuePredicate(LessonFields.Lessonnumber,
-                ComparisonOperator.GreaterEqual, aLessonIds[0]);
+                ComparisonOperator.LessEqual, aLessonIds[0]);
             }
             
 			FieldCompareValuePredicate oFilterSeriesPredicate = new FieldCompareValuePredicate(SeriesFields.Code,
@@ -803,12 +802,12 @@ namespace Priderex.MemoduxPlus.DB
             IPredicateExpression oFilter = new PredicateExpression(oSeriesPred);
             IPredicate oLessonFilter = null;
             // ALLFORMS_ALLWORDS sorts the caller's list in place and keeps rows whose lesson
-            // number is at least the highest selected lesson, for example {7, 3, 5} becomes {3, 5,
+            // number is at most the highest selected lesson, for example {7, 3, 5} becomes {3, 5,
             // 7} with bound 7. The list must not be empty.
             if(oType.Equals(ScholaGrammarType.ALLFORMS_ALLWORDS))
             {
                 oLessonNumbers.Sort();
-                oLessonFilter = new FieldCompareValuePredicate(VwScholaLg2LesFields.Lessonnumber, ComparisonOperator.GreaterEqual,
+                oLessonFilter = new FieldCompareValuePredicate(VwScholaLg2LesFields.Lessonnumber, ComparisonOperator.LessEqual,
                     oLessonNumbers[oLessonNumbers.Count-1]);
                     
             }
@@ -875,7 +874,7 @@ namespace Priderex.MemoduxPlus.DB
         {
             IPredicateExpression oFilter;
             RelationCollection oRelationsToUse;
-            // The two ALLWORDS types filter translation lessons by "greater or equal" to the
+            // The two ALLWORDS types filter translation lessons by "less or equal" to the
             // highest selected lesson; all other types use exactly the selected lessons.
             if(oLGWrapper.SelectionTyp.Equals(ScholaGrammarType.ALLFORMS_ALLWORDS) ||
                 oLGWrapper.SelectionTyp.Equals(ScholaGrammarType.NEWFORMS_ALLWORDS))
@@ -899,7 +898,7 @@ namespace Priderex.MemoduxPlus.DB
                      oLGWrapper.SelectionTyp.Equals(ScholaGrammarType.ALLFORMS_NEWWORDS))
                  {
                      oSeriesFilter.Add(new FieldCompareValuePredicate(Cf2LesFields.Lessonnumber,
-                         ComparisonOperator.GreaterEqual, oLGWrapper.MaxSelectedLections));
+                         ComparisonOperator.LessEqual, oLGWrapper.MaxSelectedLections));
                  }else
                  {
                      oSeriesFilter.Add(new FieldCompareRangePredicate(Cf2LesFields.Lessonnumber,
@@ -1150,7 +1149,7 @@ namespace Priderex.MemoduxPlus.DB
                             oSingleLG.SelectionTyp.Equals(ScholaGrammarType.ALLFORMS_NEWWORDS))
                         {
                             oFilterPredExp.Add(new FieldCompareValuePredicate(Cf2LesFields.Lessonnumber,
-                                ComparisonOperator.GreaterEqual, oSingleLG.MaxSelectedLections));
+                                ComparisonOperator.LessEqual, oSingleLG.MaxSelectedLections));
                         }else
                         {
                             oFilterPredExp.Add(new FieldCompareRangePredicate(Cf2LesFields.Lessonnumber,
@@ -1244,7 +1243,7 @@ namespace Priderex.MemoduxPlus.DB
         }
         
         /// <summary>
-        /// The lesson predicate is either "greater or equal" to aLessons[0] or membership in
+        /// The lesson predicate is either "less or equal" to aLessons[0] or membership in
         /// aLessons, combined by AND with the case-sensitive upper-cased series code.
         /// </summary>
         private static IPredicateExpression getLessonSeriesFilter(string strSeriesCode, bool bLoadAllVocables, int[] aLessons)
@@ -1258,7 +1257,7 @@ namespace Priderex.MemoduxPlus.DB
             {
                 oFilterLessonPredicate = 
                     new FieldCompareValuePredicate(LessonFields.Lessonnumber,
-                    ComparisonOperator.GreaterEqual, aLessons[0]);
+                    ComparisonOperator.LessEqual, aLessons[0]);
             }else
             {
                 oFilterLessonPredicate = 

@@ -190,9 +190,9 @@ namespace Priderex.MemoduxPlus.DB
             seriespred.CaseSensitiveCollation = true;
             filter.Add(seriespred);
             // Differs from the method above only here: instead of a set of lessons, the lesson
-            // number must be at or above MaxLessons. With MaxLessons 12, links in lessons 12 and
-            // 15 count and lesson 9 does not.
-            filter.Add(new FieldCompareValuePredicate(LessonFields.Lessonnumber, ComparisonOperator.GreaterEqual, m_oVocable.MaxLessons));
+            // number must be at or below MaxLessons. With MaxLessons 12, links in lessons 9 and
+            // 12 count and lesson 15 does not.
+            filter.Add(new FieldCompareValuePredicate(LessonFields.Lessonnumber, ComparisonOperator.LessEqual, m_oVocable.MaxLessons));
             filter.Add(TranslationFields.Id == m_oTranslation.Id);
 
             Trans2LesCollection oTrans2Les = new Trans2LesCollection();

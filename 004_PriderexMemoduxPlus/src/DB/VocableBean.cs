@@ -96,7 +96,7 @@ namespace Priderex.MemoduxPlus.DB
         /// <summary>
         /// Finds the highest lesson number and builds the two predicates shared by the queries
         /// below. Example: aLessons {3, 7, 5} gives m_iMaxLesson 7; with bToMaxLection the lesson
-        /// test becomes "Lessonnumber &gt;= 7", otherwise a range test over 3, 7 and 5.
+        /// test becomes "Lessonnumber &lt;= 7", otherwise a range test over 3, 7 and 5.
         /// </summary>
         protected void setLessonConstraint(int[] aLessons, string strSeriesCode, bool bToMaxLection)
         {
@@ -111,7 +111,7 @@ namespace Priderex.MemoduxPlus.DB
             }
             if (bToMaxLection)
             {
-                m_oLessonsPredicate = new FieldCompareValuePredicate(LessonFields.Lessonnumber, ComparisonOperator.GreaterEqual, m_iMaxLesson);
+                m_oLessonsPredicate = new FieldCompareValuePredicate(LessonFields.Lessonnumber, ComparisonOperator.LessEqual, m_iMaxLesson);
             }
             else
             {
@@ -499,8 +499,8 @@ namespace Priderex.MemoduxPlus.DB
 
         /// <summary>
         /// Runs a fresh query each call and caches nothing. It ignores the stored lesson predicate
-        /// and keeps lessons numbered strictly below m_iMaxLesson within the series. Example:
-        /// maximum 7 keeps lessons 1 to 6. It needs the series predicate from the
+        /// and keeps lessons numbered strictly above m_iMaxLesson within the series. Example:
+        /// maximum 7 keeps lessons 8 and on. It needs the series predicate from the
         /// lesson-constrained constructor.
         /// </summary>
         public List<TranslationBean> getLaterTranslations()
@@ -518,7 +518,7 @@ namespace Priderex.MemoduxPlus.DB
                     );
             IPredicateExpression oPredicate =
                 new PredicateExpression(
-                    new FieldCompareValuePredicate(LessonFields.Lessonnumber, ComparisonOperator.LesserThan, m_iMaxLesson)
+                    new FieldCompareValuePredicate(LessonFields.Lessonnumber, ComparisonOperator.GreaterThan, m_iMaxLesson)
                     );
             oPredicate.AddWithAnd(m_oSeriesPredicate);
             oPredicate.AddWithAnd(TranslationFields.Vocableid == m_oVocableEntity.Id);

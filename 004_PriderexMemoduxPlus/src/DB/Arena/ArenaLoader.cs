@@ -51,9 +51,9 @@ namespace Priderex.MemoduxPlus.DB.Arena
                 /// </summary>
                 public static List<CoinVocableBean> loadVocable(int iLessonNumber, string strSeriesCode, LessonType eWordClass)
                 {
-                        // GreaterEqual matches lessons at or above the given number, so 5 selects
-                        // lessons 5, 6, 7 and so on, not lesson 5 alone.
-                        IPredicate predLesson = new FieldCompareValuePredicate(LessonFields.Lessonnumber, ComparisonOperator.GreaterEqual, iLessonNumber);
+                        // LessEqual matches lessons at or below the given number, so 5 selects
+                        // lessons 1 to 5, not lesson 5 alone.
+                        IPredicate predLesson = new FieldCompareValuePredicate(LessonFields.Lessonnumber, ComparisonOperator.LessEqual, iLessonNumber);
                         // The code is upper-cased and then compared with case-sensitive collation,
                         // so the stored codes must be upper case to match; a null code throws at
                         // ToUpper.
@@ -247,10 +247,10 @@ namespace Priderex.MemoduxPlus.DB.Arena
                 }
                 public static List<ArenaFlectionVocable> loadVocablesForInflectTime(int iMaxLesson, string strSeriesCode, string strWordClass)
                 {
-                        // Uses the same lesson-and-above filter and upper-cased series filter as
+                        // Uses the same lesson-and-below filter and upper-cased series filter as
                         // loadVocable, but matches the word-class string exactly as passed instead
                         // of mapping an enum.
-                        IPredicate lessonFilter = new FieldCompareValuePredicate(LessonFields.Lessonnumber, ComparisonOperator.GreaterEqual, iMaxLesson);
+                        IPredicate lessonFilter = new FieldCompareValuePredicate(LessonFields.Lessonnumber, ComparisonOperator.LessEqual, iMaxLesson);
                         FieldCompareValuePredicate predSeries = new FieldCompareValuePredicate(SeriesFields.Code, ComparisonOperator.Equal, strSeriesCode.ToUpper());
                         predSeries.CaseSensitiveCollation = true;
 

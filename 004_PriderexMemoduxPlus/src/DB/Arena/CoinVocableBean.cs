@@ -55,10 +55,10 @@ namespace Priderex.MemoduxPlus.DB.Arena
         {
             IPredicateExpression oConstraint;
 
-            // Lesson numbers greater than or equal to m_iLesson match, so with m_iLesson 5 the
-            // rows of lessons 5, 6 and later are returned.
+            // Lesson numbers less than or equal to m_iLesson match, so with m_iLesson 5 the
+            // rows of lessons 1 to 5 are returned.
             IPredicate oLessonConstraint = new FieldCompareValuePredicate(
-                VwArenaCoinFlectionFields.Lessonnumber, ComparisonOperator.GreaterEqual, m_iLesson);
+                VwArenaCoinFlectionFields.Lessonnumber, ComparisonOperator.LessEqual, m_iLesson);
             // The series code is upper-cased and compared with a case-sensitive collation, so an
             // input of "ab" only matches rows holding "AB".
             var oSC = new FieldCompareValuePredicate(VwArenaCoinFlectionFields.Seriescode,

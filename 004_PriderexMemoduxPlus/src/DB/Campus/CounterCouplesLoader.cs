@@ -382,7 +382,7 @@ namespace Priderex.MemoduxPlus.DB.Campus
         {
 
             IPredicateExpression oData;
-            IPredicate oBook = new FieldCompareValuePredicate(HelperClasses.LessonFields.Lessonnumber, ComparisonOperator.GreaterEqual, iMasLesson);
+            IPredicate oBook = new FieldCompareValuePredicate(HelperClasses.LessonFields.Lessonnumber, ComparisonOperator.LessEqual, iMasLesson);
             FieldCompareValuePredicate oFCVP_Seriesname = new FieldCompareValuePredicate(HelperClasses.SeriesFields.Code, ComparisonOperator.Equal, strSeriesCode.ToUpper());
             oFCVP_Seriesname.CaseSensitiveCollation = true;
             oData = new PredicateExpression(oFCVP_Seriesname);
@@ -393,7 +393,7 @@ namespace Priderex.MemoduxPlus.DB.Campus
                 // These predicates refer to Cf2Les fields, so any fetch using them would need that
                 // entity in its relations; the relation sets built in this class do not include
                 // it.
-                oData.Add(new FieldCompareValuePredicate(HelperClasses.Cf2LesFields.Lessonnumber, ComparisonOperator.GreaterEqual, iMasLesson));
+                oData.Add(new FieldCompareValuePredicate(HelperClasses.Cf2LesFields.Lessonnumber, ComparisonOperator.LessEqual, iMasLesson));
                 FieldCompareValuePredicate oFCVP_CourseSeriesname = new FieldCompareValuePredicate(HelperClasses.Cf2LesFields.SeriescodeUpper, ComparisonOperator.Equal, strSeriesCode.ToUpper());
                 oFCVP_CourseSeriesname.CaseSensitiveCollation = true;
                 oData.Add(oFCVP_CourseSeriesname);

@@ -61,10 +61,10 @@ namespace Priderex.MemoduxPlus.DB.Campus
         private List<CounterCouplesFlectionBean> loadFlection()
         {
             // Base filter shared by every exercise type: series code in upper case, lesson number
-            // at or above m_iLesson, and this vocable's id. With m_iLesson 5, flections from
-            // lessons 5, 6 and later match.
+            // at or below m_iLesson, and this vocable's id. With m_iLesson 5, flections from
+            // lessons 1 to 5 match.
             PredicateExpression oPredicate = new PredicateExpression(new FieldCompareValuePredicate(VwVocableFlectionFields.Seriescode, ComparisonOperator.Equal, m_strSeriesCode.ToUpper()));
-            oPredicate.Add(new FieldCompareValuePredicate(VwVocableFlectionFields.Lessonnumber, ComparisonOperator.GreaterEqual, m_iLesson));
+            oPredicate.Add(new FieldCompareValuePredicate(VwVocableFlectionFields.Lessonnumber, ComparisonOperator.LessEqual, m_iLesson));
             oPredicate.Add(VwVocableFlectionFields.Vocableid == this.m_oVocable.Id);
 
             RelationCollection oRelationCollection = new RelationCollection();

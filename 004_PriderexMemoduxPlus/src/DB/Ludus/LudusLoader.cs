@@ -18,10 +18,9 @@ namespace Priderex.MemoduxPlus.DB.Ludus {
         private static Logger logger = Logger.getLogger(typeof(LudusLoader));
 
         public static List<WordlineVocableBean> loadVocable(int iLessonNumber, String strSeriesCode, String strStartCharacters) {
-            // Lessons numbered at or above iLessonNumber match, so 5 takes lessons 5, 6, 7 and
-            // onward. The series code is upper-cased and compared case-sensitively, and a null
+            // Lessons numbered at or below iLessonNumber match, so 5 takes lessons 1 to 5. The series code is upper-cased and compared case-sensitively, and a null
             // code throws before any query runs.
-            FieldCompareValuePredicate lessonNrPred = new FieldCompareValuePredicate(LessonFields.Lessonnumber, ComparisonOperator.GreaterEqual, iLessonNumber);
+            FieldCompareValuePredicate lessonNrPred = new FieldCompareValuePredicate(LessonFields.Lessonnumber, ComparisonOperator.LessEqual, iLessonNumber);
             FieldCompareValuePredicate seriesPred = new FieldCompareValuePredicate(SeriesFields.Code, ComparisonOperator.Equal, strSeriesCode.ToUpper());
             // In SQL LIKE each underscore matches exactly one character, so words need at least
             // five: "laufen" passes, "Haus" does not. The next predicate is negated and drops any

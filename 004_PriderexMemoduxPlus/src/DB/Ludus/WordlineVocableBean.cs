@@ -50,8 +50,8 @@ namespace Priderex.MemoduxPlus.DB.Ludus
         private List<LudusWordlineFlectionBean> loadFlection()
         {
             IPredicateExpression filter = new PredicateExpression();
-            // Only flections from lessons numbered at or above m_iLesson qualify.
-            IPredicate predicate = new FieldCompareValuePredicate((IEntityField) VwVocableFlectionFields.Lessonnumber, ComparisonOperator.GreaterEqual, this.m_iLesson);
+            // Only flections from lessons numbered at or below m_iLesson qualify.
+            IPredicate predicate = new FieldCompareValuePredicate((IEntityField) VwVocableFlectionFields.Lessonnumber, ComparisonOperator.LessEqual, this.m_iLesson);
             FieldCompareValuePredicate predicate3 = new FieldCompareValuePredicate((IEntityField) VwVocableFlectionFields.Seriescode, ComparisonOperator.Equal, this.m_strSeriesCode.ToUpper());
             // The true argument negates the match, so flections that contain a space are dropped.
             // The next pattern needs at least five characters, so "amo" is excluded while "amare"
