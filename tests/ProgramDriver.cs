@@ -12,6 +12,8 @@ using System.Reflection;
 using System.Security;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
+using f_in_box__lib;
 using Priderex.MemoduxPlus.BL;
 using Priderex.MemoduxPlus.GUI.CSharp;
 using Priderex.MemoduxPlus.GUI.Flash;
@@ -76,7 +78,7 @@ namespace Priderex.MemoduxPlus.Tests
             return (string)Call("Flash", "Page", strArea, strClass, strAction, strParameters);
         }
 
-        /// <summary>The same for the movie of the lesson picker ("Pensum") or of the open dialog ("Dialog").</summary>
+        /// <summary>The same for the movie of the lesson picker ("Pensum"), of the menubar ("Menubar") or of the open dialog ("Dialog").</summary>
         public string FlashIn(string strTarget, string strAction, params string[] strParameters)
         {
             return (string)Call("Flash", strTarget, "", "", strAction, strParameters);
@@ -84,6 +86,21 @@ namespace Priderex.MemoduxPlus.Tests
 
         /// <summary>Answers the open message box with its first button (OK, Yes) or its second (No) and returns the next dialog, if one opens.</summary>
         public string Answer(bool bFirstButton) { return (string)Call("Answer", bFirstButton); }
+
+        /// <summary>Clicks the C# control of that name or text in the open dialog, else in the main window, and returns the next dialog, if one opens.</summary>
+        public string Click(string strControl) { return (string)Call("Click", strControl); }
+
+        /// <summary>The main window gets a window message, as Windows sends it (e.g. 0x0112 WM_SYSCOMMAND with 0xF030 SC_MAXIMIZE).</summary>
+        public void Message(int iMessage, int iWParam) { Call("Message", iMessage, iWParam); }
+
+        /// <summary>The user drags the main window's border to the given outer size.</summary>
+        public void Drag(int iWidth, int iHeight) { Call("Drag", iWidth, iHeight); }
+
+        /// <summary>
+        /// The calls the program has made into the movies with that function name, oldest first,
+        /// each as the values of its arguments (arrays flattened; booleans "true"/"false").
+        /// </summary>
+        public string[][] Sent(string strFunction) { return (string[][])Call("Sent", strFunction); }
 
         /// <summary>Reads a value of the running program: a public static property path such as "BL.DataContainer.Instance.User" or "Application.ProductVersion".</summary>
         public object Read(string strExpression) { return Call("Read", strExpression); }
@@ -109,6 +126,14 @@ namespace Priderex.MemoduxPlus.Tests
     public static class InProgram
     {
         private static IAsyncResult s_oPending;
+        private static Form[] s_oOpenBefore = new Form[0];
+        private static readonly List<string> s_oSent = new List<string>();
+
+        static InProgram()
+        {
+            // every call into a movie, as the movie would receive it
+            f_in_box__control.OnCallFunction += (oSender, strRequest) => { lock (s_oSent) s_oSent.Add(strRequest); };
+        }
 
         public static void Dispatch()
         {
@@ -137,6 +162,8 @@ namespace Priderex.MemoduxPlus.Tests
         /// <summary>Starts the call on the UI thread and waits until it is done or a dialog is open.</summary>
         private static string Await(Action oAction)
         {
+            // a dialog that was open before the call (the one the movie plays in) is not its answer
+            s_oOpenBefore = (Form[])OnUi(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray());
             s_oPending = Frame().BeginInvoke(oAction);
             return WaitPending();
         }
@@ -148,7 +175,7 @@ namespace Priderex.MemoduxPlus.Tests
             {
                 MainFrame oFrame = Frame();
                 if (s_oPending.IsCompleted || oFrame == null) return null;
-                string strDialog = (string)oFrame.Invoke(new Func<object>(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).Select(f => f.Text).LastOrDefault()));
+                string strDialog = (string)oFrame.Invoke(new Func<object>(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !s_oOpenBefore.Contains(f)).Select(f => f.Text).LastOrDefault()));
                 if (strDialog != null) return strDialog;
                 Thread.Sleep(50);
             }
@@ -160,6 +187,7 @@ namespace Priderex.MemoduxPlus.Tests
             MainFrame oFrame = Frame();
             FlashControl oControl = (FlashControl)OnUi(() =>
                 strTarget == "Pensum" ? (object)oFrame.PensumSelection.EmbeddedGUIControl
+                : strTarget == "Menubar" ? MenubarForm.Instance.EmbeddedGUIControl
                 : strTarget == "Dialog" ? Application.OpenForms.OfType<IndependentFlashWindow>().Last().EmbeddedGUIControl
                 : oFrame.CurrentContentForm.EmbeddedGUIControl);
             // the movie's ExternalInterface call, as the Flash object hands it to the control
@@ -193,6 +221,62 @@ namespace Priderex.MemoduxPlus.Tests
                 return null;
             });
             return WaitPending();
+        }
+
+        public static string Click(string strControl)
+        {
+            return Await(() =>
+            {
+                Form oForm = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible) ?? Frame();
+                Control oControl = All(oForm).First(c => c.Name == strControl || c.Text == strControl);
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oControl, new object[] { EventArgs.Empty });
+            });
+        }
+
+        private static IEnumerable<Control> All(Control oParent)
+        {
+            return oParent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        public static object Message(int iMessage, int iWParam)
+        {
+            return OnUi(() =>
+            {
+                MainFrame oFrame = Frame();
+                object[] oArgs = { System.Windows.Forms.Message.Create(oFrame.Handle, iMessage, new IntPtr(iWParam), IntPtr.Zero) };
+                typeof(MainFrame).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oFrame, oArgs);
+                return null;
+            });
+        }
+
+        public static object Drag(int iWidth, int iHeight)
+        {
+            return OnUi(() =>
+            {
+                // Windows raises ResizeBegin on WM_ENTERSIZEMOVE and ResizeEnd on WM_EXITSIZEMOVE
+                MainFrame oFrame = Frame();
+                typeof(Form).GetMethod("OnResizeBegin", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oFrame, new object[] { EventArgs.Empty });
+                oFrame.Size = new System.Drawing.Size(iWidth, iHeight);
+                typeof(Form).GetMethod("OnResizeEnd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oFrame, new object[] { EventArgs.Empty });
+                return null;
+            });
+        }
+
+        public static string[][] Sent(string strFunction)
+        {
+            List<string[]> oCalls = new List<string[]>();
+            lock (s_oSent)
+            {
+                foreach (string strRequest in s_oSent)
+                {
+                    XmlDocument oRequest = new XmlDocument();
+                    oRequest.LoadXml(strRequest);
+                    if (oRequest.DocumentElement.GetAttribute("name") != strFunction) continue;
+                    oCalls.Add(oRequest.SelectNodes("//arguments//*[not(*) and name() != 'array']").Cast<XmlNode>()
+                        .Select(n => n.Name == "true" || n.Name == "false" ? n.Name : n.InnerText).ToArray());
+                }
+            }
+            return oCalls.ToArray();
         }
 
         public static string Close()

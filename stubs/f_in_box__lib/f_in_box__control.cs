@@ -24,6 +24,12 @@ namespace f_in_box__lib
         public event OnFlashCallEventHandler OnFlashCall;
 
         /// <summary>
+        /// Raised with each call into the movie, before it is answered; the tests, which play the
+        /// movie's part, read through it what a page shows.
+        /// </summary>
+        public static event OnFlashCallEventHandler OnCallFunction;
+
+        /// <summary>
         /// Path of the movie to play (not kept: nothing plays it or reads it back).
         /// </summary>
         public string FlashProperty_Movie
@@ -38,6 +44,7 @@ namespace f_in_box__lib
         /// </summary>
         public string FlashMethod_CallFunction(string request)
         {
+            if (OnCallFunction != null) OnCallFunction(this, request);
             return "<undefined/>";
         }
     }
