@@ -46,19 +46,21 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Equal("3,False", Last(oProgram, "SetLectionSelected"));
                 Assert.Equal("1,2,4,5,6", Last(oProgram, "SetSelectionOverview"));
 
-                foreach (string strLesson in new[] { "1", "2", "6" })
+                foreach (string strLesson in new[] { "1", "2", "5", "6" })
                     Assert.Null(oProgram.FlashIn("Pensum", "unselect", strLesson));
-                Assert.Equal("4,5", Last(oProgram, "SetSelectionOverview"));
+                Assert.Equal("4,0,0,0,0", Last(oProgram, "SetSelectionOverview"));
                 Assert.Equal("Leben in der Stadt", Last(oProgram, "DisplayTitleText"));
 
                 Assert.Null(oProgram.FlashIn("Pensum", "SelectionIncrement"));
-                Assert.Equal("4,5,6", Last(oProgram, "SetSelectionOverview"));
-                Assert.Equal("2", Last(oProgram, "MovePensumSelektionTo"));
+                Assert.Equal("4,5,0,0,0", Last(oProgram, "SetSelectionOverview"));
                 Assert.Equal("Staat und Krieg", Last(oProgram, "DisplayTitleText"));
-                Assert.Null(oProgram.FlashIn("Pensum", "SelectionDecrement"));
-                Assert.Null(oProgram.FlashIn("Pensum", "SelectionDecrement"));
+                for (int i = 0; i < 3; i++)
+                    Assert.Null(oProgram.FlashIn("Pensum", "SelectionDecrement"));
+                Assert.Equal("1,2,3,4,5", Last(oProgram, "SetSelectionOverview"));
+                // with five lessons the window moves on: the lowest is dropped, and back: the highest
+                Assert.Null(oProgram.FlashIn("Pensum", "SelectionIncrement"));
                 Assert.Equal("2,3,4,5,6", Last(oProgram, "SetSelectionOverview"));
-                // with five lessons the window moves: the highest is dropped
+                Assert.Equal("2", Last(oProgram, "MovePensumSelektionTo"));
                 Assert.Null(oProgram.FlashIn("Pensum", "SelectionDecrement"));
                 Assert.Equal("1,2,3,4,5", Last(oProgram, "SetSelectionOverview"));
                 Assert.Equal("1", Last(oProgram, "MovePensumSelektionTo"));

@@ -115,7 +115,6 @@ namespace Priderex.MemoduxPlus.Tests
             using (ProgramDriver oProgram = StartGame("WordlineForm", 1, 2))
             {
                 string strLine = string.Concat(oProgram.Sent("InitLesson").Last()).ToLower();
-                Console.WriteLine(strLine);
 
                 // the line is made of words and forms taught in lesson 1 or 2
                 string strTaught = (string)TestDatabase.Execute(oProgram.Database,

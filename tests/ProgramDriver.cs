@@ -162,7 +162,8 @@ namespace Priderex.MemoduxPlus.Tests
         /// <summary>Starts the call on the UI thread and waits until it is done or a dialog is open.</summary>
         private static string Await(Action oAction)
         {
-            // a dialog that was open before the call (the one the movie plays in) is not its answer
+            // a dialog that was open before the call (the one the movie plays in) is not its answer,
+            // nor is the wait dialog, which asks the user nothing
             s_oOpenBefore = (Form[])OnUi(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray());
             s_oPending = Frame().BeginInvoke(oAction);
             return WaitPending();
@@ -175,7 +176,7 @@ namespace Priderex.MemoduxPlus.Tests
             {
                 MainFrame oFrame = Frame();
                 if (s_oPending.IsCompleted || oFrame == null) return null;
-                string strDialog = (string)oFrame.Invoke(new Func<object>(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !s_oOpenBefore.Contains(f)).Select(f => f.Text).LastOrDefault()));
+                string strDialog = (string)oFrame.Invoke(new Func<object>(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !s_oOpenBefore.Contains(f) && !(f is WaitDialog)).Select(f => f.Text).LastOrDefault()));
                 if (strDialog != null) return strDialog;
                 Thread.Sleep(50);
             }
