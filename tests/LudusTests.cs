@@ -120,7 +120,7 @@ namespace Priderex.MemoduxPlus.Tests
                 string strTaught = (string)TestDatabase.Execute(oProgram.Database,
                     "SELECT LIST(LOWER(WORD), ' ') FROM (SELECT V.WORD FROM VOCABLE V JOIN TRANSLATION T ON T.VOCABLEID = V.ID"
                     + " JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID JOIN LESSON L ON L.ID = TL.LESSONID WHERE L.LESSONNUMBER <= 2"
-                    + " UNION SELECT WORD FROM COMPLETEFORM)");
+                    + " UNION SELECT CF.WORD FROM COMPLETEFORM CF JOIN CF2LES CL ON CL.COMPLETEFORMID = CF.ID WHERE CL.LESSONNUMBER <= 2)");
                 List<int> oSeparators = Split(strLine, 0, new HashSet<string>(strTaught.Split(' ').Where(w => w.Length >= 5)));
                 Assert.NotNull(oSeparators);
                 Assert.NotEmpty(oSeparators);
