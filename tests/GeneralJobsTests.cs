@@ -20,8 +20,16 @@ namespace Priderex.MemoduxPlus.Tests
                 TestDatabase.Execute(strDatabase, "INSERT INTO SELECTEDLESSON (LESSONID, USERID) SELECT ID, 1 FROM LESSON WHERE LESSONNUMBER = @p0", iLesson);
             TestDatabase.Execute(strDatabase, "INSERT INTO MEMOBOX (USERID, VOCABLEID, LESSONID) VALUES (1, 1, 1)");
             ProgramDriver oProgram = new ProgramDriver(strDatabase);
-            Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", "geheim"));
-            Assert.Equal("MainNavigationForm", oProgram.Page());
+            try
+            {
+                Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", "geheim"));
+                Assert.Equal("MainNavigationForm", oProgram.Page());
+            }
+            catch
+            {
+                oProgram.Dispose();
+                throw;
+            }
             return oProgram;
         }
 

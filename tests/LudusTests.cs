@@ -15,15 +15,18 @@ namespace Priderex.MemoduxPlus.Tests
         private static ProgramDriver StartGame(string strGame, params int[] iLessons)
         {
             ProgramDriver oProgram = GeneralJobsTests.LoggedIn(iLessons);
-            Assert.Null(oProgram.Flash("Ludus", "LudusNavForm", "navForward"));
-            Assert.Null(oProgram.Flash("Ludus", strGame, "startLesson", "0"));
-            Assert.Equal(strGame, oProgram.Page());
+            try
+            {
+                Assert.Null(oProgram.Flash("Ludus", "LudusNavForm", "navForward"));
+                Assert.Null(oProgram.Flash("Ludus", strGame, "startLesson", "0"));
+                Assert.Equal(strGame, oProgram.Page());
+            }
+            catch
+            {
+                oProgram.Dispose();
+                throw;
+            }
             return oProgram;
-        }
-
-        private static int Count(ProgramDriver oProgram, string strSql, params object[] oValues)
-        {
-            return Convert.ToInt32(TestDatabase.Execute(oProgram.Database, strSql, oValues));
         }
 
         /// <summary>Waits until the program has sent the function into the movie iCount times.</summary>
@@ -59,19 +62,18 @@ namespace Priderex.MemoduxPlus.Tests
                 }
                 Thread.Sleep(2500);
 
-                // every card is the Latin word or a German word of a pair taught in lesson 1 or 2
-                const string PAIR = "SELECT COUNT(*) FROM VOCABLE V JOIN TRANSLATION T ON T.VOCABLEID = V.ID"
+                // every card is the Latin word or a German word of a pair taught in lesson 1 or 2, lesson 1 among them
+                const string TAUGHT = " FROM VOCABLE V JOIN TRANSLATION T ON T.VOCABLEID = V.ID"
                     + " JOIN SENSE2WORD SW ON SW.SENSEID = T.SENSEID JOIN GERMANWORD G ON G.ID = SW.GERMANWORDID"
-                    + " JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID JOIN LESSON L ON L.ID = TL.LESSONID"
-                    + " WHERE V.WORD = @p0 AND G.WORD = @p1 AND L.LESSONNUMBER <= 2";
-                List<int> oLatin = Enumerable.Range(0, iCards).Where(i => Count(oProgram, "SELECT COUNT(*) FROM VOCABLE WHERE WORD = @p0", strTexts[i]) > 0).ToList();
+                    + " JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID JOIN LESSON L ON L.ID = TL.LESSONID";
+                HashSet<string> oPairs = new HashSet<string>(((string)TestDatabase.Execute(oProgram.Database,
+                    "SELECT LIST(DISTINCT V.WORD || '=' || G.WORD, '|')" + TAUGHT + " WHERE L.LESSONNUMBER <= 2")).Split('|'));
+                string[] strLesson1 = ((string)TestDatabase.Execute(oProgram.Database, "SELECT LIST(DISTINCT V.WORD, '|')" + TAUGHT + " WHERE L.LESSONNUMBER = 1")).Split('|');
+                List<int> oLatin = Enumerable.Range(0, iCards).Where(i => oPairs.Any(p => p.StartsWith(strTexts[i] + "="))).ToList();
                 Assert.Equal(iCards / 2, oLatin.Count);
-                Dictionary<int, int> oPartner = new Dictionary<int, int>();
-                foreach (int iWord in oLatin)
-                    oPartner[iWord] = Enumerable.Range(0, iCards).Single(i => !oLatin.Contains(i) && Count(oProgram, PAIR, strTexts[iWord], strTexts[i]) > 0);
+                Dictionary<int, int> oPartner = oLatin.ToDictionary(w => w, w => Enumerable.Range(0, iCards).Single(i => oPairs.Contains(strTexts[w] + "=" + strTexts[i])));
                 Assert.Equal(iCards / 2, oPartner.Values.Distinct().Count());
-                Assert.Contains(oLatin, i => Count(oProgram, "SELECT COUNT(*) FROM VOCABLE V JOIN TRANSLATION T ON T.VOCABLEID = V.ID"
-                    + " JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID JOIN LESSON L ON L.ID = TL.LESSONID WHERE V.WORD = @p0 AND L.LESSONNUMBER = 1", strTexts[i]) > 0);
+                Assert.Contains(oLatin, i => strLesson1.Contains(strTexts[i]));
 
                 // a matching pair is marked right when the two seconds are up
                 int iWord1 = oLatin[0], iWord2 = oLatin[1];

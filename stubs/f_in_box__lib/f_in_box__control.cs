@@ -3,7 +3,8 @@
  * the Flash Player. The Flash Player is a renderer and is not rebuilt: this is a plain control
  * with only the members the program uses. It takes the movie's path but plays nothing.
  * Calls into the movie (ExternalInterface "<invoke>" requests) are answered as a movie function
- * that returns nothing answers them: "<undefined/>". Calls from the movie come through the
+ * that returns nothing answers them: "<undefined/>"; the static event OnCallFunction reports
+ * each, so the tests read what a screen shows. Calls from the movie come through the
  * OnFlashCall event with the request string; without a movie nothing raises it here.
  */
 using System.Windows.Forms;
