@@ -3,7 +3,8 @@
  * the Flash Player. The Flash Player is a renderer and is not rebuilt: this is a plain control
  * with only the members the program uses. It takes the movie's path but plays nothing.
  * Calls into the movie (ExternalInterface "<invoke>" requests) are answered as a movie function
- * that returns nothing answers them: "<undefined/>". Calls from the movie come through the
+ * that returns nothing answers them: "<undefined/>"; the static event OnCallFunction reports
+ * each, so the tests read what a screen shows. Calls from the movie come through the
  * OnFlashCall event with the request string; without a movie nothing raises it here.
  */
 using System.Windows.Forms;
@@ -24,6 +25,12 @@ namespace f_in_box__lib
         public event OnFlashCallEventHandler OnFlashCall;
 
         /// <summary>
+        /// Raised with each call into the movie, before it is answered; the tests, which play the
+        /// movie's part, read through it what a page shows.
+        /// </summary>
+        public static event OnFlashCallEventHandler OnCallFunction;
+
+        /// <summary>
         /// Path of the movie to play (not kept: nothing plays it or reads it back).
         /// </summary>
         public string FlashProperty_Movie
@@ -38,6 +45,7 @@ namespace f_in_box__lib
         /// </summary>
         public string FlashMethod_CallFunction(string request)
         {
+            if (OnCallFunction != null) OnCallFunction(this, request);
             return "<undefined/>";
         }
     }
