@@ -12,6 +12,7 @@ using System.Reflection;
 using System.Security;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Priderex.MemoduxPlus.BL;
 using Priderex.MemoduxPlus.GUI.CSharp;
 using Priderex.MemoduxPlus.GUI.Flash;
@@ -76,11 +77,17 @@ namespace Priderex.MemoduxPlus.Tests
             return (string)Call("Flash", "Page", strArea, strClass, strAction, strParameters);
         }
 
-        /// <summary>The same for the movie of the lesson picker ("Pensum") or of the open dialog ("Dialog").</summary>
+        /// <summary>The same for the movie of the lesson picker ("Pensum"), of the menu bar ("Menubar") or of the open dialog ("Dialog").</summary>
         public string FlashIn(string strTarget, string strAction, params string[] strParameters)
         {
             return (string)Call("Flash", strTarget, "", "", strAction, strParameters);
         }
+
+        /// <summary>
+        /// Waits until the program has called the function strFunction of the movie of the page on screen and returns
+        /// the texts of that call's arguments, items of arrays one by one; the calls up to it are used up.
+        /// </summary>
+        public string[] Sent(string strFunction) { return (string[])Call("Sent", strFunction); }
 
         /// <summary>Answers the open message box with its first button (OK, Yes) or its second (No) and returns the next dialog, if one opens.</summary>
         public string Answer(bool bFirstButton) { return (string)Call("Answer", bFirstButton); }
@@ -160,6 +167,7 @@ namespace Priderex.MemoduxPlus.Tests
             MainFrame oFrame = Frame();
             FlashControl oControl = (FlashControl)OnUi(() =>
                 strTarget == "Pensum" ? (object)oFrame.PensumSelection.EmbeddedGUIControl
+                : strTarget == "Menubar" ? oFrame.Menubar.EmbeddedGUIControl
                 : strTarget == "Dialog" ? Application.OpenForms.OfType<IndependentFlashWindow>().Last().EmbeddedGUIControl
                 : oFrame.CurrentContentForm.EmbeddedGUIControl);
             // the movie's ExternalInterface call, as the Flash object hands it to the control
@@ -176,6 +184,28 @@ namespace Priderex.MemoduxPlus.Tests
                     Application.OnThreadException(ex);
                 }
             });
+        }
+
+        public static string[] Sent(string strFunction)
+        {
+            Stopwatch oWatch = Stopwatch.StartNew();
+            while (oWatch.Elapsed.TotalSeconds < 60)
+            {
+                string[] strArguments = (string[])OnUi(() =>
+                {
+                    List<string> oRequests = Frame().CurrentContentForm.EmbeddedGUIControl.Controls.OfType<f_in_box__lib.f_in_box__control>().First().Requests;
+                    int i = oRequests.FindIndex(r => XElement.Parse(r).Attribute("name").Value == strFunction);
+                    if (i < 0) return null;
+                    XElement oCall = XElement.Parse(oRequests[i]);
+                    oRequests.RemoveRange(0, i + 1);
+                    return oCall.Element("arguments").Descendants().Where(e => !e.HasElements && e.Name != "array" && e.Name != "property").Select(e => e.Name == "string" || e.Name == "number" ? e.Value : e.Name.LocalName).ToArray();
+                });
+                if (strArguments != null) return strArguments;
+                string strDialog = (string)OnUi(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).Select(f => f.Text).LastOrDefault());
+                if (strDialog != null) throw new InvalidOperationException("the program shows \"" + strDialog + "\" instead of calling " + strFunction);
+                Thread.Sleep(50);
+            }
+            throw new TimeoutException("the program did not call " + strFunction);
         }
 
         public static string Answer(bool bFirstButton)

@@ -1,0 +1,150 @@
+/*
+ * Schola's vocabulary jobs with lessons 1 and 2 selected, from the program's start as its user
+ * reaches them: learn vocabulary (flash cards) and test vocabulary (answers, memobox, analysis).
+ * The cards are read from what the program sends into the movie.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace Priderex.MemoduxPlus.Tests
+{
+    public class ScholaVocabularyTests
+    {
+        /// <summary>A database with the sample course and the user Anna (no password), who has lesson 1 selected.</summary>
+        internal static string DatabaseWithUser()
+        {
+            string strDatabase = TestDatabase.Create();
+            int iUser = Count(strDatabase, "SELECT GEN_ID(USERS_ID_INC, 1) FROM RDB$DATABASE");
+            TestDatabase.Execute(strDatabase, "INSERT INTO USERS (ID, NAME, PASSWD, SCHOLAGRAMMARSHORTCUT) VALUES (@p0, 'Anna', '', 1)", iUser);
+            TestDatabase.Execute(strDatabase, "INSERT INTO SELECTEDLESSON (LESSONID, USERID) SELECT ID, @p0 FROM LESSON WHERE LESSONNUMBER = 1", iUser);
+            return strDatabase;
+        }
+
+        /// <summary>Logs Anna in, selects the lessons up to iMaxLesson in the lesson picker and opens Schola.</summary>
+        internal static void OpenScholaWithLessonsUpTo(ProgramDriver oProgram, int iMaxLesson)
+        {
+            Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", ""));
+            for (int i = 2; i <= iMaxLesson; i++) Assert.Null(oProgram.FlashIn("Pensum", "select", i.ToString()));
+            Assert.Null(oProgram.Flash("Schola", "ScholaNavForm", "navForward"));
+            Assert.Equal("ScholaNavForm", oProgram.Page());
+        }
+
+        internal static int Count(string strDatabase, string strSql, params object[] oValues)
+        {
+            return Convert.ToInt32(TestDatabase.Execute(strDatabase, strSql, oValues));
+        }
+
+        private const string TAUGHT = "FROM VOCABLE V JOIN TRANSLATION T ON T.VOCABLEID = V.ID JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID JOIN LESSON L ON L.ID = TL.LESSONID ";
+
+        /// <summary>How many translations of the vocable are taught in lessons 1 to iMaxLesson.</summary>
+        internal static int TranslationsTaught(string strDatabase, string strVocable, int iMaxLesson)
+        {
+            return Count(strDatabase, "SELECT COUNT(*) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= @p1", strVocable, iMaxLesson);
+        }
+
+        /// <summary>Whether each German word of the card text ("word,  word  ") is one of the vocable's, taught in lessons 1 to iMaxLesson.</summary>
+        internal static bool IsTaught(string strDatabase, string strVocable, string strGerman, int iMaxLesson)
+        {
+            return strGerman.Split(',').All(g => Count(strDatabase, "SELECT COUNT(*) " + TAUGHT
+                + "JOIN SENSE2WORD SW ON SW.SENSEID = T.SENSEID JOIN GERMANWORD G ON G.ID = SW.GERMANWORDID WHERE V.WORD = @p0 AND G.WORD = @p1 AND L.LESSONNUMBER <= @p2",
+                strVocable, g.Trim(), iMaxLesson) > 0);
+        }
+
+        /// <summary>A German word of the vocable taught in lessons 1 to iMaxLesson.</summary>
+        internal static string RightAnswer(string strDatabase, string strVocable, int iMaxLesson)
+        {
+            return (string)TestDatabase.Execute(strDatabase, "SELECT FIRST 1 G.WORD " + TAUGHT
+                + "JOIN SENSE2WORD SW ON SW.SENSEID = T.SENSEID JOIN GERMANWORD G ON G.ID = SW.GERMANWORDID WHERE V.WORD = @p0 AND L.LESSONNUMBER <= @p1", strVocable, iMaxLesson);
+        }
+
+        [Fact]
+        public void LearnVocabulary()
+        {
+            string strDatabase = DatabaseWithUser();
+            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            {
+                OpenScholaWithLessonsUpTo(oProgram, 2);
+                Assert.Null(oProgram.Flash("Schola", "LearningForm", "startGame"));
+                Assert.Equal("LearningForm", oProgram.Page());
+
+                // every card of every vocable taught in lesson 1 or 2, one translation a card
+                int iVocables = Count(strDatabase, "SELECT COUNT(DISTINCT V.ID) " + TAUGHT + "WHERE L.LESSONNUMBER <= 2 AND V.CAVE <> 'unübersetzte Fragepartikel'");
+                HashSet<string> oVocables = new HashSet<string>();
+                string[] strCard;
+                do
+                {
+                    // DisplayWord(vocable, vocables, translation, translations, word), a second later DisplayTranslation(translations, ...)
+                    strCard = oProgram.Sent("DisplayWord");
+                    string strVocable = strCard[4];
+                    oVocables.Add(strVocable);
+                    Assert.Equal(iVocables.ToString(), strCard[1]);
+                    Assert.Equal(TranslationsTaught(strDatabase, strVocable, 2).ToString(), strCard[3]);
+                    string strTranslation = oProgram.Sent("DisplayTranslation")[0];
+                    Assert.True(IsTaught(strDatabase, strVocable, strTranslation, 2), strVocable + ": " + strTranslation);
+                    Assert.Null(oProgram.Flash("", "", "forward"));
+                }
+                while (strCard[0] != strCard[1] || strCard[2] != strCard[3]);
+                Assert.Equal(iVocables, oVocables.Count);
+                Assert.Equal(new string[0], oProgram.Sent("SetAndDisablePause"));
+
+                Assert.Null(oProgram.Flash("Schola", "ScholaNavForm", "end"));
+                Assert.Equal("ScholaNavForm", oProgram.Page());
+            }
+        }
+
+        [Fact]
+        public void TestVocabulary()
+        {
+            string strDatabase = DatabaseWithUser();
+            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            {
+                OpenScholaWithLessonsUpTo(oProgram, 2);
+                Assert.Null(oProgram.Flash("Schola", "TestingForm", "startGame"));
+                Assert.Equal("TestingForm", oProgram.Page());
+
+                // DisplayWord(question, questions, translation, translations, word, ...), DisplayAnswer(solution, right, sound)
+                string[] strCard = oProgram.Sent("DisplayWord");
+                string strRight = strCard[4];
+                Assert.Equal("1", strCard[0]);
+                Assert.Equal(TranslationsTaught(strDatabase, strRight, 2).ToString(), strCard[3]);
+                Assert.Null(oProgram.Flash("", "", "checkanswer", RightAnswer(strDatabase, strRight, 2)));
+                string[] strAnswer = oProgram.Sent("DisplayAnswer");
+                Assert.True(IsTaught(strDatabase, strRight, strAnswer[0], 2), strRight + ": " + strAnswer[0]);
+                Assert.Equal("true", strAnswer[1]);
+
+                strCard = oProgram.Sent("DisplayWord");
+                string strWrong = strCard[4];
+                Assert.Equal("2", strCard[0]);
+                Assert.Equal(TranslationsTaught(strDatabase, strWrong, 2).ToString(), strCard[3]);
+                for (int i = 1; i <= int.Parse(strCard[3]); i++)
+                {
+                    if (i > 1) oProgram.Sent("DisplayWord");
+                    Assert.Null(oProgram.Flash("", "", "checkanswer", "Kuckuck"));
+                    strAnswer = oProgram.Sent("DisplayAnswer");
+                    Assert.True(IsTaught(strDatabase, strWrong, strAnswer[0], 2), strWrong + ": " + strAnswer[0]);
+                    Assert.Equal("false", strAnswer[1]);
+                }
+
+                // ending early: the vocables not asked stay out of the memobox
+                Assert.Equal("Vokabeln in Memobox übernehmen?", oProgram.Flash("Schola", "ScholaTestingAnalysisForm", "navForward"));
+                Assert.Null(oProgram.Answer(false));
+                Assert.Equal("ScholaTestingAnalysisForm", oProgram.Page());
+                int iVocables = Count(strDatabase, "SELECT COUNT(DISTINCT V.ID) " + TAUGHT + "WHERE L.LESSONNUMBER <= 2 AND V.CAVE <> 'unübersetzte Fragepartikel'");
+                // lessons, right, wrong, not asked, put in the memobox
+                Assert.Equal(new[] { "Lektionen 1, 2", "1", "1", (iVocables - 2).ToString(), "1" }, oProgram.Sent("DisplayAnalysis"));
+
+                // the wrong vocable is in the memobox with the lessons up to 2 that teach it
+                Assert.Equal(1, Count(strDatabase, "SELECT COUNT(DISTINCT VOCABLEID) FROM MEMOBOX"));
+                Assert.Equal(Count(strDatabase, "SELECT COUNT(DISTINCT L.ID) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2", strWrong),
+                    Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M JOIN VOCABLE V ON V.ID = M.VOCABLEID JOIN LESSON L ON L.ID = M.LESSONID "
+                        + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2 AND EXISTS (SELECT 1 FROM TRANSLATION T JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID WHERE T.VOCABLEID = V.ID AND TL.LESSONID = L.ID)", strWrong));
+                Assert.Equal(Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"), Count(strDatabase, "SELECT COUNT(DISTINCT L.ID) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2", strWrong));
+
+                Assert.Null(oProgram.Flash("Schola", "ScholaNavForm", "end"));
+                Assert.Equal("ScholaNavForm", oProgram.Page());
+            }
+        }
+    }
+}
