@@ -74,6 +74,8 @@ namespace Priderex.MemoduxPlus.Tests
                 LogInAndOpenMemobox(oProgram);
                 Assert.Null(oProgram.Flash("Memobox", "MemoboxLearningForm", "startGame"));
                 Assert.Equal("MemoboxLearningForm", oProgram.Page());
+                // paused, the cards move on only by forward
+                Assert.Null(oProgram.Flash("", "", "pause"));
 
                 // DisplayWord(vocable, vocables, translation, translations, word), a second later DisplayTranslation(translations, ...)
                 string strCards = "";
@@ -156,10 +158,9 @@ namespace Priderex.MemoduxPlus.Tests
                 // 25 vocables, each with the lessons up to 5 that teach it
                 Assert.Equal(25, Count(strDatabase, "SELECT COUNT(DISTINCT VOCABLEID) FROM MEMOBOX"));
                 const string TAUGHT_UP_TO_5 = "SELECT DISTINCT T.VOCABLEID, TL.LESSONID FROM TRANSLATION T JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID JOIN LESSON L ON L.ID = TL.LESSONID WHERE L.LESSONNUMBER <= 5";
-                Assert.Equal(Count(strDatabase, "SELECT COUNT(*) FROM (" + TAUGHT_UP_TO_5 + ") X WHERE X.VOCABLEID IN (SELECT VOCABLEID FROM MEMOBOX)"),
-                    Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M WHERE EXISTS (SELECT 1 FROM (" + TAUGHT_UP_TO_5 + ") X WHERE X.VOCABLEID = M.VOCABLEID AND X.LESSONID = M.LESSONID)"));
-                Assert.Equal(Count(strDatabase, "SELECT COUNT(*) FROM (" + TAUGHT_UP_TO_5 + ") X WHERE X.VOCABLEID IN (SELECT VOCABLEID FROM MEMOBOX)"),
-                    Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
+                int iRows = Count(strDatabase, "SELECT COUNT(*) FROM (" + TAUGHT_UP_TO_5 + ") X WHERE X.VOCABLEID IN (SELECT VOCABLEID FROM MEMOBOX)");
+                Assert.Equal(iRows, Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
+                Assert.Equal(iRows, Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M WHERE EXISTS (SELECT 1 FROM (" + TAUGHT_UP_TO_5 + ") X WHERE X.VOCABLEID = M.VOCABLEID AND X.LESSONID = M.LESSONID)"));
 
                 // the analysis, then every area chosen on the home screen, lead to the Memobox
                 Assert.Equal("Die Memobox ist voll.", oProgram.Flash("Schola", "ScholaNavForm", "end"));

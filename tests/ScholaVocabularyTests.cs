@@ -68,6 +68,8 @@ namespace Priderex.MemoduxPlus.Tests
                 OpenScholaWithLessonsUpTo(oProgram, 2);
                 Assert.Null(oProgram.Flash("Schola", "LearningForm", "startGame"));
                 Assert.Equal("LearningForm", oProgram.Page());
+                // paused, the cards move on only by forward
+                Assert.Null(oProgram.Flash("", "", "pause"));
 
                 // every card of every vocable taught in lesson 1 or 2, one translation a card
                 int iVocables = Count(strDatabase, "SELECT COUNT(DISTINCT V.ID) " + TAUGHT + "WHERE L.LESSONNUMBER <= 2 AND V.CAVE <> 'unübersetzte Fragepartikel'");
@@ -135,12 +137,11 @@ namespace Priderex.MemoduxPlus.Tests
                 // lessons, right, wrong, not asked, put in the memobox
                 Assert.Equal(new[] { "Lektionen 1, 2", "1", "1", (iVocables - 2).ToString(), "1" }, oProgram.Sent("DisplayAnalysis"));
 
-                // the wrong vocable is in the memobox with the lessons up to 2 that teach it
-                Assert.Equal(1, Count(strDatabase, "SELECT COUNT(DISTINCT VOCABLEID) FROM MEMOBOX"));
-                Assert.Equal(Count(strDatabase, "SELECT COUNT(DISTINCT L.ID) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2", strWrong),
-                    Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M JOIN VOCABLE V ON V.ID = M.VOCABLEID JOIN LESSON L ON L.ID = M.LESSONID "
-                        + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2 AND EXISTS (SELECT 1 FROM TRANSLATION T JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID WHERE T.VOCABLEID = V.ID AND TL.LESSONID = L.ID)", strWrong));
-                Assert.Equal(Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"), Count(strDatabase, "SELECT COUNT(DISTINCT L.ID) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2", strWrong));
+                // the wrong vocable alone is in the memobox, once for each lesson up to 2 that teaches it
+                int iLessons = Count(strDatabase, "SELECT COUNT(DISTINCT L.ID) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2", strWrong);
+                Assert.Equal(iLessons, Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
+                Assert.Equal(iLessons, Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M JOIN VOCABLE V ON V.ID = M.VOCABLEID JOIN LESSON L ON L.ID = M.LESSONID "
+                    + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2 AND EXISTS (SELECT 1 FROM TRANSLATION T JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID WHERE T.VOCABLEID = V.ID AND TL.LESSONID = L.ID)", strWrong));
 
                 Assert.Null(oProgram.Flash("Schola", "ScholaNavForm", "end"));
                 Assert.Equal("ScholaNavForm", oProgram.Page());
