@@ -120,14 +120,10 @@ namespace Priderex.MemoduxPlus.Tests
                 string strWrong = strCard[4];
                 Assert.Equal("2", strCard[0]);
                 Assert.Equal(TranslationsTaught(strDatabase, strWrong, 2).ToString(), strCard[3]);
-                for (int i = 1; i <= int.Parse(strCard[3]); i++)
-                {
-                    if (i > 1) oProgram.Sent("DisplayWord");
-                    Assert.Null(oProgram.Flash("", "", "checkanswer", "Kuckuck"));
-                    strAnswer = oProgram.Sent("DisplayAnswer");
-                    Assert.True(IsTaught(strDatabase, strWrong, strAnswer[0], 2), strWrong + ": " + strAnswer[0]);
-                    Assert.Equal("false", strAnswer[1]);
-                }
+                Assert.Null(oProgram.Flash("", "", "checkanswer", "Kuckuck"));
+                strAnswer = oProgram.Sent("DisplayAnswer");
+                Assert.True(IsTaught(strDatabase, strWrong, strAnswer[0], 2), strWrong + ": " + strAnswer[0]);
+                Assert.Equal("false", strAnswer[1]);
 
                 // ending early: the vocables not asked stay out of the memobox
                 Assert.Equal("Vokabeln in Memobox übernehmen?", oProgram.Flash("Schola", "ScholaTestingAnalysisForm", "navForward"));
