@@ -12,7 +12,7 @@ using System.Reflection;
 using System.Security;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml;
+using System.Xml.Linq;
 using f_in_box__lib;
 using Priderex.MemoduxPlus.BL;
 using Priderex.MemoduxPlus.GUI.CSharp;
@@ -84,6 +84,12 @@ namespace Priderex.MemoduxPlus.Tests
             return (string)Call("Flash", strTarget, "", "", strAction, strParameters);
         }
 
+        /// <summary>
+        /// Waits until the program has called the function strFunction of the movie of the page on screen and returns
+        /// the texts of that call's arguments, items of arrays one by one; the calls up to it are used up.
+        /// </summary>
+        public string[] NextSent(string strFunction) { return (string[])Call("NextSent", strFunction); }
+
         /// <summary>Answers the open message box with its first button (OK, Yes) or its second (No) and returns the next dialog, if one opens.</summary>
         public string Answer(bool bFirstButton) { return (string)Call("Answer", bFirstButton); }
 
@@ -127,12 +133,13 @@ namespace Priderex.MemoduxPlus.Tests
     {
         private static IAsyncResult s_oPending;
         private static Form[] s_oOpenBefore = new Form[0];
-        private static readonly List<string> s_oSent = new List<string>();
+        private static readonly List<KeyValuePair<object, string>> s_oSent = new List<KeyValuePair<object, string>>();
+        private static int s_iNextSent;
 
         static InProgram()
         {
             // every call into a movie, as the movie would receive it
-            f_in_box__control.OnCallFunction += (oSender, strRequest) => { lock (s_oSent) s_oSent.Add(strRequest); };
+            f_in_box__control.OnCallFunction += (oSender, strRequest) => { lock (s_oSent) s_oSent.Add(new KeyValuePair<object, string>(oSender, strRequest)); };
         }
 
         public static void Dispatch()
@@ -207,6 +214,37 @@ namespace Priderex.MemoduxPlus.Tests
             });
         }
 
+        public static string[] NextSent(string strFunction)
+        {
+            Stopwatch oWatch = Stopwatch.StartNew();
+            while (oWatch.Elapsed.TotalSeconds < 60)
+            {
+                string[] strArguments = (string[])OnUi(() =>
+                {
+                    object oMovie = Frame().CurrentContentForm.EmbeddedGUIControl.Controls.OfType<f_in_box__control>().First();
+                    lock (s_oSent)
+                    {
+                        int i = s_oSent.FindIndex(s_iNextSent, c => c.Key == oMovie && XElement.Parse(c.Value).Attribute("name").Value == strFunction);
+                        if (i < 0) return null;
+                        s_iNextSent = i + 1;
+                        return Arguments(s_oSent[i].Value);
+                    }
+                });
+                if (strArguments != null) return strArguments;
+                string strDialog = (string)OnUi(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).Select(f => f.Text).LastOrDefault());
+                if (strDialog != null) throw new InvalidOperationException("the program shows \"" + strDialog + "\" instead of calling " + strFunction);
+                Thread.Sleep(50);
+            }
+            throw new TimeoutException("the program did not call " + strFunction);
+        }
+
+        /// <summary>The texts of a call's arguments, items of arrays one by one; true, false and null by their names.</summary>
+        private static string[] Arguments(string strRequest)
+        {
+            return XElement.Parse(strRequest).Element("arguments").Descendants().Where(e => !e.HasElements && e.Name != "array" && e.Name != "property")
+                .Select(e => e.Name == "string" || e.Name == "number" ? e.Value : e.Name.LocalName).ToArray();
+        }
+
         public static string Answer(bool bFirstButton)
         {
             OnUi(() =>
@@ -265,19 +303,10 @@ namespace Priderex.MemoduxPlus.Tests
 
         public static string[][] Sent(string strFunction)
         {
-            List<string[]> oCalls = new List<string[]>();
             lock (s_oSent)
             {
-                foreach (string strRequest in s_oSent)
-                {
-                    XmlDocument oRequest = new XmlDocument();
-                    oRequest.LoadXml(strRequest);
-                    if (oRequest.DocumentElement.GetAttribute("name") != strFunction) continue;
-                    oCalls.Add(oRequest.SelectNodes("//arguments//*[not(*) and name() != 'array']").Cast<XmlNode>()
-                        .Select(n => n.Name == "true" || n.Name == "false" ? n.Name : n.InnerText).ToArray());
-                }
+                return s_oSent.Where(c => XElement.Parse(c.Value).Attribute("name").Value == strFunction).Select(c => Arguments(c.Value)).ToArray();
             }
-            return oCalls.ToArray();
         }
 
         public static string Close()
