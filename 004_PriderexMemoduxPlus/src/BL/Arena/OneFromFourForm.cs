@@ -562,8 +562,9 @@ namespace Priderex.MemoduxPlus.BL.Arena
 			int m_iCountWrongAnsers =  m_oWrongVocableList.Count;
 
 			// Unworked questions exist when fewer answers than questions were given; they are
-			// added from the question on screen (index m_iCounter - 1) to the end, automatically
-			// after a timeout and otherwise only if the user agrees.
+			// added from the question on screen (index m_iCounter - 1), or from the next one when
+			// it is already answered, to the end, automatically after a timeout and otherwise
+			// only if the user agrees.
 			if (m_iCounter <= m_iMaxQuestionCounter && (m_iCounterRightAnswers + m_iCountWrongAnsers) < m_iMaxQuestionCounter )
 			{
 				if (m_bTimeOut || 
@@ -572,7 +573,7 @@ namespace Priderex.MemoduxPlus.BL.Arena
 					// If no question has been shown yet, raising the counter to 1 makes the loop
 					// start at index 0 so every vocable is added.
 					if (m_iCounter == 0) m_iCounter++;
-					for (int iActualQuestion = (m_iCounter - 1); iActualQuestion < m_oRandomizeVocabels.Count; iActualQuestion++)
+					for (int iActualQuestion = (bAlreadyAnswer ? m_iCounter : m_iCounter - 1); iActualQuestion < m_oRandomizeVocabels.Count; iActualQuestion++)
 					{
 						m_oWrongVocableList.Add(m_oRandomizeVocabels[iActualQuestion]);
 					}
