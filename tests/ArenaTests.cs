@@ -1,0 +1,176 @@
+/*
+ * The Arena jobs, each from the program's start as its user reaches it: "Eins aus Vier", Coin,
+ * inflect on time and the highscores. The games run timers; the tests play them as a user does
+ * and wait for the next card. What a card shows is what the page sends into its movie: the
+ * stand-in movie keeps nothing, so InPage reads the values the page hands to it.
+ */
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Priderex.MemoduxPlus.BL;
+using Xunit;
+
+namespace Priderex.MemoduxPlus.Tests
+{
+    public class ArenaTests
+    {
+        /// <summary>A database with the sample course and one user, Anna, who has the given lessons selected.</summary>
+        private static string DatabaseWithUser(params int[] aLessons)
+        {
+            string strDatabase = TestDatabase.Create();
+            int iUser = Convert.ToInt32(TestDatabase.Execute(strDatabase, "SELECT GEN_ID(USERS_ID_INC, 1) FROM RDB$DATABASE"));
+            TestDatabase.Execute(strDatabase, "INSERT INTO USERS (ID, NAME, PASSWD, SCHOLAGRAMMARSHORTCUT) VALUES (@p0, 'Anna', '', 1)", iUser);
+            foreach (int iLesson in aLessons)
+            {
+                TestDatabase.Execute(strDatabase, "INSERT INTO SELECTEDLESSON (LESSONID, USERID) SELECT ID, @p0 FROM LESSON WHERE LESSONNUMBER = @p1", iUser, iLesson);
+            }
+            return strDatabase;
+        }
+
+        private static int Count(string strDatabase, string strSql, params object[] oValues)
+        {
+            return Convert.ToInt32(TestDatabase.Execute(strDatabase, strSql, oValues));
+        }
+
+        /// <summary>Logs Anna in and opens the Arena from the home screen.</summary>
+        private static void OpenArena(ProgramDriver oProgram)
+        {
+            Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", ""));
+            Assert.Null(oProgram.Flash("Arena", "ArenaNavForm", "navForward"));
+            Assert.Equal("ArenaNavForm", oProgram.Page());
+        }
+
+        /// <summary>Waits, as a user does, until the page's value at strPath differs from oOld (a game's pause timer shows the next card).</summary>
+        private static object WaitForChange(ProgramDriver oProgram, string strPath, object oOld)
+        {
+            Stopwatch oWatch = Stopwatch.StartNew();
+            while (oWatch.Elapsed.TotalSeconds < 20)
+            {
+                object oValue = InPage.Read(oProgram, strPath);
+                if (!Equals(oValue, oOld)) return oValue;
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException(strPath + " stayed " + oOld);
+        }
+
+        /// <summary>Waits until the page strPage is on screen, as after a game's last pause.</summary>
+        private static void WaitForPage(ProgramDriver oProgram, string strPage)
+        {
+            Stopwatch oWatch = Stopwatch.StartNew();
+            while (oProgram.Page() != strPage)
+            {
+                if (oWatch.Elapsed.TotalSeconds > 20) throw new TimeoutException(strPage + " did not open, " + oProgram.Page() + " is on screen");
+                Thread.Sleep(100);
+            }
+        }
+
+        [Fact]
+        public void OneFromFour()
+        {
+            string strDatabase = DatabaseWithUser(1);
+            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            {
+                OpenArena(oProgram);
+                Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "startOneFromFour"));
+                int iVocables = Count(strDatabase, "SELECT COUNT(DISTINCT VOCABLEID) FROM VW_ARENA WHERE LESSONNUMBER = 1");
+                // all vocables of lesson 1, 60 seconds each
+                Assert.Null(oProgram.Flash("Arena", "OneFromFourForm", "startLesson", "60", iVocables.ToString()));
+                Assert.Equal("OneFromFourForm", oProgram.Page());
+                string[] strWords = (string[])InPage.Read(oProgram, "m_oRandomizeVocabels[].getWord");
+                Assert.Equal(iVocables, strWords.Distinct().Count());
+                Assert.Null(oProgram.Flash("", "", "animationEnds"));
+
+                // every question but the last: the first answered wrong, the others right
+                for (int iQuestion = 1; iQuestion < iVocables; iQuestion++)
+                {
+                    if (iQuestion > 1) WaitForChange(oProgram, "m_iCounter", iQuestion - 1);
+                    Assert.Equal(iQuestion, InPage.Read(oProgram, "m_iCounter"));
+                    // the card: the vocable and four different German words, the right one of them a meaning of it
+                    Assert.Equal(strWords[iQuestion - 1], InPage.Read(oProgram, "m_strQuestion"));
+                    string[] strAnswers = (string[])InPage.Read(oProgram, "m_aAnswers");
+                    Assert.Equal(4, strAnswers.Where(a => !string.IsNullOrEmpty(a)).Distinct().Count());
+                    int iRight = (int)InPage.Read(oProgram, "m_iRightAnswer");
+                    Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM VW_ARENA_GW G JOIN VOCABLE V ON V.ID = G.VOCABLEID WHERE V.WORD = @p0 AND G.WORD = @p1 AND G.LESSONNUMBER = 1",
+                        strWords[iQuestion - 1], strAnswers[iRight - 1]));
+                    int iAnswer = iQuestion == 1 ? iRight % 4 + 1 : iRight;
+                    Assert.Null(oProgram.Flash("", "", "checkAnswer", iAnswer.ToString()));
+                }
+                // the user ends during the pause after the last answer: the unworked last vocable
+                // goes into the memobox with the wrong one, not the one just answered right
+                Assert.Equal("Vokabeln in Memobox übernehmen?", oProgram.Flash("", "", "navForward"));
+                Assert.Null(oProgram.Answer(true));
+                Assert.Equal(new[] { strWords[0], strWords[iVocables - 1] }.OrderBy(w => w),
+                    Enumerable.Range(0, iVocables).Where(i => Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M JOIN VOCABLE V ON V.ID = M.VOCABLEID WHERE V.WORD = @p0", strWords[i]) > 0)
+                        .Select(i => strWords[i]).OrderBy(w => w));
+                Assert.Equal(iVocables - 2, Count(strDatabase, "SELECT CORRECTANSWERS FROM HIGHSCORE WHERE EXERCISETYPE = 1 AND NAME = 'Anna' AND LESSONSTRING = '1' AND INCORRECTANSWERS = 1 AND NOTANSWERED = 1"));
+                // the only entry is in the top ten: the highscores come first, then the analysis
+                Assert.Equal("HighscoreForm", oProgram.Page());
+                Assert.Null(oProgram.Flash("", "", "end"));
+                Assert.Equal("ArenaAnalysisWithTimeForm", oProgram.Page());
+                Assert.Null(oProgram.Flash("", "", "end"));
+                Assert.Equal("ArenaNavForm", oProgram.Page());
+
+                // a round with no right answer writes no highscore row
+                Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "startOneFromFour"));
+                Assert.Null(oProgram.Flash("Arena", "OneFromFourForm", "startLesson", "60", "1"));
+                Assert.Null(oProgram.Flash("", "", "animationEnds"));
+                int iWrong = (int)InPage.Read(oProgram, "m_iRightAnswer") % 4 + 1;
+                Assert.Null(oProgram.Flash("", "", "checkAnswer", iWrong.ToString()));
+                WaitForPage(oProgram, "ArenaAnalysisWithTimeForm");
+                Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE"));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Reads, inside the program's AppDomain and on its UI thread, a value of the page on screen:
+    /// a path of fields, properties or methods without parameters from the page's class, where
+    /// "name[]" maps the rest of the path over a list's elements.
+    /// </summary>
+    public static class InPage
+    {
+        public static object Read(ProgramDriver oProgram, string strPath)
+        {
+            AppDomain oDomain = (AppDomain)typeof(ProgramDriver).GetField("m_oDomain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oProgram);
+            oDomain.SetData("path", strPath);
+            oDomain.DoCallBack(ReadInProgram);
+            return oDomain.GetData("value");
+        }
+
+        private static void ReadInProgram()
+        {
+            AppDomain oDomain = AppDomain.CurrentDomain;
+            MainFrame oFrame = Application.OpenForms.OfType<MainFrame>().First();
+            string[] strNames = ((string)oDomain.GetData("path")).Split('.');
+            oDomain.SetData("value", oFrame.Invoke(new Func<object>(() => Resolve(oFrame.CurrentContentForm, strNames, 0))));
+        }
+
+        private static object Resolve(object oValue, string[] strNames, int i)
+        {
+            if (i == strNames.Length || oValue == null) return oValue is IList && !(oValue is string[]) ? ((IList)oValue).Cast<object>().ToArray() : oValue;
+            string strName = strNames[i].TrimEnd('[', ']');
+            object oNext = Member(oValue, strName);
+            if (strNames[i].EndsWith("[]")) return ((IEnumerable)oNext).Cast<object>().Select(o => Resolve(o, strNames, i + 1)).Select(o => o == null ? null : o.ToString()).ToArray();
+            return Resolve(oNext, strNames, i + 1);
+        }
+
+        private static object Member(object oValue, string strName)
+        {
+            for (Type oType = oValue.GetType(); oType != null; oType = oType.BaseType)
+            {
+                const BindingFlags FLAGS = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+                FieldInfo oField = oType.GetField(strName, FLAGS);
+                if (oField != null) return oField.GetValue(oValue);
+                PropertyInfo oProperty = oType.GetProperty(strName, FLAGS);
+                if (oProperty != null) return oProperty.GetValue(oValue, null);
+                MethodInfo oMethod = oType.GetMethod(strName, FLAGS, null, Type.EmptyTypes, null);
+                if (oMethod != null) return oMethod.Invoke(oValue, null);
+            }
+            throw new MissingMemberException(oValue.GetType().Name, strName);
+        }
+    }
+}
