@@ -124,6 +124,79 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE"));
             }
         }
+
+        [Fact]
+        public void Coin()
+        {
+            string strDatabase = DatabaseWithUser(1, 2);
+            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            {
+                OpenArena(oProgram);
+                Assert.Null(oProgram.Flash("Arena", "LearnCoinLessonsNavForm", "startCoin"));
+                Assert.Equal("LearnCoinLessonsNavForm", oProgram.Page());
+                Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "startLessonSlider", "CoinForm", "LearnSubstantiv"));
+                Assert.Null(oProgram.Flash("Arena", "CoinForm", "startLesson", "40", "2"));
+                Assert.Equal("CoinForm", oProgram.Page());
+                // a right card, then a wrong one: each shows two forms of a noun taught up to
+                // lesson 2 with two different codes that name them
+                for (int iCard = 1; iCard <= 2; iCard++)
+                {
+                    if (iCard > 1) WaitForChange(oProgram, "m_iCounter", iCard - 1);
+                    string strVocable = ((string[])InPage.Read(oProgram, "m_oRandomizedVocabels[].getVocable")).Last();
+                    string[] strCodes = { (string)InPage.Read(oProgram, "m_oUpperFlection.Formcode"), (string)InPage.Read(oProgram, "m_oLowerFlection.Formcode") };
+                    string[] strForms = { (string)InPage.Read(oProgram, "m_oUpperFlection.Flection"), (string)InPage.Read(oProgram, "m_oLowerFlection.Flection") };
+                    Assert.NotEqual(strCodes[0], strCodes[1]);
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Assert.True(Count(strDatabase, "SELECT COUNT(*) FROM COMPLETEFORM CF JOIN VOCABLE V ON V.ID = CF.VOCABLEID JOIN FORM F ON F.ID = CF.FORMID JOIN CF2LES CL ON CL.COMPLETEFORMID = CF.ID "
+                            + "WHERE V.WORD = @p0 AND CF.WORD = @p1 AND F.CODE = @p2 AND CL.LESSONNUMBER <= 2", strVocable, strForms[i], strCodes[i]) > 0, strVocable + ": " + strCodes[i] + " " + strForms[i]);
+                    }
+                    Assert.Null(oProgram.Flash("", "", "checkAnswer", " " + strForms[0].ToUpper(), iCard == 1 ? strForms[1] : "falsch"));
+                }
+                Assert.Equal(1, InPage.Read(oProgram, "m_iCounterRightAnswers"));
+                Assert.Equal(1, InPage.Read(oProgram, "m_iCounterWrongAnswers"));
+                WaitForPage(oProgram, "HighscoreForm");
+                Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 2 AND NAME = 'Anna' AND LESSONSTRING = '1, 2' AND CORRECTANSWERS = 1 AND INCORRECTANSWERS = 1 AND NOTANSWERED = 0"));
+            }
+        }
+
+        [Fact]
+        public void InflectOnTime()
+        {
+            string strDatabase = DatabaseWithUser(1, 2, 3);
+            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            {
+                OpenArena(oProgram);
+                Assert.Null(oProgram.Flash("Arena", "SelectInflectTimeForm", "startInflect"));
+                Assert.Equal("SelectInflectTimeForm", oProgram.Page());
+                Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "navForwardParam", "Substantiv"));
+                Assert.Null(oProgram.Flash("Arena", "InflectTimeForm", "startLesson", "120", "2"));
+                Assert.Equal("InflectTimeForm", oProgram.Page());
+                // the first table: a wrong cell, then every cell to learn right; the next table follows
+                string[] strValues = (string[])InPage.Read(oProgram, "m_oRowElementList[].FlectionValue");
+                string[] strLearn = (string[])InPage.Read(oProgram, "m_oRowElementList[].IsLearnFlection");
+                int[] aCells = Enumerable.Range(0, 12).Where(i => strLearn[i] == "True").ToArray();
+                Assert.NotEmpty(aCells);
+                string strFirstCell = (aCells[0] / 2 + 1).ToString() + (aCells[0] % 2 + 1);
+                Assert.Null(oProgram.Flash("", "", "checkAnswer", strFirstCell.Substring(0, 1), strFirstCell.Substring(1), "falsch"));
+                Assert.Equal(new[] { strFirstCell }, InPage.Read(oProgram, "m_strWrongAnswers"));
+                foreach (int iCell in aCells)
+                {
+                    Assert.Null(oProgram.Flash("", "", "checkAnswer", (iCell / 2 + 1).ToString(), (iCell % 2 + 1).ToString(), strValues[iCell].ToUpper() + " "));
+                }
+                Assert.Empty((string[])InPage.Read(oProgram, "m_strWrongAnswers"));
+                Assert.Equal(1, InPage.Read(oProgram, "m_iCorrectAnswers"));
+                WaitForChange(oProgram, "m_iCurrentFormCount", 1);
+
+                // the second table: the solution shown counts it wrong; next ends the game
+                Assert.Equal("Lösung anzeigen", oProgram.Flash("", "", "showResult"));
+                Assert.Null(oProgram.Answer(true));
+                Assert.Equal(1, InPage.Read(oProgram, "m_iWrongAnswers"));
+                Assert.Null(oProgram.Flash("", "", "next"));
+                Assert.Equal("HighscoreForm", oProgram.Page());
+                Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 3 AND NAME = 'Anna' AND LESSONSTRING = '1, 2, 3' AND CORRECTANSWERS = 1 AND INCORRECTANSWERS = 1 AND NOTANSWERED = 0"));
+            }
+        }
     }
 
     /// <summary>
@@ -151,7 +224,7 @@ namespace Priderex.MemoduxPlus.Tests
 
         private static object Resolve(object oValue, string[] strNames, int i)
         {
-            if (i == strNames.Length || oValue == null) return oValue is IList && !(oValue is string[]) ? ((IList)oValue).Cast<object>().ToArray() : oValue;
+            if (i == strNames.Length || oValue == null) return oValue is IList ? ((IList)oValue).Cast<object>().Select(o => o == null ? null : o.ToString()).ToArray() : oValue;
             string strName = strNames[i].TrimEnd('[', ']');
             object oNext = Member(oValue, strName);
             if (strNames[i].EndsWith("[]")) return ((IEnumerable)oNext).Cast<object>().Select(o => Resolve(o, strNames, i + 1)).Select(o => o == null ? null : o.ToString()).ToArray();
