@@ -197,6 +197,54 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 3 AND NAME = 'Anna' AND LESSONSTRING = '1, 2, 3' AND CORRECTANSWERS = 1 AND INCORRECTANSWERS = 1 AND NOTANSWERED = 0"));
             }
         }
+
+        [Fact]
+        public void Highscores()
+        {
+            string strDatabase = DatabaseWithUser(1);
+            // ten "Eins aus Vier" results in the order the list shows them: the rate of right
+            // answers (cut to whole percent), then less time per answered question, then the later date
+            object[][] oResults =
+            {
+                new object[] { "Pos01", 9, 1, 0, 40, new DateTime(2026, 1, 1) },
+                new object[] { "Pos02", 9, 0, 1, 45, new DateTime(2026, 3, 1) },
+                new object[] { "Pos03", 9, 1, 0, 50, new DateTime(2026, 2, 1) },
+                new object[] { "Pos04", 8, 2, 0, 10, new DateTime(2026, 1, 1) },
+                new object[] { "Pos05", 3, 1, 0, 4, new DateTime(2026, 1, 1) },
+                new object[] { "Pos06", 7, 3, 0, 100, new DateTime(2026, 1, 1) },
+                new object[] { "Pos07", 2, 1, 0, 30, new DateTime(2026, 1, 1) },
+                new object[] { "Pos08", 13, 7, 0, 10, new DateTime(2026, 1, 1) },
+                new object[] { "Pos09", 3, 7, 0, 10, new DateTime(2026, 1, 1) },
+                new object[] { "Pos10", 1, 9, 0, 10, new DateTime(2026, 1, 1) },
+            };
+            foreach (int i in new[] { 6, 2, 9, 0, 4, 1, 8, 3, 7, 5 })
+            {
+                TestDatabase.Execute(strDatabase, "INSERT INTO HIGHSCORE (ID, NAME, LESSONSTRING, EXERCISETYPE, DATETIME, CORRECTANSWERS, INCORRECTANSWERS, NOTANSWERED, DURATION) "
+                    + "VALUES (GEN_ID(HIGHSCORE_ID_INC, 1), @p0, '1', 1, @p5, @p1, @p2, @p3, @p4)", oResults[i]);
+            }
+            string[] strSorted = oResults.Select(o => (string)o[0]).ToArray();
+            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            {
+                OpenArena(oProgram);
+                Assert.Null(oProgram.Flash("Arena", "HighscoreForm", "startHighscore"));
+                Assert.Equal("HighscoreForm", oProgram.Page());
+                Assert.Equal(strSorted, InPage.Read(oProgram, "m_oOneFromFourList[].Name"));
+                Assert.Null(oProgram.Flash("", "", "end"));
+                Assert.Equal("ArenaNavForm", oProgram.Page());
+
+                // a better eleventh result: the last one of the game is removed, the new one leads
+                Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "startOneFromFour"));
+                Assert.Null(oProgram.Flash("Arena", "OneFromFourForm", "startLesson", "60", "1"));
+                Assert.Null(oProgram.Flash("", "", "animationEnds"));
+                Assert.Null(oProgram.Flash("", "", "checkAnswer", InPage.Read(oProgram, "m_iRightAnswer").ToString()));
+                WaitForPage(oProgram, "HighscoreForm");
+                Assert.Equal(new[] { "Anna" }.Concat(strSorted.Take(9)), InPage.Read(oProgram, "m_oOneFromFourList[].Name"));
+                Assert.Equal(10, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 1"));
+                Assert.Equal(0, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE NAME = 'Pos10'"));
+                Assert.Null(oProgram.Flash("", "", "end"));
+                Assert.Equal("ArenaAnalysisWithTimeForm", oProgram.Page());
+            }
+        }
     }
 
     /// <summary>
