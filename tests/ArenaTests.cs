@@ -169,14 +169,18 @@ namespace Priderex.MemoduxPlus.Tests
                 OpenArena(oProgram);
                 Assert.Null(oProgram.Flash("Arena", "SelectInflectTimeForm", "startInflect"));
                 Assert.Equal("SelectInflectTimeForm", oProgram.Page());
-                Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "navForwardParam", "Substantiv"));
+                Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "navForwardParam", "Pronomen"));
                 Assert.Null(oProgram.Flash("Arena", "InflectTimeForm", "startLesson", "120", "2"));
                 Assert.Equal("InflectTimeForm", oProgram.Page());
-                // the first table: a wrong cell, then every cell to learn right; the next table follows
+
+                // the first table: the cells to fill are the pronoun's forms taught up to lesson 3
+                string strVocable = (string)InPage.Read(oProgram, "m_oCurrentVocable.getVocable");
                 string[] strValues = (string[])InPage.Read(oProgram, "m_oRowElementList[].FlectionValue");
                 string[] strLearn = (string[])InPage.Read(oProgram, "m_oRowElementList[].IsLearnFlection");
                 int[] aCells = Enumerable.Range(0, 12).Where(i => strLearn[i] == "True").ToArray();
-                Assert.NotEmpty(aCells);
+                Assert.Equal(Count(strDatabase, "SELECT COUNT(*) FROM COMPLETEFORM CF JOIN VOCABLE V ON V.ID = CF.VOCABLEID JOIN CF2LES CL ON CL.COMPLETEFORMID = CF.ID "
+                    + "WHERE V.WORD = @p0 AND CL.LESSONNUMBER <= 3", strVocable), aCells.Length);
+                // a wrong cell, then every cell right; the next table follows
                 string strFirstCell = (aCells[0] / 2 + 1).ToString() + (aCells[0] % 2 + 1);
                 Assert.Null(oProgram.Flash("", "", "checkAnswer", strFirstCell.Substring(0, 1), strFirstCell.Substring(1), "falsch"));
                 Assert.Equal(new[] { strFirstCell }, InPage.Read(oProgram, "m_strWrongAnswers"));

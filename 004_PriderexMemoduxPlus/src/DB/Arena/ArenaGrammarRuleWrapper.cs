@@ -31,10 +31,10 @@ namespace Priderex.MemoduxPlus.DB.Arena {
         public ArenaFlectionElement getFlectionElement(String strClassGroupCode, VwScholaFlectionLessonEntity oFlection) {
 
             bool blRuleGuessEnabled=false;
-            // Guessing is allowed for lessons from 1 up to the maximum, or for any lesson when the
-            // word class is "Pronomina", but never for the form code "Nom. Sg. Gerund". For
-            // example, with maximum 10 and a noun, lesson 12 gives false and lesson 4 gives true.
-            if ((this.m_iMaxLessonNumber >= oFlection.Lessonnumber && oFlection.Lessonnumber > 0 || m_strWCName.Equals("Pronomina")) && !oFlection.Formcode.Equals("Nom. Sg. Gerund")) {
+            // Guessing is allowed for lessons from 1 up to the maximum, for "Pronomina" also for
+            // lesson 0, but never for the form code "Nom. Sg. Gerund". For example, with maximum
+            // 10 and a noun, lesson 12 gives false and lesson 4 gives true.
+            if ((this.m_iMaxLessonNumber >= oFlection.Lessonnumber && (oFlection.Lessonnumber > 0 || m_strWCName.Equals("Pronomina"))) && !oFlection.Formcode.Equals("Nom. Sg. Gerund")) {
                 blRuleGuessEnabled=true;
             }
             ArenaFlectionElement oFlectionElement = new ArenaFlectionElement(oFlection, blRuleGuessEnabled);
