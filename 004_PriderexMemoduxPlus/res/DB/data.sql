@@ -409,7 +409,7 @@ INSERT INTO TRANS2LES (TRANSLATIONID, LESSONID, SERIESID)
 INSERT INTO TRANS2LES (TRANSLATIONID, LESSONID, SERIESID)
   SELECT T.ID, L.ID, B.SERIESID FROM TRANSLATION T, LESSON L JOIN BOOK B ON B.ID = L.BOOKID
   WHERE L.ID = 6 AND T.ID IN (33, 34, 35, 36, 37, 38, 39);
-/* further adjectives, adverbs, conjunctions, prepositions and pronouns, so that each word kind holds four vocables */
+/* a further adjective, adverbs, conjunction, prepositions and pronouns: four vocables for each of these word kinds up to lesson 6 */
 INSERT INTO TRANS2LES (TRANSLATIONID, LESSONID, SERIESID)
   SELECT T.ID, L.ID, B.SERIESID FROM TRANSLATION T, LESSON L JOIN BOOK B ON B.ID = L.BOOKID
   WHERE L.ID = 1 AND T.ID IN (101);
