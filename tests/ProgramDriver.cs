@@ -249,7 +249,7 @@ namespace Priderex.MemoduxPlus.Tests
         {
             OnUi(() =>
             {
-                Form oDialog = Application.OpenForms.Cast<Form>().Last(f => f.Modal && f.Visible);
+                Form oDialog = Application.OpenForms.Cast<Form>().Last(f => f.Modal && f.Visible && !(f is WaitDialog));
                 if (oDialog is MDMessageBox)
                 {
                     MessageBoxButtons oButtons = (MessageBoxButtons)typeof(MDMessageBox).GetField("s_oButtons", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);

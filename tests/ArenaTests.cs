@@ -1,0 +1,301 @@
+/*
+ * The Arena jobs, each from the program's start as its user reaches it: "Eins aus Vier", Coin,
+ * inflect on time and the highscores. The games run timers; the tests play them as a user does
+ * and wait for the next card. What a card shows is what the page sends into its movie: the
+ * stand-in movie keeps nothing, so InPage reads the values the page hands to it.
+ */
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Priderex.MemoduxPlus.BL;
+using Xunit;
+
+namespace Priderex.MemoduxPlus.Tests
+{
+    public class ArenaTests
+    {
+        /// <summary>A database with the sample course and one user, Anna, who has the given lessons selected.</summary>
+        private static string DatabaseWithUser(params int[] aLessons)
+        {
+            string strDatabase = TestDatabase.Create();
+            int iUser = Convert.ToInt32(TestDatabase.Execute(strDatabase, "SELECT GEN_ID(USERS_ID_INC, 1) FROM RDB$DATABASE"));
+            TestDatabase.Execute(strDatabase, "INSERT INTO USERS (ID, NAME, PASSWD, SCHOLAGRAMMARSHORTCUT) VALUES (@p0, 'Anna', '', 1)", iUser);
+            foreach (int iLesson in aLessons)
+            {
+                TestDatabase.Execute(strDatabase, "INSERT INTO SELECTEDLESSON (LESSONID, USERID) SELECT ID, @p0 FROM LESSON WHERE LESSONNUMBER = @p1", iUser, iLesson);
+            }
+            return strDatabase;
+        }
+
+        private static int Count(string strDatabase, string strSql, params object[] oValues)
+        {
+            return Convert.ToInt32(TestDatabase.Execute(strDatabase, strSql, oValues));
+        }
+
+        /// <summary>Logs Anna in and opens the Arena from the home screen.</summary>
+        private static void OpenArena(ProgramDriver oProgram)
+        {
+            Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", ""));
+            Assert.Null(oProgram.Flash("Arena", "ArenaNavForm", "navForward"));
+            Assert.Equal("ArenaNavForm", oProgram.Page());
+        }
+
+        /// <summary>Waits, as a user does, until the page's value at strPath differs from oOld (a game's pause timer shows the next card).</summary>
+        private static object WaitForChange(ProgramDriver oProgram, string strPath, object oOld)
+        {
+            Stopwatch oWatch = Stopwatch.StartNew();
+            while (oWatch.Elapsed.TotalSeconds < 20)
+            {
+                object oValue = InPage.Read(oProgram, strPath);
+                if (!Equals(oValue, oOld)) return oValue;
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException(strPath + " stayed " + oOld);
+        }
+
+        /// <summary>Waits until the page strPage is on screen, as after a game's last pause.</summary>
+        private static void WaitForPage(ProgramDriver oProgram, string strPage)
+        {
+            Stopwatch oWatch = Stopwatch.StartNew();
+            while (oProgram.Page() != strPage)
+            {
+                if (oWatch.Elapsed.TotalSeconds > 20) throw new TimeoutException(strPage + " did not open, " + oProgram.Page() + " is on screen");
+                Thread.Sleep(100);
+            }
+        }
+
+        [Fact]
+        public void OneFromFour()
+        {
+            string strDatabase = DatabaseWithUser(1);
+            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            {
+                OpenArena(oProgram);
+                Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "startOneFromFour"));
+                int iVocables = Count(strDatabase, "SELECT COUNT(DISTINCT VOCABLEID) FROM VW_ARENA WHERE LESSONNUMBER = 1");
+                // all vocables of lesson 1, 60 seconds each
+                Assert.Null(oProgram.Flash("Arena", "OneFromFourForm", "startLesson", "60", iVocables.ToString()));
+                Assert.Equal("OneFromFourForm", oProgram.Page());
+                string[] strWords = (string[])InPage.Read(oProgram, "m_oRandomizeVocabels[].getWord");
+                Assert.Equal(iVocables, strWords.Distinct().Count());
+                Assert.Null(oProgram.Flash("", "", "animationEnds"));
+
+                // every question but the last: the first answered wrong, the others right
+                for (int iQuestion = 1; iQuestion < iVocables; iQuestion++)
+                {
+                    if (iQuestion > 1) WaitForChange(oProgram, "m_iCounter", iQuestion - 1);
+                    Assert.Equal(iQuestion, InPage.Read(oProgram, "m_iCounter"));
+                    // the card: the vocable and four different German words, the right one of them a meaning of it
+                    Assert.Equal(strWords[iQuestion - 1], InPage.Read(oProgram, "m_strQuestion"));
+                    string[] strAnswers = (string[])InPage.Read(oProgram, "m_aAnswers");
+                    Assert.Equal(4, strAnswers.Where(a => !string.IsNullOrEmpty(a)).Distinct().Count());
+                    int iRight = (int)InPage.Read(oProgram, "m_iRightAnswer");
+                    Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM VW_ARENA_GW G JOIN VOCABLE V ON V.ID = G.VOCABLEID WHERE V.WORD = @p0 AND G.WORD = @p1 AND G.LESSONNUMBER = 1",
+                        strWords[iQuestion - 1], strAnswers[iRight - 1]));
+                    int iAnswer = iQuestion == 1 ? iRight % 4 + 1 : iRight;
+                    Assert.Null(oProgram.Flash("", "", "checkAnswer", iAnswer.ToString()));
+                }
+                // the user ends during the pause after the last answer: the unworked last vocable
+                // goes into the memobox with the wrong one, not the one just answered right
+                Assert.Equal("Vokabeln in Memobox übernehmen?", oProgram.Flash("", "", "navForward"));
+                Assert.Null(oProgram.Answer(true));
+                Assert.Equal(new[] { strWords[0], strWords[iVocables - 1] }.OrderBy(w => w),
+                    Enumerable.Range(0, iVocables).Where(i => Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M JOIN VOCABLE V ON V.ID = M.VOCABLEID WHERE V.WORD = @p0", strWords[i]) > 0)
+                        .Select(i => strWords[i]).OrderBy(w => w));
+                Assert.Equal(iVocables - 2, Count(strDatabase, "SELECT CORRECTANSWERS FROM HIGHSCORE WHERE EXERCISETYPE = 1 AND NAME = 'Anna' AND LESSONSTRING = '1' AND INCORRECTANSWERS = 1 AND NOTANSWERED = 1"));
+                // the only entry is in the top ten: the highscores come first, then the analysis
+                Assert.Equal("HighscoreForm", oProgram.Page());
+                Assert.Null(oProgram.Flash("", "", "end"));
+                Assert.Equal("ArenaAnalysisWithTimeForm", oProgram.Page());
+                Assert.Null(oProgram.Flash("", "", "end"));
+                Assert.Equal("ArenaNavForm", oProgram.Page());
+
+                // a round with no right answer writes no highscore row
+                Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "startOneFromFour"));
+                Assert.Null(oProgram.Flash("Arena", "OneFromFourForm", "startLesson", "60", "1"));
+                Assert.Null(oProgram.Flash("", "", "animationEnds"));
+                int iWrong = (int)InPage.Read(oProgram, "m_iRightAnswer") % 4 + 1;
+                Assert.Null(oProgram.Flash("", "", "checkAnswer", iWrong.ToString()));
+                WaitForPage(oProgram, "ArenaAnalysisWithTimeForm");
+                Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE"));
+            }
+        }
+
+        [Fact]
+        public void Coin()
+        {
+            string strDatabase = DatabaseWithUser(1, 2);
+            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            {
+                OpenArena(oProgram);
+                Assert.Null(oProgram.Flash("Arena", "LearnCoinLessonsNavForm", "startCoin"));
+                Assert.Equal("LearnCoinLessonsNavForm", oProgram.Page());
+                Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "startLessonSlider", "CoinForm", "LearnSubstantiv"));
+                Assert.Null(oProgram.Flash("Arena", "CoinForm", "startLesson", "40", "2"));
+                Assert.Equal("CoinForm", oProgram.Page());
+                // a right card, then a wrong one: each shows two forms of a noun taught up to
+                // lesson 2 with two different codes that name them
+                for (int iCard = 1; iCard <= 2; iCard++)
+                {
+                    if (iCard > 1) WaitForChange(oProgram, "m_iCounter", iCard - 1);
+                    string strVocable = ((string[])InPage.Read(oProgram, "m_oRandomizedVocabels[].getVocable")).Last();
+                    string[] strCodes = { (string)InPage.Read(oProgram, "m_oUpperFlection.Formcode"), (string)InPage.Read(oProgram, "m_oLowerFlection.Formcode") };
+                    string[] strForms = { (string)InPage.Read(oProgram, "m_oUpperFlection.Flection"), (string)InPage.Read(oProgram, "m_oLowerFlection.Flection") };
+                    Assert.NotEqual(strCodes[0], strCodes[1]);
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Assert.True(Count(strDatabase, "SELECT COUNT(*) FROM COMPLETEFORM CF JOIN VOCABLE V ON V.ID = CF.VOCABLEID JOIN FORM F ON F.ID = CF.FORMID JOIN CF2LES CL ON CL.COMPLETEFORMID = CF.ID "
+                            + "WHERE V.WORD = @p0 AND CF.WORD = @p1 AND F.CODE = @p2 AND CL.LESSONNUMBER <= 2", strVocable, strForms[i], strCodes[i]) > 0, strVocable + ": " + strCodes[i] + " " + strForms[i]);
+                    }
+                    Assert.Null(oProgram.Flash("", "", "checkAnswer", " " + strForms[0].ToUpper(), iCard == 1 ? strForms[1] : "falsch"));
+                }
+                Assert.Equal(1, InPage.Read(oProgram, "m_iCounterRightAnswers"));
+                Assert.Equal(1, InPage.Read(oProgram, "m_iCounterWrongAnswers"));
+                WaitForPage(oProgram, "HighscoreForm");
+                Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 2 AND NAME = 'Anna' AND LESSONSTRING = '1, 2' AND CORRECTANSWERS = 1 AND INCORRECTANSWERS = 1 AND NOTANSWERED = 0"));
+            }
+        }
+
+        [Fact]
+        public void InflectOnTime()
+        {
+            string strDatabase = DatabaseWithUser(1, 2, 3);
+            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            {
+                OpenArena(oProgram);
+                Assert.Null(oProgram.Flash("Arena", "SelectInflectTimeForm", "startInflect"));
+                Assert.Equal("SelectInflectTimeForm", oProgram.Page());
+                Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "navForwardParam", "Pronomen"));
+                Assert.Null(oProgram.Flash("Arena", "InflectTimeForm", "startLesson", "120", "2"));
+                Assert.Equal("InflectTimeForm", oProgram.Page());
+
+                // the first table: the cells to fill are the pronoun's forms taught up to lesson 3
+                string strVocable = (string)InPage.Read(oProgram, "m_oCurrentVocable.getVocable");
+                string[] strValues = (string[])InPage.Read(oProgram, "m_oRowElementList[].FlectionValue");
+                string[] strLearn = (string[])InPage.Read(oProgram, "m_oRowElementList[].IsLearnFlection");
+                int[] aCells = Enumerable.Range(0, 12).Where(i => strLearn[i] == "True").ToArray();
+                Assert.Equal(Count(strDatabase, "SELECT COUNT(*) FROM COMPLETEFORM CF JOIN VOCABLE V ON V.ID = CF.VOCABLEID JOIN CF2LES CL ON CL.COMPLETEFORMID = CF.ID "
+                    + "WHERE V.WORD = @p0 AND CL.LESSONNUMBER <= 3", strVocable), aCells.Length);
+                // a wrong cell, then every cell right; the next table follows
+                string strFirstCell = (aCells[0] / 2 + 1).ToString() + (aCells[0] % 2 + 1);
+                Assert.Null(oProgram.Flash("", "", "checkAnswer", strFirstCell.Substring(0, 1), strFirstCell.Substring(1), "falsch"));
+                Assert.Equal(new[] { strFirstCell }, InPage.Read(oProgram, "m_strWrongAnswers"));
+                foreach (int iCell in aCells)
+                {
+                    Assert.Null(oProgram.Flash("", "", "checkAnswer", (iCell / 2 + 1).ToString(), (iCell % 2 + 1).ToString(), strValues[iCell].ToUpper() + " "));
+                }
+                Assert.Empty((string[])InPage.Read(oProgram, "m_strWrongAnswers"));
+                Assert.Equal(1, InPage.Read(oProgram, "m_iCorrectAnswers"));
+                WaitForChange(oProgram, "m_iCurrentFormCount", 1);
+
+                // the second table: the solution shown counts it wrong; next ends the game
+                Assert.Equal("Lösung anzeigen", oProgram.Flash("", "", "showResult"));
+                Assert.Null(oProgram.Answer(true));
+                Assert.Equal(1, InPage.Read(oProgram, "m_iWrongAnswers"));
+                Assert.Null(oProgram.Flash("", "", "next"));
+                Assert.Equal("HighscoreForm", oProgram.Page());
+                Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 3 AND NAME = 'Anna' AND LESSONSTRING = '1, 2, 3' AND CORRECTANSWERS = 1 AND INCORRECTANSWERS = 1 AND NOTANSWERED = 0"));
+            }
+        }
+
+        [Fact]
+        public void Highscores()
+        {
+            string strDatabase = DatabaseWithUser(1);
+            // ten "Eins aus Vier" results in the order the list shows them: the rate of right
+            // answers (cut to whole percent), then less time per answered question, then the later date
+            object[][] oResults =
+            {
+                new object[] { "Pos01", 9, 1, 0, 40, new DateTime(2026, 1, 1) },
+                new object[] { "Pos02", 9, 0, 1, 45, new DateTime(2026, 3, 1) },
+                new object[] { "Pos03", 9, 1, 0, 50, new DateTime(2026, 2, 1) },
+                new object[] { "Pos04", 8, 2, 0, 10, new DateTime(2026, 1, 1) },
+                new object[] { "Pos05", 3, 1, 0, 4, new DateTime(2026, 1, 1) },
+                new object[] { "Pos06", 7, 3, 0, 100, new DateTime(2026, 1, 1) },
+                new object[] { "Pos07", 2, 1, 0, 30, new DateTime(2026, 1, 1) },
+                new object[] { "Pos08", 13, 7, 0, 10, new DateTime(2026, 1, 1) },
+                new object[] { "Pos09", 3, 7, 0, 10, new DateTime(2026, 1, 1) },
+                new object[] { "Pos10", 1, 9, 0, 10, new DateTime(2026, 1, 1) },
+            };
+            foreach (int i in new[] { 6, 2, 9, 0, 4, 1, 8, 3, 7, 5 })
+            {
+                TestDatabase.Execute(strDatabase, "INSERT INTO HIGHSCORE (ID, NAME, LESSONSTRING, EXERCISETYPE, DATETIME, CORRECTANSWERS, INCORRECTANSWERS, NOTANSWERED, DURATION) "
+                    + "VALUES (GEN_ID(HIGHSCORE_ID_INC, 1), @p0, '1', 1, @p5, @p1, @p2, @p3, @p4)", oResults[i]);
+            }
+            string[] strSorted = oResults.Select(o => (string)o[0]).ToArray();
+            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            {
+                OpenArena(oProgram);
+                Assert.Null(oProgram.Flash("Arena", "HighscoreForm", "startHighscore"));
+                Assert.Equal("HighscoreForm", oProgram.Page());
+                Assert.Equal(strSorted, InPage.Read(oProgram, "m_oOneFromFourList[].Name"));
+                Assert.Null(oProgram.Flash("", "", "end"));
+                Assert.Equal("ArenaNavForm", oProgram.Page());
+
+                // a better eleventh result: the last one of the game is removed, the new one leads
+                Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "startOneFromFour"));
+                Assert.Null(oProgram.Flash("Arena", "OneFromFourForm", "startLesson", "60", "1"));
+                Assert.Null(oProgram.Flash("", "", "animationEnds"));
+                Assert.Null(oProgram.Flash("", "", "checkAnswer", InPage.Read(oProgram, "m_iRightAnswer").ToString()));
+                WaitForPage(oProgram, "HighscoreForm");
+                Assert.Equal(new[] { "Anna" }.Concat(strSorted.Take(9)), InPage.Read(oProgram, "m_oOneFromFourList[].Name"));
+                Assert.Equal(10, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 1"));
+                Assert.Equal(0, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE NAME = 'Pos10'"));
+                Assert.Null(oProgram.Flash("", "", "end"));
+                Assert.Equal("ArenaAnalysisWithTimeForm", oProgram.Page());
+            }
+        }
+    }
+
+    /// <summary>
+    /// Reads, inside the program's AppDomain and on its UI thread, a value of the page on screen:
+    /// a path of fields, properties or methods without parameters from the page's class, where
+    /// "name[]" maps the rest of the path over a list's elements.
+    /// </summary>
+    public static class InPage
+    {
+        public static object Read(ProgramDriver oProgram, string strPath)
+        {
+            AppDomain oDomain = (AppDomain)typeof(ProgramDriver).GetField("m_oDomain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oProgram);
+            oDomain.SetData("path", strPath);
+            oDomain.DoCallBack(ReadInProgram);
+            return oDomain.GetData("value");
+        }
+
+        private static void ReadInProgram()
+        {
+            AppDomain oDomain = AppDomain.CurrentDomain;
+            MainFrame oFrame = Application.OpenForms.OfType<MainFrame>().First();
+            string[] strNames = ((string)oDomain.GetData("path")).Split('.');
+            oDomain.SetData("value", oFrame.Invoke(new Func<object>(() => Resolve(oFrame.CurrentContentForm, strNames, 0))));
+        }
+
+        private static object Resolve(object oValue, string[] strNames, int i)
+        {
+            if (i == strNames.Length || oValue == null) return oValue is IList ? ((IList)oValue).Cast<object>().Select(o => o == null ? null : o.ToString()).ToArray() : oValue;
+            string strName = strNames[i].TrimEnd('[', ']');
+            object oNext = Member(oValue, strName);
+            if (strNames[i].EndsWith("[]")) return ((IEnumerable)oNext).Cast<object>().Select(o => Resolve(o, strNames, i + 1)).Select(o => o == null ? null : o.ToString()).ToArray();
+            return Resolve(oNext, strNames, i + 1);
+        }
+
+        private static object Member(object oValue, string strName)
+        {
+            for (Type oType = oValue.GetType(); oType != null; oType = oType.BaseType)
+            {
+                const BindingFlags FLAGS = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+                FieldInfo oField = oType.GetField(strName, FLAGS);
+                if (oField != null) return oField.GetValue(oValue);
+                PropertyInfo oProperty = oType.GetProperty(strName, FLAGS);
+                if (oProperty != null) return oProperty.GetValue(oValue, null);
+                MethodInfo oMethod = oType.GetMethod(strName, FLAGS, null, Type.EmptyTypes, null);
+                if (oMethod != null) return oMethod.Invoke(oValue, null);
+            }
+            throw new MissingMemberException(oValue.GetType().Name, strName);
+        }
+    }
+}
