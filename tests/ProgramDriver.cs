@@ -148,7 +148,8 @@ namespace Priderex.MemoduxPlus.Tests
             {
                 MainFrame oFrame = Frame();
                 if (s_oPending.IsCompleted || oFrame == null) return null;
-                string strDialog = (string)oFrame.Invoke(new Func<object>(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).Select(f => f.Text).LastOrDefault()));
+                // the wait overlay (MainFrame.SetCursor) closes itself and is no dialog to answer
+                string strDialog = (string)oFrame.Invoke(new Func<object>(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is WaitDialog)).Select(f => f.Text).LastOrDefault()));
                 if (strDialog != null) return strDialog;
                 Thread.Sleep(50);
             }
@@ -182,7 +183,7 @@ namespace Priderex.MemoduxPlus.Tests
         {
             OnUi(() =>
             {
-                Form oDialog = Application.OpenForms.Cast<Form>().Last(f => f.Modal && f.Visible);
+                Form oDialog = Application.OpenForms.Cast<Form>().Last(f => f.Modal && f.Visible && !(f is WaitDialog));
                 if (oDialog is MDMessageBox)
                 {
                     MessageBoxButtons oButtons = (MessageBoxButtons)typeof(MDMessageBox).GetField("s_oButtons", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);

@@ -182,6 +182,12 @@ namespace Priderex.MemoduxPlus.GUI.Flash
          oRequest.Append("<invoke name=\"").Append(SecurityElement.Escape(strFunction)).Append("\" returntype=\"xml\"><arguments>");
          foreach (CSharp2FlashParam oParam in aParams)
          {
+            // Slots left empty on purpose (DisplayTabs, ShowIntellegoEndSolution) go as null.
+            if (oParam == null)
+            {
+               oRequest.Append("<null/>");
+               continue;
+            }
             switch (oParam.TypeOfValue)
             {
                case CSharp2FlashParam.ValueType.SINGLEVALUE:
