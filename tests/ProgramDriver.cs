@@ -199,6 +199,8 @@ namespace Priderex.MemoduxPlus.Tests
         public static string Close()
         {
             MainFrame oFrame = Frame();
+            // as a user does, wait until the wait overlay is gone: under it the main window does not close
+            while (oFrame != null && (bool)oFrame.Invoke(new Func<object>(() => Application.OpenForms.OfType<WaitDialog>().Any()))) Thread.Sleep(100);
             return oFrame == null ? null : Await(() => oFrame.Close());
         }
 
