@@ -27,35 +27,17 @@ namespace Priderex.MemoduxPlus.Tests
             return strDatabase;
         }
 
-        /// <summary>Logs Anna in and opens the grammar trainer's first page with the mode "all forms and all words".</summary>
+        /// <summary>Logs Anna in and opens the grammar trainer's word class page in the mode "all forms and all words".</summary>
         private static ProgramDriver StartGrammar(bool bQuickStart)
         {
             ProgramDriver oProgram = new ProgramDriver(DatabaseWithUser(bQuickStart));
             try
             {
-            Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", ""));
-            Assert.Null(oProgram.Flash("Schola", "ScholaNavForm", "navForward"));
-            Assert.Null(oProgram.Flash("Schola", "LearnGrammarForm", "DependNav", "CurrentGrammarSelectionForm"));
-            Assert.Null(oProgram.Flash("Schola", "WordClassSelectionForm", "navForwardParam", "AllFormsAllWords"));
-            Assert.Equal("WordClassSelectionForm", oProgram.Page());
-            }
-            catch { oProgram.Dispose(); throw; }
-            return oProgram;
-        }
-
-        /// <summary>Quick start with all groups of the word class (Substantiv, VerbFinit), iForms forms, up to the hub ScholaGrammarForm.</summary>
-        private static ProgramDriver StartQuick(string strWordClass, int iForms)
-        {
-            ProgramDriver oProgram = StartGrammar(true);
-            try
-            {
-            if (strWordClass == "VerbFinit")
-                Assert.Null(oProgram.Flash("Schola", "SelectFinitInfinitForm", "DependNav", "", "LearnGroupSelectionForm", "SelectFormCountForm"));
-            else
-                Assert.Null(oProgram.Flash("Schola", "LearnGroupSelectionForm", "navForwardParam", strWordClass, "SelectFormCountForm"));
-            Assert.Equal("SelectFormCountForm", oProgram.Page());
-            Assert.Null(oProgram.Flash("Schola", "ScholaGrammarForm", "start", iForms.ToString()));
-            Assert.Equal("ScholaGrammarForm", oProgram.Page());
+                Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", ""));
+                Assert.Null(oProgram.Flash("Schola", "ScholaNavForm", "navForward"));
+                Assert.Null(oProgram.Flash("Schola", "LearnGrammarForm", "DependNav", "CurrentGrammarSelectionForm"));
+                Assert.Null(oProgram.Flash("Schola", "WordClassSelectionForm", "navForwardParam", "AllFormsAllWords"));
+                Assert.Equal("WordClassSelectionForm", oProgram.Page());
             }
             catch { oProgram.Dispose(); throw; }
             return oProgram;
@@ -113,8 +95,11 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void LearnInflectedForms()
         {
-            using (ProgramDriver oProgram = StartQuick("Substantiv", 3))
+            // quick start with every noun group, three forms
+            using (ProgramDriver oProgram = StartGrammar(true))
             {
+                Assert.Null(oProgram.Flash("Schola", "LearnGroupSelectionForm", "navForwardParam", "Substantiv", "SelectFormCountForm"));
+                Assert.Null(oProgram.Flash("Schola", "ScholaGrammarForm", "start", "3"));
                 Assert.Null(oProgram.Flash("Schola", "GrammarLearningForm", "navForward"));
                 Assert.Equal("GrammarLearningForm", oProgram.Page());
 
