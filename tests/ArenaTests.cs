@@ -2,16 +2,12 @@
  * The Arena jobs, each from the program's start as its user reaches it: "Eins aus Vier", Coin,
  * inflect on time and the highscores. The games run timers; the tests play them as a user does
  * and wait for the next card. What a card shows is what the page sends into its movie: the
- * stand-in movie keeps nothing, so InPage reads the values the page hands to it.
+ * stand-in movie keeps nothing, so the tests read the values the page hands to it (Field).
  */
 using System;
-using System.Collections;
 using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
-using System.Windows.Forms;
-using Priderex.MemoduxPlus.BL;
 using Xunit;
 
 namespace Priderex.MemoduxPlus.Tests
@@ -50,7 +46,7 @@ namespace Priderex.MemoduxPlus.Tests
             Stopwatch oWatch = Stopwatch.StartNew();
             while (oWatch.Elapsed.TotalSeconds < 20)
             {
-                object oValue = InPage.Read(oProgram, strPath);
+                object oValue = oProgram.Field(strPath);
                 if (!Equals(oValue, oOld)) return oValue;
                 Thread.Sleep(100);
             }
@@ -80,7 +76,7 @@ namespace Priderex.MemoduxPlus.Tests
                 // all vocables of lesson 1, 60 seconds each
                 Assert.Null(oProgram.Flash("Arena", "OneFromFourForm", "startLesson", "60", iVocables.ToString()));
                 Assert.Equal("OneFromFourForm", oProgram.Page());
-                string[] strWords = (string[])InPage.Read(oProgram, "m_oRandomizeVocabels[].getWord");
+                string[] strWords = (string[])oProgram.Field("m_oRandomizeVocabels[].getWord");
                 Assert.Equal(iVocables, strWords.Distinct().Count());
                 Assert.Null(oProgram.Flash("", "", "animationEnds"));
 
@@ -88,12 +84,12 @@ namespace Priderex.MemoduxPlus.Tests
                 for (int iQuestion = 1; iQuestion < iVocables; iQuestion++)
                 {
                     if (iQuestion > 1) WaitForChange(oProgram, "m_iCounter", iQuestion - 1);
-                    Assert.Equal(iQuestion, InPage.Read(oProgram, "m_iCounter"));
+                    Assert.Equal(iQuestion, oProgram.Field("m_iCounter"));
                     // the card: the vocable and four different German words, the right one of them a meaning of it
-                    Assert.Equal(strWords[iQuestion - 1], InPage.Read(oProgram, "m_strQuestion"));
-                    string[] strAnswers = (string[])InPage.Read(oProgram, "m_aAnswers");
+                    Assert.Equal(strWords[iQuestion - 1], oProgram.Field("m_strQuestion"));
+                    string[] strAnswers = (string[])oProgram.Field("m_aAnswers");
                     Assert.Equal(4, strAnswers.Where(a => !string.IsNullOrEmpty(a)).Distinct().Count());
-                    int iRight = (int)InPage.Read(oProgram, "m_iRightAnswer");
+                    int iRight = (int)oProgram.Field("m_iRightAnswer");
                     Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM VW_ARENA_GW G JOIN VOCABLE V ON V.ID = G.VOCABLEID WHERE V.WORD = @p0 AND G.WORD = @p1 AND G.LESSONNUMBER = 1",
                         strWords[iQuestion - 1], strAnswers[iRight - 1]));
                     int iAnswer = iQuestion == 1 ? iRight % 4 + 1 : iRight;
@@ -118,7 +114,7 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "startOneFromFour"));
                 Assert.Null(oProgram.Flash("Arena", "OneFromFourForm", "startLesson", "60", "1"));
                 Assert.Null(oProgram.Flash("", "", "animationEnds"));
-                int iWrong = (int)InPage.Read(oProgram, "m_iRightAnswer") % 4 + 1;
+                int iWrong = (int)oProgram.Field("m_iRightAnswer") % 4 + 1;
                 Assert.Null(oProgram.Flash("", "", "checkAnswer", iWrong.ToString()));
                 WaitForPage(oProgram, "ArenaAnalysisWithTimeForm");
                 Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE"));
@@ -142,9 +138,9 @@ namespace Priderex.MemoduxPlus.Tests
                 for (int iCard = 1; iCard <= 2; iCard++)
                 {
                     if (iCard > 1) WaitForChange(oProgram, "m_iCounter", iCard - 1);
-                    string strVocable = ((string[])InPage.Read(oProgram, "m_oRandomizedVocabels[].getVocable")).Last();
-                    string[] strCodes = { (string)InPage.Read(oProgram, "m_oUpperFlection.Formcode"), (string)InPage.Read(oProgram, "m_oLowerFlection.Formcode") };
-                    string[] strForms = { (string)InPage.Read(oProgram, "m_oUpperFlection.Flection"), (string)InPage.Read(oProgram, "m_oLowerFlection.Flection") };
+                    string strVocable = ((string[])oProgram.Field("m_oRandomizedVocabels[].getVocable")).Last();
+                    string[] strCodes = { (string)oProgram.Field("m_oUpperFlection.Formcode"), (string)oProgram.Field("m_oLowerFlection.Formcode") };
+                    string[] strForms = { (string)oProgram.Field("m_oUpperFlection.Flection"), (string)oProgram.Field("m_oLowerFlection.Flection") };
                     Assert.NotEqual(strCodes[0], strCodes[1]);
                     for (int i = 0; i < 2; i++)
                     {
@@ -153,8 +149,8 @@ namespace Priderex.MemoduxPlus.Tests
                     }
                     Assert.Null(oProgram.Flash("", "", "checkAnswer", " " + strForms[0].ToUpper(), iCard == 1 ? strForms[1] : "falsch"));
                 }
-                Assert.Equal(1, InPage.Read(oProgram, "m_iCounterRightAnswers"));
-                Assert.Equal(1, InPage.Read(oProgram, "m_iCounterWrongAnswers"));
+                Assert.Equal(1, oProgram.Field("m_iCounterRightAnswers"));
+                Assert.Equal(1, oProgram.Field("m_iCounterWrongAnswers"));
                 WaitForPage(oProgram, "HighscoreForm");
                 Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 2 AND NAME = 'Anna' AND LESSONSTRING = '1, 2' AND CORRECTANSWERS = 1 AND INCORRECTANSWERS = 1 AND NOTANSWERED = 0"));
             }
@@ -174,28 +170,28 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Equal("InflectTimeForm", oProgram.Page());
 
                 // the first table: the cells to fill are the pronoun's forms taught up to lesson 3
-                string strVocable = (string)InPage.Read(oProgram, "m_oCurrentVocable.getVocable");
-                string[] strValues = (string[])InPage.Read(oProgram, "m_oRowElementList[].FlectionValue");
-                string[] strLearn = (string[])InPage.Read(oProgram, "m_oRowElementList[].IsLearnFlection");
+                string strVocable = (string)oProgram.Field("m_oCurrentVocable.getVocable");
+                string[] strValues = (string[])oProgram.Field("m_oRowElementList[].FlectionValue");
+                string[] strLearn = (string[])oProgram.Field("m_oRowElementList[].IsLearnFlection");
                 int[] aCells = Enumerable.Range(0, 12).Where(i => strLearn[i] == "True").ToArray();
                 Assert.Equal(Count(strDatabase, "SELECT COUNT(*) FROM COMPLETEFORM CF JOIN VOCABLE V ON V.ID = CF.VOCABLEID JOIN CF2LES CL ON CL.COMPLETEFORMID = CF.ID "
                     + "WHERE V.WORD = @p0 AND CL.LESSONNUMBER <= 3", strVocable), aCells.Length);
                 // a wrong cell, then every cell right; the next table follows
                 string strFirstCell = (aCells[0] / 2 + 1).ToString() + (aCells[0] % 2 + 1);
                 Assert.Null(oProgram.Flash("", "", "checkAnswer", strFirstCell.Substring(0, 1), strFirstCell.Substring(1), "falsch"));
-                Assert.Equal(new[] { strFirstCell }, InPage.Read(oProgram, "m_strWrongAnswers"));
+                Assert.Equal(new[] { strFirstCell }, oProgram.Field("m_strWrongAnswers"));
                 foreach (int iCell in aCells)
                 {
                     Assert.Null(oProgram.Flash("", "", "checkAnswer", (iCell / 2 + 1).ToString(), (iCell % 2 + 1).ToString(), strValues[iCell].ToUpper() + " "));
                 }
-                Assert.Empty((string[])InPage.Read(oProgram, "m_strWrongAnswers"));
-                Assert.Equal(1, InPage.Read(oProgram, "m_iCorrectAnswers"));
+                Assert.Empty((string[])oProgram.Field("m_strWrongAnswers"));
+                Assert.Equal(1, oProgram.Field("m_iCorrectAnswers"));
                 WaitForChange(oProgram, "m_iCurrentFormCount", 1);
 
                 // the second table: the solution shown counts it wrong; next ends the game
                 Assert.Equal("Lösung anzeigen", oProgram.Flash("", "", "showResult"));
                 Assert.Null(oProgram.Answer(true));
-                Assert.Equal(1, InPage.Read(oProgram, "m_iWrongAnswers"));
+                Assert.Equal(1, oProgram.Field("m_iWrongAnswers"));
                 Assert.Null(oProgram.Flash("", "", "next"));
                 Assert.Equal("HighscoreForm", oProgram.Page());
                 Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 3 AND NAME = 'Anna' AND LESSONSTRING = '1, 2, 3' AND CORRECTANSWERS = 1 AND INCORRECTANSWERS = 1 AND NOTANSWERED = 0"));
@@ -232,7 +228,7 @@ namespace Priderex.MemoduxPlus.Tests
                 OpenArena(oProgram);
                 Assert.Null(oProgram.Flash("Arena", "HighscoreForm", "startHighscore"));
                 Assert.Equal("HighscoreForm", oProgram.Page());
-                Assert.Equal(strSorted, InPage.Read(oProgram, "m_oOneFromFourList[].Name"));
+                Assert.Equal(strSorted, oProgram.Field("m_oOneFromFourList[].Name"));
                 Assert.Null(oProgram.Flash("", "", "end"));
                 Assert.Equal("ArenaNavForm", oProgram.Page());
 
@@ -240,62 +236,14 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "startOneFromFour"));
                 Assert.Null(oProgram.Flash("Arena", "OneFromFourForm", "startLesson", "60", "1"));
                 Assert.Null(oProgram.Flash("", "", "animationEnds"));
-                Assert.Null(oProgram.Flash("", "", "checkAnswer", InPage.Read(oProgram, "m_iRightAnswer").ToString()));
+                Assert.Null(oProgram.Flash("", "", "checkAnswer", oProgram.Field("m_iRightAnswer").ToString()));
                 WaitForPage(oProgram, "HighscoreForm");
-                Assert.Equal(new[] { "Anna" }.Concat(strSorted.Take(9)), InPage.Read(oProgram, "m_oOneFromFourList[].Name"));
+                Assert.Equal(new[] { "Anna" }.Concat(strSorted.Take(9)), oProgram.Field("m_oOneFromFourList[].Name"));
                 Assert.Equal(10, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 1"));
                 Assert.Equal(0, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE NAME = 'Pos10'"));
                 Assert.Null(oProgram.Flash("", "", "end"));
                 Assert.Equal("ArenaAnalysisWithTimeForm", oProgram.Page());
             }
-        }
-    }
-
-    /// <summary>
-    /// Reads, inside the program's AppDomain and on its UI thread, a value of the page on screen:
-    /// a path of fields, properties or methods without parameters from the page's class, where
-    /// "name[]" maps the rest of the path over a list's elements.
-    /// </summary>
-    public static class InPage
-    {
-        public static object Read(ProgramDriver oProgram, string strPath)
-        {
-            AppDomain oDomain = (AppDomain)typeof(ProgramDriver).GetField("m_oDomain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oProgram);
-            oDomain.SetData("path", strPath);
-            oDomain.DoCallBack(ReadInProgram);
-            return oDomain.GetData("value");
-        }
-
-        private static void ReadInProgram()
-        {
-            AppDomain oDomain = AppDomain.CurrentDomain;
-            MainFrame oFrame = Application.OpenForms.OfType<MainFrame>().First();
-            string[] strNames = ((string)oDomain.GetData("path")).Split('.');
-            oDomain.SetData("value", oFrame.Invoke(new Func<object>(() => Resolve(oFrame.CurrentContentForm, strNames, 0))));
-        }
-
-        private static object Resolve(object oValue, string[] strNames, int i)
-        {
-            if (i == strNames.Length || oValue == null) return oValue is IList ? ((IList)oValue).Cast<object>().Select(o => o == null ? null : o.ToString()).ToArray() : oValue;
-            string strName = strNames[i].TrimEnd('[', ']');
-            object oNext = Member(oValue, strName);
-            if (strNames[i].EndsWith("[]")) return ((IEnumerable)oNext).Cast<object>().Select(o => Resolve(o, strNames, i + 1)).Select(o => o == null ? null : o.ToString()).ToArray();
-            return Resolve(oNext, strNames, i + 1);
-        }
-
-        private static object Member(object oValue, string strName)
-        {
-            for (Type oType = oValue.GetType(); oType != null; oType = oType.BaseType)
-            {
-                const BindingFlags FLAGS = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
-                FieldInfo oField = oType.GetField(strName, FLAGS);
-                if (oField != null) return oField.GetValue(oValue);
-                PropertyInfo oProperty = oType.GetProperty(strName, FLAGS);
-                if (oProperty != null) return oProperty.GetValue(oValue, null);
-                MethodInfo oMethod = oType.GetMethod(strName, FLAGS, null, Type.EmptyTypes, null);
-                if (oMethod != null) return oMethod.Invoke(oValue, null);
-            }
-            throw new MissingMemberException(oValue.GetType().Name, strName);
         }
     }
 }

@@ -4,6 +4,7 @@
  * of the page on screen, as the movie would, and answers the program's message boxes.
  */
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -110,6 +111,13 @@ namespace Priderex.MemoduxPlus.Tests
 
         /// <summary>Reads a value of the running program: a public static property path such as "BL.DataContainer.Instance.User" or "Application.ProductVersion".</summary>
         public object Read(string strExpression) { return Call("Read", strExpression); }
+
+        /// <summary>
+        /// Reads a value of the page on screen: a field, property or method without parameters of the page's class,
+        /// followed along a dotted path, where a number indexes a list and "name[]" maps the rest of the path over a
+        /// list's items. Lists come back as string arrays, other values but strings, numbers and booleans as text.
+        /// </summary>
+        public object Field(string strPath) { return Call("Field", strPath); }
 
         /// <summary>Closes the main window as the user does and waits for Main to return.</summary>
         public string Close() { return (string)Call("Close"); }
@@ -231,7 +239,7 @@ namespace Priderex.MemoduxPlus.Tests
                     }
                 });
                 if (strArguments != null) return strArguments;
-                string strDialog = (string)OnUi(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).Select(f => f.Text).LastOrDefault());
+                string strDialog = (string)OnUi(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is WaitDialog)).Select(f => f.Text).LastOrDefault());
                 if (strDialog != null) throw new InvalidOperationException("the program shows \"" + strDialog + "\" instead of calling " + strFunction);
                 Thread.Sleep(50);
             }
@@ -311,8 +319,45 @@ namespace Priderex.MemoduxPlus.Tests
 
         public static string Close()
         {
+            // as the user does, wait until the wait overlay is gone: its thread, left running, would outlive the main window
+            Thread oOverlay = (Thread)typeof(WaitDialog).GetField("s_oDialogThread", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            if (oOverlay != null) oOverlay.Join(30000);
             MainFrame oFrame = Frame();
             return oFrame == null ? null : Await(() => oFrame.Close());
+        }
+
+        public static object Field(string strPath)
+        {
+            return OnUi(() => Resolve(Frame().CurrentContentForm, strPath.Split('.'), 0));
+        }
+
+        private static object Resolve(object oValue, string[] strNames, int i)
+        {
+            if (i == strNames.Length || oValue == null)
+            {
+                if (oValue is IEnumerable && !(oValue is string)) return ((IEnumerable)oValue).Cast<object>().Select(o => o == null ? null : o.ToString()).ToArray();
+                return oValue is string || oValue is int || oValue is bool || oValue == null ? oValue : oValue.ToString();
+            }
+            int iIndex;
+            if (int.TryParse(strNames[i], out iIndex)) return Resolve(((IList)oValue)[iIndex], strNames, i + 1);
+            object oNext = Member(oValue, strNames[i].TrimEnd('[', ']'));
+            if (strNames[i].EndsWith("[]")) return ((IEnumerable)oNext).Cast<object>().Select(o => Resolve(o, strNames, i + 1)).Select(o => o == null ? null : o.ToString()).ToArray();
+            return Resolve(oNext, strNames, i + 1);
+        }
+
+        private static object Member(object oValue, string strName)
+        {
+            for (Type oType = oValue.GetType(); oType != null; oType = oType.BaseType)
+            {
+                const BindingFlags FLAGS = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+                FieldInfo oField = oType.GetField(strName, FLAGS);
+                if (oField != null) return oField.GetValue(oValue);
+                PropertyInfo oProperty = oType.GetProperty(strName, FLAGS);
+                if (oProperty != null) return oProperty.GetValue(oValue, null);
+                MethodInfo oMethod = oType.GetMethod(strName, FLAGS, null, Type.EmptyTypes, null);
+                if (oMethod != null) return oMethod.Invoke(oValue, null);
+            }
+            throw new MissingMemberException(oValue.GetType().Name, strName);
         }
 
         public static object Read(string strExpression)
