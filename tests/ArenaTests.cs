@@ -14,28 +14,14 @@ namespace Priderex.MemoduxPlus.Tests
 {
     public class ArenaTests
     {
-        /// <summary>A database with the sample course and one user, Anna, who has the given lessons selected.</summary>
-        private static string DatabaseWithUser(params int[] aLessons)
-        {
-            string strDatabase = TestDatabase.Create();
-            int iUser = Convert.ToInt32(TestDatabase.Execute(strDatabase, "SELECT GEN_ID(USERS_ID_INC, 1) FROM RDB$DATABASE"));
-            TestDatabase.Execute(strDatabase, "INSERT INTO USERS (ID, NAME, PASSWD, SCHOLAGRAMMARSHORTCUT) VALUES (@p0, 'Anna', '', 1)", iUser);
-            foreach (int iLesson in aLessons)
-            {
-                TestDatabase.Execute(strDatabase, "INSERT INTO SELECTEDLESSON (LESSONID, USERID) SELECT ID, @p0 FROM LESSON WHERE LESSONNUMBER = @p1", iUser, iLesson);
-            }
-            return strDatabase;
-        }
-
         private static int Count(string strDatabase, string strSql, params object[] oValues)
         {
             return Convert.ToInt32(TestDatabase.Execute(strDatabase, strSql, oValues));
         }
 
-        /// <summary>Logs Anna in and opens the Arena from the home screen.</summary>
+        /// <summary>Opens the Arena from the home screen.</summary>
         private static void OpenArena(ProgramDriver oProgram)
         {
-            Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", ""));
             Assert.Null(oProgram.Flash("Arena", "ArenaNavForm", "navForward"));
             Assert.Equal("ArenaNavForm", oProgram.Page());
         }
@@ -67,8 +53,8 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void OneFromFour()
         {
-            string strDatabase = DatabaseWithUser(1);
-            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            string strDatabase = TestDatabase.CreateWithAnna("", false, 1);
+            using (ProgramDriver oProgram = GeneralJobsTests.LoggedIn(strDatabase, ""))
             {
                 OpenArena(oProgram);
                 Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "startOneFromFour"));
@@ -124,8 +110,8 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void Coin()
         {
-            string strDatabase = DatabaseWithUser(1, 2);
-            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            string strDatabase = TestDatabase.CreateWithAnna("", false, 1, 2);
+            using (ProgramDriver oProgram = GeneralJobsTests.LoggedIn(strDatabase, ""))
             {
                 OpenArena(oProgram);
                 Assert.Null(oProgram.Flash("Arena", "LearnCoinLessonsNavForm", "startCoin"));
@@ -159,8 +145,8 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void InflectOnTime()
         {
-            string strDatabase = DatabaseWithUser(1, 2, 3);
-            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            string strDatabase = TestDatabase.CreateWithAnna("", false, 1, 2, 3);
+            using (ProgramDriver oProgram = GeneralJobsTests.LoggedIn(strDatabase, ""))
             {
                 OpenArena(oProgram);
                 Assert.Null(oProgram.Flash("Arena", "SelectInflectTimeForm", "startInflect"));
@@ -201,7 +187,7 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void Highscores()
         {
-            string strDatabase = DatabaseWithUser(1);
+            string strDatabase = TestDatabase.CreateWithAnna("", false, 1);
             // ten "Eins aus Vier" results in the order the list shows them: the rate of right
             // answers (cut to whole percent), then less time per answered question, then the later date
             object[][] oResults =
@@ -223,7 +209,7 @@ namespace Priderex.MemoduxPlus.Tests
                     + "VALUES (GEN_ID(HIGHSCORE_ID_INC, 1), @p0, '1', 1, @p5, @p1, @p2, @p3, @p4)", oResults[i]);
             }
             string[] strSorted = oResults.Select(o => (string)o[0]).ToArray();
-            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            using (ProgramDriver oProgram = GeneralJobsTests.LoggedIn(strDatabase, ""))
             {
                 OpenArena(oProgram);
                 Assert.Null(oProgram.Flash("Arena", "HighscoreForm", "startHighscore"));

@@ -17,12 +17,7 @@ namespace Priderex.MemoduxPlus.Tests
         /// <summary>Starts the program with a user who has the given lesson selected, logs in and opens the Campus.</summary>
         private static ProgramDriver StartOnCampus(int iLesson)
         {
-            string strDatabase = TestDatabase.Create();
-            int iUser = Convert.ToInt32(TestDatabase.Execute(strDatabase, "SELECT GEN_ID(USERS_ID_INC, 1) FROM RDB$DATABASE"));
-            TestDatabase.Execute(strDatabase, "INSERT INTO USERS (ID, NAME, PASSWD, SCHOLAGRAMMARSHORTCUT) VALUES (@p0, @p1, @p2, 1)", iUser, "Anna", "");
-            TestDatabase.Execute(strDatabase, "INSERT INTO SELECTEDLESSON (LESSONID, USERID) SELECT ID, @p0 FROM LESSON WHERE LESSONNUMBER = @p1", iUser, iLesson);
-            ProgramDriver oProgram = new ProgramDriver(strDatabase);
-            Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", ""));
+            ProgramDriver oProgram = GeneralJobsTests.LoggedIn(TestDatabase.CreateWithAnna("", false, iLesson), "");
             Assert.Null(oProgram.Flash("Campus", "CampusNavForm", "navForward"));
             Assert.Equal("CampusNavForm", oProgram.Page());
             return oProgram;

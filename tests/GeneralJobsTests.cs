@@ -14,15 +14,16 @@ namespace Priderex.MemoduxPlus.Tests
         /// <summary>Starts the program on a database with the sample course and the user Anna (password "geheim"), who has the given lessons selected and a vocable in the memobox, and logs her in.</summary>
         internal static ProgramDriver LoggedIn(params int[] iLessons)
         {
-            string strDatabase = TestDatabase.Create();
-            TestDatabase.Execute(strDatabase, "INSERT INTO USERS (ID, NAME, PASSWD, SCHOLAGRAMMARSHORTCUT) VALUES (1, 'Anna', 'geheim', 1)");
-            foreach (int iLesson in iLessons)
-                TestDatabase.Execute(strDatabase, "INSERT INTO SELECTEDLESSON (LESSONID, USERID) SELECT ID, 1 FROM LESSON WHERE LESSONNUMBER = @p0", iLesson);
-            TestDatabase.Execute(strDatabase, "INSERT INTO MEMOBOX (USERID, VOCABLEID, LESSONID) VALUES (1, 1, 1)");
+            return LoggedIn(TestDatabase.CreateWithAnna("geheim", true, iLessons), "geheim");
+        }
+
+        /// <summary>Starts the program on the database and logs Anna in with the password: the home screen is on screen.</summary>
+        internal static ProgramDriver LoggedIn(string strDatabase, string strPassword)
+        {
             ProgramDriver oProgram = new ProgramDriver(strDatabase);
             try
             {
-                Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", "geheim"));
+                Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", strPassword));
                 Assert.Equal("MainNavigationForm", oProgram.Page());
             }
             catch

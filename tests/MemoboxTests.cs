@@ -34,10 +34,9 @@ namespace Priderex.MemoduxPlus.Tests
             return true;
         }
 
-        /// <summary>Logs Anna in and opens the Memobox from the menu bar.</summary>
-        private static void LogInAndOpenMemobox(ProgramDriver oProgram)
+        /// <summary>Opens the Memobox from the menu bar.</summary>
+        private static void ShowMemobox(ProgramDriver oProgram)
         {
-            Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", ""));
             Assert.Null(oProgram.FlashIn("Menubar", "ShowMemobox"));
             Assert.Equal("MemoboxNavForm", oProgram.Page());
         }
@@ -45,10 +44,9 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void OpenMemobox()
         {
-            string strDatabase = ScholaVocabularyTests.DatabaseWithUser();
-            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            string strDatabase = TestDatabase.CreateWithAnna("", false, 1);
+            using (ProgramDriver oProgram = GeneralJobsTests.LoggedIn(strDatabase, ""))
             {
-                Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", ""));
                 Assert.Equal("Die Memobox ist leer.", oProgram.FlashIn("Menubar", "ShowMemobox"));
                 Assert.Null(oProgram.Answer(true));
                 Assert.Equal("MainNavigationForm", oProgram.Page());
@@ -64,14 +62,14 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void LearnMemobox()
         {
-            string strDatabase = ScholaVocabularyTests.DatabaseWithUser();
+            string strDatabase = TestDatabase.CreateWithAnna("", false, 1);
             // vocare twice, for the meaning of lesson 2 and for that of lesson 4
             AddToMemobox(strDatabase, "vocare", 2);
             AddToMemobox(strDatabase, "vocare", 4);
             AddToMemobox(strDatabase, "amicus", 1);
-            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            using (ProgramDriver oProgram = GeneralJobsTests.LoggedIn(strDatabase, ""))
             {
-                LogInAndOpenMemobox(oProgram);
+                ShowMemobox(oProgram);
                 Assert.Null(oProgram.Flash("Memobox", "MemoboxLearningForm", "startGame"));
                 Assert.Equal("MemoboxLearningForm", oProgram.Page());
                 // paused, the cards move on only by forward
@@ -102,12 +100,12 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void TestMemobox()
         {
-            string strDatabase = ScholaVocabularyTests.DatabaseWithUser();
+            string strDatabase = TestDatabase.CreateWithAnna("", false, 1);
             AddToMemobox(strDatabase, "vocare", 4);
             AddToMemobox(strDatabase, "amicus", 1);
-            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            using (ProgramDriver oProgram = GeneralJobsTests.LoggedIn(strDatabase, ""))
             {
-                LogInAndOpenMemobox(oProgram);
+                ShowMemobox(oProgram);
                 Assert.Null(oProgram.Flash("Memobox", "MemoboxTestingForm", "startGame"));
                 Assert.Equal("MemoboxTestingForm", oProgram.Page());
 
@@ -144,8 +142,8 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void FullMemoboxGatesTheAreas()
         {
-            string strDatabase = ScholaVocabularyTests.DatabaseWithUser();
-            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            string strDatabase = TestDatabase.CreateWithAnna("", false, 1);
+            using (ProgramDriver oProgram = GeneralJobsTests.LoggedIn(strDatabase, ""))
             {
                 // a vocabulary test over lessons 1 to 5 ended at once, its vocables put in the memobox
                 ScholaVocabularyTests.OpenScholaWithLessonsUpTo(oProgram, 5);

@@ -11,21 +11,10 @@ namespace Priderex.MemoduxPlus.Tests
     {
         private const string SERIES_TITLE = "Latein mit Freude";
 
-        /// <summary>A database with the sample course and one user, who has lesson 1 selected and a vocable in the memobox.</summary>
-        private static string DatabaseWithUser(string strName, string strPassword)
+        /// <summary>A database with the sample course and the user Anna, who has lesson 1 selected and a vocable in the memobox.</summary>
+        private static string DatabaseWithUser(string strPassword)
         {
-            string strDatabase = TestDatabase.Create();
-            AddUser(strDatabase, strName, strPassword);
-            return strDatabase;
-        }
-
-        private static int AddUser(string strDatabase, string strName, string strPassword)
-        {
-            int iUser = Convert.ToInt32(TestDatabase.Execute(strDatabase, "SELECT GEN_ID(USERS_ID_INC, 1) FROM RDB$DATABASE"));
-            TestDatabase.Execute(strDatabase, "INSERT INTO USERS (ID, NAME, PASSWD, SCHOLAGRAMMARSHORTCUT) VALUES (@p0, @p1, @p2, 1)", iUser, strName, strPassword);
-            TestDatabase.Execute(strDatabase, "INSERT INTO SELECTEDLESSON (LESSONID, USERID) SELECT ID, @p0 FROM LESSON WHERE LESSONNUMBER = 1", iUser);
-            TestDatabase.Execute(strDatabase, "INSERT INTO MEMOBOX (USERID, VOCABLEID, LESSONID) SELECT FIRST 1 @p0, T.VOCABLEID, TL.LESSONID FROM TRANSLATION T JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID", iUser);
-            return iUser;
+            return TestDatabase.CreateWithAnna(strPassword, true, 1);
         }
 
         private static int Count(string strDatabase, string strSql, params object[] oValues)
@@ -51,7 +40,7 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void CreateProfileRefusesWrongInput()
         {
-            using (ProgramDriver oProgram = new ProgramDriver(DatabaseWithUser("Anna", "")))
+            using (ProgramDriver oProgram = new ProgramDriver(DatabaseWithUser("")))
             {
                 Assert.Equal("ChooseUserProfilForm", oProgram.Page());
                 Assert.Null(oProgram.Flash("", "CreateUserProfilForm", "navForward"));
@@ -77,7 +66,7 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void LogIn()
         {
-            using (ProgramDriver oProgram = new ProgramDriver(DatabaseWithUser("Anna", "geheim")))
+            using (ProgramDriver oProgram = new ProgramDriver(DatabaseWithUser("geheim")))
             {
                 Assert.Equal("ChooseUserProfilForm", oProgram.Page());
                 Assert.Equal("Falsches Passwort", oProgram.Flash("", "MainNavigationForm", "login", "Anna", "falsch"));
@@ -95,8 +84,8 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void DeleteProfile()
         {
-            string strDatabase = DatabaseWithUser("Anna", "");
-            int iBernd = AddUser(strDatabase, "Bernd", "");
+            string strDatabase = DatabaseWithUser("");
+            int iBernd = TestDatabase.AddUser(strDatabase, "Bernd", "", true, 1);
             using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
             {
                 Assert.Equal("Löschen bestätigen", oProgram.Flash("", "", "removeUser", "Anna"));
@@ -130,11 +119,10 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void ExitStoresTheSelectedLessons()
         {
-            string strDatabase = DatabaseWithUser("Anna", "");
-            ProgramDriver oProgram = new ProgramDriver(strDatabase);
+            string strDatabase = DatabaseWithUser("");
+            ProgramDriver oProgram = GeneralJobsTests.LoggedIn(strDatabase, "");
             using (oProgram)
             {
-                Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", ""));
                 Assert.Null(oProgram.FlashIn("Pensum", "select", "2"));
                 Assert.Null(oProgram.FlashIn("Pensum", "select", "3"));
                 Assert.Equal("Programmende", oProgram.Close());

@@ -12,20 +12,9 @@ namespace Priderex.MemoduxPlus.Tests
 {
     public class ScholaVocabularyTests
     {
-        /// <summary>A database with the sample course and the user Anna (no password), who has lesson 1 selected.</summary>
-        internal static string DatabaseWithUser()
-        {
-            string strDatabase = TestDatabase.Create();
-            int iUser = Count(strDatabase, "SELECT GEN_ID(USERS_ID_INC, 1) FROM RDB$DATABASE");
-            TestDatabase.Execute(strDatabase, "INSERT INTO USERS (ID, NAME, PASSWD, SCHOLAGRAMMARSHORTCUT) VALUES (@p0, 'Anna', '', 1)", iUser);
-            TestDatabase.Execute(strDatabase, "INSERT INTO SELECTEDLESSON (LESSONID, USERID) SELECT ID, @p0 FROM LESSON WHERE LESSONNUMBER = 1", iUser);
-            return strDatabase;
-        }
-
-        /// <summary>Logs Anna in, selects the lessons up to iMaxLesson in the lesson picker and opens Schola.</summary>
+        /// <summary>Selects the lessons up to iMaxLesson in the lesson picker and opens Schola from the home screen.</summary>
         internal static void OpenScholaWithLessonsUpTo(ProgramDriver oProgram, int iMaxLesson)
         {
-            Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", ""));
             for (int i = 2; i <= iMaxLesson; i++) Assert.Null(oProgram.FlashIn("Pensum", "select", i.ToString()));
             Assert.Null(oProgram.Flash("Schola", "ScholaNavForm", "navForward"));
             Assert.Equal("ScholaNavForm", oProgram.Page());
@@ -62,8 +51,8 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void LearnVocabulary()
         {
-            string strDatabase = DatabaseWithUser();
-            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            string strDatabase = TestDatabase.CreateWithAnna("", false, 1);
+            using (ProgramDriver oProgram = GeneralJobsTests.LoggedIn(strDatabase, ""))
             {
                 OpenScholaWithLessonsUpTo(oProgram, 2);
                 Assert.Null(oProgram.Flash("Schola", "LearningForm", "startGame"));
@@ -99,8 +88,8 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void TestVocabulary()
         {
-            string strDatabase = DatabaseWithUser();
-            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            string strDatabase = TestDatabase.CreateWithAnna("", false, 1);
+            using (ProgramDriver oProgram = GeneralJobsTests.LoggedIn(strDatabase, ""))
             {
                 OpenScholaWithLessonsUpTo(oProgram, 2);
                 Assert.Null(oProgram.Flash("Schola", "TestingForm", "startGame"));

@@ -40,6 +40,30 @@ namespace Priderex.MemoduxPlus.Tests
             return Path.Combine(strFolder, "res", "DB", "MD-PLUS");
         }
 
+        /// <summary>Adds a user who has the given lessons selected, with bMemobox also a vocable in the memobox, and returns the user's ID.</summary>
+        public static int AddUser(string strPath, string strName, string strPassword, bool bMemobox, params int[] iLessons)
+        {
+            int iUser = Convert.ToInt32(Execute(strPath, "SELECT GEN_ID(USERS_ID_INC, 1) FROM RDB$DATABASE"));
+            Execute(strPath, "INSERT INTO USERS (ID, NAME, PASSWD, SCHOLAGRAMMARSHORTCUT) VALUES (@p0, @p1, @p2, 1)", iUser, strName, strPassword);
+            foreach (int iLesson in iLessons)
+            {
+                Execute(strPath, "INSERT INTO SELECTEDLESSON (LESSONID, USERID) SELECT ID, @p0 FROM LESSON WHERE LESSONNUMBER = @p1", iUser, iLesson);
+            }
+            if (bMemobox)
+            {
+                Execute(strPath, "INSERT INTO MEMOBOX (USERID, VOCABLEID, LESSONID) SELECT FIRST 1 @p0, T.VOCABLEID, TL.LESSONID FROM TRANSLATION T JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID", iUser);
+            }
+            return iUser;
+        }
+
+        /// <summary>A new database (Create) with the sample course and the user Anna (AddUser).</summary>
+        public static string CreateWithAnna(string strPassword, bool bMemobox, params int[] iLessons)
+        {
+            string strPath = Create();
+            AddUser(strPath, "Anna", strPassword, bMemobox, iLessons);
+            return strPath;
+        }
+
         public static string ConnectionString(string strPath)
         {
             return "Database=" + strPath + ";Charset=ISO8859_1;ServerType=1;User=SYSDBA;ClientLibrary=libfbclient.so.2;Pooling=false";
