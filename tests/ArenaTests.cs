@@ -14,11 +14,6 @@ namespace Priderex.MemoduxPlus.Tests
 {
     public class ArenaTests
     {
-        private static int Count(string strDatabase, string strSql, params object[] oValues)
-        {
-            return Convert.ToInt32(TestDatabase.Execute(strDatabase, strSql, oValues));
-        }
-
         /// <summary>Opens the Arena from the home screen.</summary>
         private static void OpenArena(ProgramDriver oProgram)
         {
@@ -58,7 +53,7 @@ namespace Priderex.MemoduxPlus.Tests
             {
                 OpenArena(oProgram);
                 Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "startOneFromFour"));
-                int iVocables = Count(strDatabase, "SELECT COUNT(DISTINCT VOCABLEID) FROM VW_ARENA WHERE LESSONNUMBER = 1");
+                int iVocables = TestDatabase.Count(strDatabase, "SELECT COUNT(DISTINCT VOCABLEID) FROM VW_ARENA WHERE LESSONNUMBER = 1");
                 // all vocables of lesson 1, 60 seconds each
                 Assert.Null(oProgram.Flash("Arena", "OneFromFourForm", "startLesson", "60", iVocables.ToString()));
                 Assert.Equal("OneFromFourForm", oProgram.Page());
@@ -76,7 +71,7 @@ namespace Priderex.MemoduxPlus.Tests
                     string[] strAnswers = (string[])oProgram.Field("m_aAnswers");
                     Assert.Equal(4, strAnswers.Where(a => !string.IsNullOrEmpty(a)).Distinct().Count());
                     int iRight = (int)oProgram.Field("m_iRightAnswer");
-                    Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM VW_ARENA_GW G JOIN VOCABLE V ON V.ID = G.VOCABLEID WHERE V.WORD = @p0 AND G.WORD = @p1 AND G.LESSONNUMBER = 1",
+                    Assert.Equal(1, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM VW_ARENA_GW G JOIN VOCABLE V ON V.ID = G.VOCABLEID WHERE V.WORD = @p0 AND G.WORD = @p1 AND G.LESSONNUMBER = 1",
                         strWords[iQuestion - 1], strAnswers[iRight - 1]));
                     int iAnswer = iQuestion == 1 ? iRight % 4 + 1 : iRight;
                     Assert.Null(oProgram.Flash("", "", "checkAnswer", iAnswer.ToString()));
@@ -86,9 +81,9 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Equal("Vokabeln in Memobox übernehmen?", oProgram.Flash("", "", "navForward"));
                 Assert.Null(oProgram.Answer(true));
                 Assert.Equal(new[] { strWords[0], strWords[iVocables - 1] }.OrderBy(w => w),
-                    Enumerable.Range(0, iVocables).Where(i => Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M JOIN VOCABLE V ON V.ID = M.VOCABLEID WHERE V.WORD = @p0", strWords[i]) > 0)
+                    Enumerable.Range(0, iVocables).Where(i => TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M JOIN VOCABLE V ON V.ID = M.VOCABLEID WHERE V.WORD = @p0", strWords[i]) > 0)
                         .Select(i => strWords[i]).OrderBy(w => w));
-                Assert.Equal(iVocables - 2, Count(strDatabase, "SELECT CORRECTANSWERS FROM HIGHSCORE WHERE EXERCISETYPE = 1 AND NAME = 'Anna' AND LESSONSTRING = '1' AND INCORRECTANSWERS = 1 AND NOTANSWERED = 1"));
+                Assert.Equal(iVocables - 2, TestDatabase.Count(strDatabase, "SELECT CORRECTANSWERS FROM HIGHSCORE WHERE EXERCISETYPE = 1 AND NAME = 'Anna' AND LESSONSTRING = '1' AND INCORRECTANSWERS = 1 AND NOTANSWERED = 1"));
                 // the only entry is in the top ten: the highscores come first, then the analysis
                 Assert.Equal("HighscoreForm", oProgram.Page());
                 Assert.Null(oProgram.Flash("", "", "end"));
@@ -103,7 +98,7 @@ namespace Priderex.MemoduxPlus.Tests
                 int iWrong = (int)oProgram.Field("m_iRightAnswer") % 4 + 1;
                 Assert.Null(oProgram.Flash("", "", "checkAnswer", iWrong.ToString()));
                 WaitForPage(oProgram, "ArenaAnalysisWithTimeForm");
-                Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE"));
+                Assert.Equal(1, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE"));
             }
         }
 
@@ -130,7 +125,7 @@ namespace Priderex.MemoduxPlus.Tests
                     Assert.NotEqual(strCodes[0], strCodes[1]);
                     for (int i = 0; i < 2; i++)
                     {
-                        Assert.True(Count(strDatabase, "SELECT COUNT(*) FROM COMPLETEFORM CF JOIN VOCABLE V ON V.ID = CF.VOCABLEID JOIN FORM F ON F.ID = CF.FORMID JOIN CF2LES CL ON CL.COMPLETEFORMID = CF.ID "
+                        Assert.True(TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM COMPLETEFORM CF JOIN VOCABLE V ON V.ID = CF.VOCABLEID JOIN FORM F ON F.ID = CF.FORMID JOIN CF2LES CL ON CL.COMPLETEFORMID = CF.ID "
                             + "WHERE V.WORD = @p0 AND CF.WORD = @p1 AND F.CODE = @p2 AND CL.LESSONNUMBER <= 2", strVocable, strForms[i], strCodes[i]) > 0, strVocable + ": " + strCodes[i] + " " + strForms[i]);
                     }
                     Assert.Null(oProgram.Flash("", "", "checkAnswer", " " + strForms[0].ToUpper(), iCard == 1 ? strForms[1] : "falsch"));
@@ -138,7 +133,7 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Equal(1, oProgram.Field("m_iCounterRightAnswers"));
                 Assert.Equal(1, oProgram.Field("m_iCounterWrongAnswers"));
                 WaitForPage(oProgram, "HighscoreForm");
-                Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 2 AND NAME = 'Anna' AND LESSONSTRING = '1, 2' AND CORRECTANSWERS = 1 AND INCORRECTANSWERS = 1 AND NOTANSWERED = 0"));
+                Assert.Equal(1, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 2 AND NAME = 'Anna' AND LESSONSTRING = '1, 2' AND CORRECTANSWERS = 1 AND INCORRECTANSWERS = 1 AND NOTANSWERED = 0"));
             }
         }
 
@@ -160,7 +155,7 @@ namespace Priderex.MemoduxPlus.Tests
                 string[] strValues = (string[])oProgram.Field("m_oRowElementList[].FlectionValue");
                 string[] strLearn = (string[])oProgram.Field("m_oRowElementList[].IsLearnFlection");
                 int[] aCells = Enumerable.Range(0, 12).Where(i => strLearn[i] == "True").ToArray();
-                Assert.Equal(Count(strDatabase, "SELECT COUNT(*) FROM COMPLETEFORM CF JOIN VOCABLE V ON V.ID = CF.VOCABLEID JOIN CF2LES CL ON CL.COMPLETEFORMID = CF.ID "
+                Assert.Equal(TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM COMPLETEFORM CF JOIN VOCABLE V ON V.ID = CF.VOCABLEID JOIN CF2LES CL ON CL.COMPLETEFORMID = CF.ID "
                     + "WHERE V.WORD = @p0 AND CL.LESSONNUMBER <= 3", strVocable), aCells.Length);
                 // a wrong cell, then every cell right; the next table follows
                 string strFirstCell = (aCells[0] / 2 + 1).ToString() + (aCells[0] % 2 + 1);
@@ -180,7 +175,7 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Equal(1, oProgram.Field("m_iWrongAnswers"));
                 Assert.Null(oProgram.Flash("", "", "next"));
                 Assert.Equal("HighscoreForm", oProgram.Page());
-                Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 3 AND NAME = 'Anna' AND LESSONSTRING = '1, 2, 3' AND CORRECTANSWERS = 1 AND INCORRECTANSWERS = 1 AND NOTANSWERED = 0"));
+                Assert.Equal(1, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 3 AND NAME = 'Anna' AND LESSONSTRING = '1, 2, 3' AND CORRECTANSWERS = 1 AND INCORRECTANSWERS = 1 AND NOTANSWERED = 0"));
             }
         }
 
@@ -225,8 +220,8 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Null(oProgram.Flash("", "", "checkAnswer", oProgram.Field("m_iRightAnswer").ToString()));
                 WaitForPage(oProgram, "HighscoreForm");
                 Assert.Equal(new[] { "Anna" }.Concat(strSorted.Take(9)), oProgram.Field("m_oOneFromFourList[].Name"));
-                Assert.Equal(10, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 1"));
-                Assert.Equal(0, Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE NAME = 'Pos10'"));
+                Assert.Equal(10, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 1"));
+                Assert.Equal(0, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE NAME = 'Pos10'"));
                 Assert.Null(oProgram.Flash("", "", "end"));
                 Assert.Equal("ArenaAnalysisWithTimeForm", oProgram.Page());
             }

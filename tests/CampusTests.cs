@@ -17,17 +17,18 @@ namespace Priderex.MemoduxPlus.Tests
         /// <summary>Starts the program with a user who has the given lesson selected, logs in and opens the Campus.</summary>
         private static ProgramDriver StartOnCampus(int iLesson)
         {
-            ProgramDriver oProgram = GeneralJobsTests.LoggedIn(TestDatabase.CreateWithAnna("", false, iLesson), "");
-            Assert.Null(oProgram.Flash("Campus", "CampusNavForm", "navForward"));
-            Assert.Equal("CampusNavForm", oProgram.Page());
-            return oProgram;
+            return GeneralJobsTests.LoggedIn(TestDatabase.CreateWithAnna("", false, iLesson), "", oProgram =>
+            {
+                Assert.Null(oProgram.Flash("Campus", "CampusNavForm", "navForward"));
+                Assert.Equal("CampusNavForm", oProgram.Page());
+            });
         }
 
         /// <summary>Whether the sample course holds the form as a form of a noun.</summary>
         private static bool IsNounForm(ProgramDriver oProgram, string strForm)
         {
-            return Convert.ToInt32(TestDatabase.Execute(oProgram.Database,
-                "SELECT COUNT(*) FROM COMPLETEFORM CF JOIN WORDCLASS WC ON WC.ID = CF.WORDCLASSID WHERE CF.WORD = @p0 AND WC.NAME = 'Substantiv'", strForm)) > 0;
+            return TestDatabase.Count(oProgram.Database,
+                "SELECT COUNT(*) FROM COMPLETEFORM CF JOIN WORDCLASS WC ON WC.ID = CF.WORDCLASSID WHERE CF.WORD = @p0 AND WC.NAME = 'Substantiv'", strForm) > 0;
         }
 
         /// <summary>The next call of strFunction into the movie of the page on screen, as "Function(argument, ...)", items of arrays one by one.</summary>

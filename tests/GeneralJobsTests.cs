@@ -17,14 +17,18 @@ namespace Priderex.MemoduxPlus.Tests
             return LoggedIn(TestDatabase.CreateWithAnna("geheim", true, iLessons), "geheim");
         }
 
-        /// <summary>Starts the program on the database and logs Anna in with the password: the home screen is on screen.</summary>
-        internal static ProgramDriver LoggedIn(string strDatabase, string strPassword)
+        /// <summary>
+        /// Starts the program on the database, logs Anna in with the password (the home screen is on screen) and takes
+        /// the further steps oSteps, if given; the program is closed if one of them fails.
+        /// </summary>
+        internal static ProgramDriver LoggedIn(string strDatabase, string strPassword, Action<ProgramDriver> oSteps = null)
         {
             ProgramDriver oProgram = new ProgramDriver(strDatabase);
             try
             {
                 Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", strPassword));
                 Assert.Equal("MainNavigationForm", oProgram.Page());
+                if (oSteps != null) oSteps(oProgram);
             }
             catch
             {

@@ -14,19 +14,12 @@ namespace Priderex.MemoduxPlus.Tests
     {
         private static ProgramDriver StartGame(string strGame, params int[] iLessons)
         {
-            ProgramDriver oProgram = GeneralJobsTests.LoggedIn(iLessons);
-            try
+            return GeneralJobsTests.LoggedIn(TestDatabase.CreateWithAnna("geheim", true, iLessons), "geheim", oProgram =>
             {
                 Assert.Null(oProgram.Flash("Ludus", "LudusNavForm", "navForward"));
                 Assert.Null(oProgram.Flash("Ludus", strGame, "startLesson", "0"));
                 Assert.Equal(strGame, oProgram.Page());
-            }
-            catch
-            {
-                oProgram.Dispose();
-                throw;
-            }
-            return oProgram;
+            });
         }
 
         /// <summary>Waits until the program has sent the function into the movie iCount times.</summary>

@@ -17,28 +17,28 @@ namespace Priderex.MemoduxPlus.Tests
                 + "WHERE U.NAME = 'Anna' AND V.WORD = @p0 AND L.LESSONNUMBER = @p1", strVocable, iLesson);
         }
 
-        private static int Count(string strDatabase, string strSql, params object[] oValues)
-        {
-            return ScholaVocabularyTests.Count(strDatabase, strSql, oValues);
-        }
-
         /// <summary>Whether each German word of the card text is one of the vocable's, taught in a lesson its memobox rows name.</summary>
         private static bool IsTaughtInItsLessons(string strDatabase, string strVocable, string strGerman)
         {
             foreach (string strWord in strGerman.Split(','))
             {
-                if (Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M JOIN VOCABLE V ON V.ID = M.VOCABLEID JOIN TRANSLATION T ON T.VOCABLEID = V.ID "
+                if (TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M JOIN VOCABLE V ON V.ID = M.VOCABLEID JOIN TRANSLATION T ON T.VOCABLEID = V.ID "
                     + "JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID AND TL.LESSONID = M.LESSONID JOIN SENSE2WORD SW ON SW.SENSEID = T.SENSEID "
                     + "JOIN GERMANWORD G ON G.ID = SW.GERMANWORDID WHERE V.WORD = @p0 AND G.WORD = @p1", strVocable, strWord.Trim()) == 0) return false;
             }
             return true;
         }
 
-        /// <summary>Opens the Memobox from the menu bar.</summary>
-        private static void ShowMemobox(ProgramDriver oProgram)
+        /// <summary>Starts the program on the database with Anna logged in, opens the Memobox from the menu bar and starts its game of the page strForm.</summary>
+        private static ProgramDriver StartGame(string strDatabase, string strForm)
         {
-            Assert.Null(oProgram.FlashIn("Menubar", "ShowMemobox"));
-            Assert.Equal("MemoboxNavForm", oProgram.Page());
+            return GeneralJobsTests.LoggedIn(strDatabase, "", oProgram =>
+            {
+                Assert.Null(oProgram.FlashIn("Menubar", "ShowMemobox"));
+                Assert.Equal("MemoboxNavForm", oProgram.Page());
+                Assert.Null(oProgram.Flash("Memobox", strForm, "startGame"));
+                Assert.Equal(strForm, oProgram.Page());
+            });
         }
 
         [Fact]
@@ -67,11 +67,8 @@ namespace Priderex.MemoduxPlus.Tests
             AddToMemobox(strDatabase, "vocare", 2);
             AddToMemobox(strDatabase, "vocare", 4);
             AddToMemobox(strDatabase, "amicus", 1);
-            using (ProgramDriver oProgram = GeneralJobsTests.LoggedIn(strDatabase, ""))
+            using (ProgramDriver oProgram = StartGame(strDatabase, "MemoboxLearningForm"))
             {
-                ShowMemobox(oProgram);
-                Assert.Null(oProgram.Flash("Memobox", "MemoboxLearningForm", "startGame"));
-                Assert.Equal("MemoboxLearningForm", oProgram.Page());
                 // paused, the cards move on only by forward
                 Assert.Null(oProgram.Flash("", "", "pause"));
 
@@ -93,7 +90,7 @@ namespace Priderex.MemoduxPlus.Tests
 
                 Assert.Null(oProgram.Flash("Memobox", "MemoboxNavForm", "end"));
                 Assert.Equal("MemoboxNavForm", oProgram.Page());
-                Assert.Equal(3, Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
+                Assert.Equal(3, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
             }
         }
 
@@ -103,11 +100,8 @@ namespace Priderex.MemoduxPlus.Tests
             string strDatabase = TestDatabase.CreateWithAnna("", false, 1);
             AddToMemobox(strDatabase, "vocare", 4);
             AddToMemobox(strDatabase, "amicus", 1);
-            using (ProgramDriver oProgram = GeneralJobsTests.LoggedIn(strDatabase, ""))
+            using (ProgramDriver oProgram = StartGame(strDatabase, "MemoboxTestingForm"))
             {
-                ShowMemobox(oProgram);
-                Assert.Null(oProgram.Flash("Memobox", "MemoboxTestingForm", "startGame"));
-                Assert.Equal("MemoboxTestingForm", oProgram.Page());
 
                 // the first vocable right, the second wrong: DisplayWord(question, questions, translation, translations, word, ...)
                 string strRight = oProgram.NextSent("DisplayWord")[4];
@@ -132,7 +126,7 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Equal(strWrong, oProgram.NextSent("DisplayWord")[4]);
                 Assert.Null(oProgram.Flash("", "", "checkanswer", strWrong == "vocare" ? "nennen" : "Freund"));
                 Assert.Equal(new[] { "Latein mit Freude - Memobox", "1", "0", "0", "0" }, oProgram.NextSent("DisplayAnalysis"));
-                Assert.Equal(0, Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
+                Assert.Equal(0, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
                 Assert.Equal("Memobox verlassen", oProgram.Flash("Memobox", "MemoboxNavForm", "end"));
                 Assert.Null(oProgram.Answer(true));
                 Assert.Equal("MainNavigationForm", oProgram.Page());
@@ -154,11 +148,11 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Equal("25", oProgram.NextSent("DisplayAnalysis")[4]);
 
                 // 25 vocables, each with the lessons up to 5 that teach it
-                Assert.Equal(25, Count(strDatabase, "SELECT COUNT(DISTINCT VOCABLEID) FROM MEMOBOX"));
+                Assert.Equal(25, TestDatabase.Count(strDatabase, "SELECT COUNT(DISTINCT VOCABLEID) FROM MEMOBOX"));
                 const string TAUGHT_UP_TO_5 = "SELECT DISTINCT T.VOCABLEID, TL.LESSONID FROM TRANSLATION T JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID JOIN LESSON L ON L.ID = TL.LESSONID WHERE L.LESSONNUMBER <= 5";
-                int iRows = Count(strDatabase, "SELECT COUNT(*) FROM (" + TAUGHT_UP_TO_5 + ") X WHERE X.VOCABLEID IN (SELECT VOCABLEID FROM MEMOBOX)");
-                Assert.Equal(iRows, Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
-                Assert.Equal(iRows, Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M WHERE EXISTS (SELECT 1 FROM (" + TAUGHT_UP_TO_5 + ") X WHERE X.VOCABLEID = M.VOCABLEID AND X.LESSONID = M.LESSONID)"));
+                int iRows = TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM (" + TAUGHT_UP_TO_5 + ") X WHERE X.VOCABLEID IN (SELECT VOCABLEID FROM MEMOBOX)");
+                Assert.Equal(iRows, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
+                Assert.Equal(iRows, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M WHERE EXISTS (SELECT 1 FROM (" + TAUGHT_UP_TO_5 + ") X WHERE X.VOCABLEID = M.VOCABLEID AND X.LESSONID = M.LESSONID)"));
 
                 // the analysis, then every area chosen on the home screen, lead to the Memobox
                 Assert.Equal("Die Memobox ist voll.", oProgram.Flash("Schola", "ScholaNavForm", "end"));

@@ -17,11 +17,6 @@ namespace Priderex.MemoduxPlus.Tests
             return TestDatabase.CreateWithAnna(strPassword, true, 1);
         }
 
-        private static int Count(string strDatabase, string strSql, params object[] oValues)
-        {
-            return Convert.ToInt32(TestDatabase.Execute(strDatabase, strSql, oValues));
-        }
-
         [Fact]
         public void CreateProfile()
         {
@@ -59,7 +54,7 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Null(oProgram.Answer(true));
 
                 Assert.Equal("CreateUserProfilForm", oProgram.Page());
-                Assert.Equal(1, Count(oProgram.Database, "SELECT COUNT(*) FROM USERS"));
+                Assert.Equal(1, TestDatabase.Count(oProgram.Database, "SELECT COUNT(*) FROM USERS"));
             }
         }
 
@@ -91,14 +86,14 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Equal("Löschen bestätigen", oProgram.Flash("", "", "removeUser", "Anna"));
                 Assert.Null(oProgram.Answer(true));
                 Assert.Equal("ChooseUserProfilForm", oProgram.Page());
-                Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM USERS"));
-                Assert.Equal(1, Count(strDatabase, "SELECT COUNT(*) FROM SELECTEDLESSON"));
-                Assert.Equal(iBernd, Count(strDatabase, "SELECT USERID FROM MEMOBOX"));
+                Assert.Equal(1, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM USERS"));
+                Assert.Equal(1, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM SELECTEDLESSON"));
+                Assert.Equal(iBernd, TestDatabase.Count(strDatabase, "SELECT USERID FROM MEMOBOX"));
 
                 Assert.Equal("Löschen bestätigen", oProgram.Flash("", "", "removeUser", "Bernd"));
                 Assert.Null(oProgram.Answer(true));
                 Assert.Equal("CreateUserProfilForm", oProgram.Page());
-                Assert.Equal(0, Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
+                Assert.Equal(0, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
             }
         }
 
@@ -129,7 +124,7 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Null(oProgram.Answer(true));
             }
             Assert.True(oProgram.HasExited);
-            Assert.Equal(6, Count(strDatabase, "SELECT SUM(L.LESSONNUMBER) FROM SELECTEDLESSON S JOIN LESSON L ON L.ID = S.LESSONID"));
+            Assert.Equal(6, TestDatabase.Count(strDatabase, "SELECT SUM(L.LESSONNUMBER) FROM SELECTEDLESSON S JOIN LESSON L ON L.ID = S.LESSONID"));
         }
     }
 }

@@ -20,9 +20,15 @@ namespace Priderex.MemoduxPlus.Tests
             Assert.Equal("ScholaNavForm", oProgram.Page());
         }
 
-        internal static int Count(string strDatabase, string strSql, params object[] oValues)
+        /// <summary>Starts the program with Anna logged in, selects lessons 1 and 2 and starts the Schola game of the page strForm.</summary>
+        private static ProgramDriver StartGame(string strForm)
         {
-            return Convert.ToInt32(TestDatabase.Execute(strDatabase, strSql, oValues));
+            return GeneralJobsTests.LoggedIn(TestDatabase.CreateWithAnna("", false, 1), "", oProgram =>
+            {
+                OpenScholaWithLessonsUpTo(oProgram, 2);
+                Assert.Null(oProgram.Flash("Schola", strForm, "startGame"));
+                Assert.Equal(strForm, oProgram.Page());
+            });
         }
 
         private const string TAUGHT = "FROM VOCABLE V JOIN TRANSLATION T ON T.VOCABLEID = V.ID JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID JOIN LESSON L ON L.ID = TL.LESSONID ";
@@ -30,13 +36,13 @@ namespace Priderex.MemoduxPlus.Tests
         /// <summary>How many translations of the vocable are taught in lessons 1 to iMaxLesson.</summary>
         internal static int TranslationsTaught(string strDatabase, string strVocable, int iMaxLesson)
         {
-            return Count(strDatabase, "SELECT COUNT(*) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= @p1", strVocable, iMaxLesson);
+            return TestDatabase.Count(strDatabase, "SELECT COUNT(*) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= @p1", strVocable, iMaxLesson);
         }
 
         /// <summary>Whether each German word of the card text ("word,  word  ") is one of the vocable's, taught in lessons 1 to iMaxLesson.</summary>
         internal static bool IsTaught(string strDatabase, string strVocable, string strGerman, int iMaxLesson)
         {
-            return strGerman.Split(',').All(g => Count(strDatabase, "SELECT COUNT(*) " + TAUGHT
+            return strGerman.Split(',').All(g => TestDatabase.Count(strDatabase, "SELECT COUNT(*) " + TAUGHT
                 + "JOIN SENSE2WORD SW ON SW.SENSEID = T.SENSEID JOIN GERMANWORD G ON G.ID = SW.GERMANWORDID WHERE V.WORD = @p0 AND G.WORD = @p1 AND L.LESSONNUMBER <= @p2",
                 strVocable, g.Trim(), iMaxLesson) > 0);
         }
@@ -51,17 +57,14 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void LearnVocabulary()
         {
-            string strDatabase = TestDatabase.CreateWithAnna("", false, 1);
-            using (ProgramDriver oProgram = GeneralJobsTests.LoggedIn(strDatabase, ""))
+            using (ProgramDriver oProgram = StartGame("LearningForm"))
             {
-                OpenScholaWithLessonsUpTo(oProgram, 2);
-                Assert.Null(oProgram.Flash("Schola", "LearningForm", "startGame"));
-                Assert.Equal("LearningForm", oProgram.Page());
+                string strDatabase = oProgram.Database;
                 // paused, the cards move on only by forward
                 Assert.Null(oProgram.Flash("", "", "pause"));
 
                 // every card of every vocable taught in lesson 1 or 2, one translation a card
-                int iVocables = Count(strDatabase, "SELECT COUNT(DISTINCT V.ID) " + TAUGHT + "WHERE L.LESSONNUMBER <= 2 AND V.CAVE <> 'unübersetzte Fragepartikel'");
+                int iVocables = TestDatabase.Count(strDatabase, "SELECT COUNT(DISTINCT V.ID) " + TAUGHT + "WHERE L.LESSONNUMBER <= 2 AND V.CAVE <> 'unübersetzte Fragepartikel'");
                 HashSet<string> oVocables = new HashSet<string>();
                 string[] strCard;
                 do
@@ -88,12 +91,9 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void TestVocabulary()
         {
-            string strDatabase = TestDatabase.CreateWithAnna("", false, 1);
-            using (ProgramDriver oProgram = GeneralJobsTests.LoggedIn(strDatabase, ""))
+            using (ProgramDriver oProgram = StartGame("TestingForm"))
             {
-                OpenScholaWithLessonsUpTo(oProgram, 2);
-                Assert.Null(oProgram.Flash("Schola", "TestingForm", "startGame"));
-                Assert.Equal("TestingForm", oProgram.Page());
+                string strDatabase = oProgram.Database;
 
                 // DisplayWord(question, questions, translation, translations, word, ...), DisplayAnswer(solution, right, sound)
                 string[] strCard = oProgram.NextSent("DisplayWord");
@@ -118,14 +118,14 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Equal("Vokabeln in Memobox übernehmen?", oProgram.Flash("Schola", "ScholaTestingAnalysisForm", "navForward"));
                 Assert.Null(oProgram.Answer(false));
                 Assert.Equal("ScholaTestingAnalysisForm", oProgram.Page());
-                int iVocables = Count(strDatabase, "SELECT COUNT(DISTINCT V.ID) " + TAUGHT + "WHERE L.LESSONNUMBER <= 2 AND V.CAVE <> 'unübersetzte Fragepartikel'");
+                int iVocables = TestDatabase.Count(strDatabase, "SELECT COUNT(DISTINCT V.ID) " + TAUGHT + "WHERE L.LESSONNUMBER <= 2 AND V.CAVE <> 'unübersetzte Fragepartikel'");
                 // lessons, right, wrong, not asked, put in the memobox
                 Assert.Equal(new[] { "Lektionen 1, 2", "1", "1", (iVocables - 2).ToString(), "1" }, oProgram.NextSent("DisplayAnalysis"));
 
                 // the wrong vocable alone is in the memobox, once for each lesson up to 2 that teaches it
-                int iLessons = Count(strDatabase, "SELECT COUNT(DISTINCT L.ID) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2", strWrong);
-                Assert.Equal(iLessons, Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
-                Assert.Equal(iLessons, Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M JOIN VOCABLE V ON V.ID = M.VOCABLEID JOIN LESSON L ON L.ID = M.LESSONID "
+                int iLessons = TestDatabase.Count(strDatabase, "SELECT COUNT(DISTINCT L.ID) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2", strWrong);
+                Assert.Equal(iLessons, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
+                Assert.Equal(iLessons, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M JOIN VOCABLE V ON V.ID = M.VOCABLEID JOIN LESSON L ON L.ID = M.LESSONID "
                     + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2 AND EXISTS (SELECT 1 FROM TRANSLATION T JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID WHERE T.VOCABLEID = V.ID AND TL.LESSONID = L.ID)", strWrong));
 
                 Assert.Null(oProgram.Flash("Schola", "ScholaNavForm", "end"));

@@ -40,6 +40,12 @@ namespace Priderex.MemoduxPlus.Tests
             return Path.Combine(strFolder, "res", "DB", "MD-PLUS");
         }
 
+        /// <summary>Runs one statement as Execute does and returns its value as a number (a count).</summary>
+        public static int Count(string strPath, string strSql, params object[] oValues)
+        {
+            return Convert.ToInt32(Execute(strPath, strSql, oValues));
+        }
+
         /// <summary>Adds a user who has the given lessons selected, with bMemobox also a vocable in the memobox, and returns the user's ID.</summary>
         public static int AddUser(string strPath, string strName, string strPassword, bool bMemobox, params int[] iLessons)
         {
