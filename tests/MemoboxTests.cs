@@ -102,7 +102,6 @@ namespace Priderex.MemoduxPlus.Tests
             AddToMemobox(strDatabase, "amicus", 1);
             using (ProgramDriver oProgram = StartGame(strDatabase, "MemoboxTestingForm"))
             {
-
                 // the first vocable right, the second wrong: DisplayWord(question, questions, translation, translations, word, ...)
                 string strRight = oProgram.NextSent("DisplayWord")[4];
                 Assert.Null(oProgram.Flash("", "", "checkanswer", strRight == "vocare" ? "nennen" : "Freund"));

@@ -115,7 +115,7 @@ namespace Priderex.MemoduxPlus.Tests
         /// <summary>
         /// Reads a value of the page on screen: a field, property or method without parameters of the page's class,
         /// followed along a dotted path, where a number indexes a list and "name[]" maps the rest of the path over a
-        /// list's items. Lists come back as string arrays, other values but strings, numbers and booleans as text.
+        /// list's items. Lists come back as string arrays, other values but strings, ints and booleans as text.
         /// </summary>
         public object Field(string strPath) { return Call("Field", strPath); }
 

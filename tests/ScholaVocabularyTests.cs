@@ -3,7 +3,6 @@
  * reaches them: learn vocabulary (flash cards) and test vocabulary (answers, memobox, analysis).
  * The cards are read from what the program sends into the movie.
  */
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;
