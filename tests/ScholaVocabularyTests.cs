@@ -3,7 +3,6 @@
  * reaches them: learn vocabulary (flash cards) and test vocabulary (answers, memobox, analysis).
  * The cards are read from what the program sends into the movie.
  */
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;
@@ -12,28 +11,23 @@ namespace Priderex.MemoduxPlus.Tests
 {
     public class ScholaVocabularyTests
     {
-        /// <summary>A database with the sample course and the user Anna (no password), who has lesson 1 selected.</summary>
-        internal static string DatabaseWithUser()
-        {
-            string strDatabase = TestDatabase.Create();
-            int iUser = Count(strDatabase, "SELECT GEN_ID(USERS_ID_INC, 1) FROM RDB$DATABASE");
-            TestDatabase.Execute(strDatabase, "INSERT INTO USERS (ID, NAME, PASSWD, SCHOLAGRAMMARSHORTCUT) VALUES (@p0, 'Anna', '', 1)", iUser);
-            TestDatabase.Execute(strDatabase, "INSERT INTO SELECTEDLESSON (LESSONID, USERID) SELECT ID, @p0 FROM LESSON WHERE LESSONNUMBER = 1", iUser);
-            return strDatabase;
-        }
-
-        /// <summary>Logs Anna in, selects the lessons up to iMaxLesson in the lesson picker and opens Schola.</summary>
+        /// <summary>Selects the lessons up to iMaxLesson in the lesson picker and opens Schola from the home screen.</summary>
         internal static void OpenScholaWithLessonsUpTo(ProgramDriver oProgram, int iMaxLesson)
         {
-            Assert.Null(oProgram.Flash("", "MainNavigationForm", "login", "Anna", ""));
             for (int i = 2; i <= iMaxLesson; i++) Assert.Null(oProgram.FlashIn("Pensum", "select", i.ToString()));
             Assert.Null(oProgram.Flash("Schola", "ScholaNavForm", "navForward"));
             Assert.Equal("ScholaNavForm", oProgram.Page());
         }
 
-        internal static int Count(string strDatabase, string strSql, params object[] oValues)
+        /// <summary>Starts the program with Anna logged in, selects lessons 1 and 2 and starts the Schola game of the page strForm.</summary>
+        private static ProgramDriver StartGame(string strForm)
         {
-            return Convert.ToInt32(TestDatabase.Execute(strDatabase, strSql, oValues));
+            return GeneralJobsTests.LoggedIn(TestDatabase.CreateWithAnna("", false, 1), "", oProgram =>
+            {
+                OpenScholaWithLessonsUpTo(oProgram, 2);
+                Assert.Null(oProgram.Flash("Schola", strForm, "startGame"));
+                Assert.Equal(strForm, oProgram.Page());
+            });
         }
 
         private const string TAUGHT = "FROM VOCABLE V JOIN TRANSLATION T ON T.VOCABLEID = V.ID JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID JOIN LESSON L ON L.ID = TL.LESSONID ";
@@ -41,13 +35,13 @@ namespace Priderex.MemoduxPlus.Tests
         /// <summary>How many translations of the vocable are taught in lessons 1 to iMaxLesson.</summary>
         internal static int TranslationsTaught(string strDatabase, string strVocable, int iMaxLesson)
         {
-            return Count(strDatabase, "SELECT COUNT(*) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= @p1", strVocable, iMaxLesson);
+            return TestDatabase.Count(strDatabase, "SELECT COUNT(*) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= @p1", strVocable, iMaxLesson);
         }
 
         /// <summary>Whether each German word of the card text ("word,  word  ") is one of the vocable's, taught in lessons 1 to iMaxLesson.</summary>
         internal static bool IsTaught(string strDatabase, string strVocable, string strGerman, int iMaxLesson)
         {
-            return strGerman.Split(',').All(g => Count(strDatabase, "SELECT COUNT(*) " + TAUGHT
+            return strGerman.Split(',').All(g => TestDatabase.Count(strDatabase, "SELECT COUNT(*) " + TAUGHT
                 + "JOIN SENSE2WORD SW ON SW.SENSEID = T.SENSEID JOIN GERMANWORD G ON G.ID = SW.GERMANWORDID WHERE V.WORD = @p0 AND G.WORD = @p1 AND L.LESSONNUMBER <= @p2",
                 strVocable, g.Trim(), iMaxLesson) > 0);
         }
@@ -62,17 +56,14 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void LearnVocabulary()
         {
-            string strDatabase = DatabaseWithUser();
-            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            using (ProgramDriver oProgram = StartGame("LearningForm"))
             {
-                OpenScholaWithLessonsUpTo(oProgram, 2);
-                Assert.Null(oProgram.Flash("Schola", "LearningForm", "startGame"));
-                Assert.Equal("LearningForm", oProgram.Page());
+                string strDatabase = oProgram.Database;
                 // paused, the cards move on only by forward
                 Assert.Null(oProgram.Flash("", "", "pause"));
 
                 // every card of every vocable taught in lesson 1 or 2, one translation a card
-                int iVocables = Count(strDatabase, "SELECT COUNT(DISTINCT V.ID) " + TAUGHT + "WHERE L.LESSONNUMBER <= 2 AND V.CAVE <> 'unübersetzte Fragepartikel'");
+                int iVocables = TestDatabase.Count(strDatabase, "SELECT COUNT(DISTINCT V.ID) " + TAUGHT + "WHERE L.LESSONNUMBER <= 2 AND V.CAVE <> 'unübersetzte Fragepartikel'");
                 HashSet<string> oVocables = new HashSet<string>();
                 string[] strCard;
                 do
@@ -99,12 +90,9 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void TestVocabulary()
         {
-            string strDatabase = DatabaseWithUser();
-            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
+            using (ProgramDriver oProgram = StartGame("TestingForm"))
             {
-                OpenScholaWithLessonsUpTo(oProgram, 2);
-                Assert.Null(oProgram.Flash("Schola", "TestingForm", "startGame"));
-                Assert.Equal("TestingForm", oProgram.Page());
+                string strDatabase = oProgram.Database;
 
                 // DisplayWord(question, questions, translation, translations, word, ...), DisplayAnswer(solution, right, sound)
                 string[] strCard = oProgram.NextSent("DisplayWord");
@@ -129,14 +117,14 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Equal("Vokabeln in Memobox übernehmen?", oProgram.Flash("Schola", "ScholaTestingAnalysisForm", "navForward"));
                 Assert.Null(oProgram.Answer(false));
                 Assert.Equal("ScholaTestingAnalysisForm", oProgram.Page());
-                int iVocables = Count(strDatabase, "SELECT COUNT(DISTINCT V.ID) " + TAUGHT + "WHERE L.LESSONNUMBER <= 2 AND V.CAVE <> 'unübersetzte Fragepartikel'");
+                int iVocables = TestDatabase.Count(strDatabase, "SELECT COUNT(DISTINCT V.ID) " + TAUGHT + "WHERE L.LESSONNUMBER <= 2 AND V.CAVE <> 'unübersetzte Fragepartikel'");
                 // lessons, right, wrong, not asked, put in the memobox
                 Assert.Equal(new[] { "Lektionen 1, 2", "1", "1", (iVocables - 2).ToString(), "1" }, oProgram.NextSent("DisplayAnalysis"));
 
                 // the wrong vocable alone is in the memobox, once for each lesson up to 2 that teaches it
-                int iLessons = Count(strDatabase, "SELECT COUNT(DISTINCT L.ID) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2", strWrong);
-                Assert.Equal(iLessons, Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
-                Assert.Equal(iLessons, Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M JOIN VOCABLE V ON V.ID = M.VOCABLEID JOIN LESSON L ON L.ID = M.LESSONID "
+                int iLessons = TestDatabase.Count(strDatabase, "SELECT COUNT(DISTINCT L.ID) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2", strWrong);
+                Assert.Equal(iLessons, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
+                Assert.Equal(iLessons, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M JOIN VOCABLE V ON V.ID = M.VOCABLEID JOIN LESSON L ON L.ID = M.LESSONID "
                     + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2 AND EXISTS (SELECT 1 FROM TRANSLATION T JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID WHERE T.VOCABLEID = V.ID AND TL.LESSONID = L.ID)", strWrong));
 
                 Assert.Null(oProgram.Flash("Schola", "ScholaNavForm", "end"));
