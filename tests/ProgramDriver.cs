@@ -319,12 +319,10 @@ namespace Priderex.MemoduxPlus.Tests
 
         public static string Close()
         {
-            // as the user does, wait until the wait overlay is gone: its thread, left running, would outlive the main window
+            // as the user does, wait until the wait overlay is gone: under it the main window does not close, and its thread would outlive it
             Thread oOverlay = (Thread)typeof(WaitDialog).GetField("s_oDialogThread", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             if (oOverlay != null) oOverlay.Join(30000);
             MainFrame oFrame = Frame();
-            // as a user does, wait until the wait overlay is gone: under it the main window does not close
-            while (oFrame != null && (bool)oFrame.Invoke(new Func<object>(() => Application.OpenForms.OfType<WaitDialog>().Any()))) Thread.Sleep(100);
             return oFrame == null ? null : Await(() => oFrame.Close());
         }
 
