@@ -113,9 +113,10 @@ namespace Priderex.MemoduxPlus.Tests
         public object Read(string strExpression) { return Call("Read", strExpression); }
 
         /// <summary>
-        /// Reads a value of the page on screen: a field, property or method without parameters of the page's class,
-        /// followed along a dotted path, where a number indexes a list and "name[]" maps the rest of the path over a
-        /// list's items. Lists come back as string arrays, other values but strings, ints and booleans as text.
+        /// Reads a value of the page on screen (of the grammar selection for a path that begins with "LearnGroupSelection."):
+        /// a field, property or method without parameters of the page's class, followed along a dotted path, where a number
+        /// indexes a list and "name[]" maps the rest of the path over a list's items. Lists come back as string arrays, with
+        /// lists in them as "[a, b]", other values but strings, ints and booleans as text.
         /// </summary>
         public object Field(string strPath) { return Call("Field", strPath); }
 
@@ -328,21 +329,29 @@ namespace Priderex.MemoduxPlus.Tests
 
         public static object Field(string strPath)
         {
-            return OnUi(() => Resolve(Frame().CurrentContentForm, strPath.Split('.'), 0));
+            string[] strNames = strPath.Split('.');
+            return OnUi(() => strNames[0] == "LearnGroupSelection" ? Resolve(LearnGroupSelection.Instance, strNames, 1) : Resolve(Frame().CurrentContentForm, strNames, 0));
         }
 
         private static object Resolve(object oValue, string[] strNames, int i)
         {
             if (i == strNames.Length || oValue == null)
             {
-                if (oValue is IEnumerable && !(oValue is string)) return ((IEnumerable)oValue).Cast<object>().Select(o => o == null ? null : o.ToString()).ToArray();
+                if (oValue is IEnumerable && !(oValue is string)) return ((IEnumerable)oValue).Cast<object>().Select(Text).ToArray();
                 return oValue is string || oValue is int || oValue is bool || oValue == null ? oValue : oValue.ToString();
             }
             int iIndex;
             if (int.TryParse(strNames[i], out iIndex)) return Resolve(((IList)oValue)[iIndex], strNames, i + 1);
             object oNext = Member(oValue, strNames[i].TrimEnd('[', ']'));
-            if (strNames[i].EndsWith("[]")) return ((IEnumerable)oNext).Cast<object>().Select(o => Resolve(o, strNames, i + 1)).Select(o => o == null ? null : o.ToString()).ToArray();
+            if (strNames[i].EndsWith("[]")) return ((IEnumerable)oNext).Cast<object>().Select(o => Resolve(o, strNames, i + 1)).Select(Text).ToArray();
             return Resolve(oNext, strNames, i + 1);
+        }
+
+        /// <summary>An item of a list as text, a list itself as "[a, b]".</summary>
+        private static string Text(object oValue)
+        {
+            if (oValue is IEnumerable && !(oValue is string)) return "[" + string.Join(", ", ((IEnumerable)oValue).Cast<object>().Select(Text)) + "]";
+            return oValue == null ? null : oValue.ToString();
         }
 
         private static object Member(object oValue, string strName)
