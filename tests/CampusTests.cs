@@ -202,6 +202,23 @@ namespace Priderex.MemoduxPlus.Tests
                     Assert.Null(oProgram.Flash("", "", "dropWord", strNext, "true", "2"));
                 }
                 Assert.Equal(3, oProgram.Sent("DisplayWord").Length - iShown);
+
+                // cases: a form that is Dativ and Ablativ, both taught in lesson 6, is wrong in either value's box
+                Assert.Null(oProgram.Flash("", "", "end"));
+                Assert.Null(oProgram.Flash("Campus", "LearnCounterCoupleLessonsForm", "navForward"));
+                Assert.Null(oProgram.Flash("Campus", "SelectCounterCouplesForm", "startLesson", "CASEDIFFER"));
+                strKinds = (string[])oProgram.Field("m_oSelectionList");
+                Assert.Null(oProgram.Flash("Campus", "SelectFormCountForm", "startLesson", "Kasus", Array.IndexOf(strKinds, "Ablativ").ToString(), Array.IndexOf(strKinds, "Dativ").ToString()));
+                Assert.Null(oProgram.Flash("Campus", "ExerciseCounterCouplesForm", "start", oProgram.NextSent("SetSliderParams")[1]));
+                // the forms of bellum, amator and regnum (lesson 6) that are both; the others go to "Beides" until one is shown
+                string[] strBoth = { "bello", "bellis", "amatoribus", "regno", "regnis" };
+                for (strNext = oProgram.NextSent("DisplayWord")[0]; !strBoth.Contains(strNext); strNext = oProgram.NextSent("DisplayWord")[0])
+                {
+                    Assert.Null(oProgram.Flash("", "", "dropWord", strNext, "true", "2"));
+                }
+                strBox = (string)oProgram.Field("m_oDragFlections.0.ExerciseValue") == "Ablativ" ? "1" : "3";
+                Assert.Null(oProgram.Flash("", "", "dropWord", strNext, "true", strBox));
+                Assert.Equal("SetAssignmentStatus(" + strBox + ", " + strNext + ", False)", Next(oProgram, "SetAssignmentStatus"));
             }
         }
     }

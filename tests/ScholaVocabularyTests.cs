@@ -94,24 +94,39 @@ namespace Priderex.MemoduxPlus.Tests
             {
                 string strDatabase = oProgram.Database;
 
-                // DisplayWord(question, questions, translation, translations, word, ...), DisplayAnswer(solution, right, sound)
-                string[] strCard = oProgram.NextSent("DisplayWord");
-                string strRight = strCard[4];
-                Assert.Equal("1", strCard[0]);
-                Assert.Equal(TranslationsTaught(strDatabase, strRight, 2).ToString(), strCard[3]);
-                Assert.Null(oProgram.Flash("", "", "checkanswer", RightAnswer(strDatabase, strRight, 2)));
-                string[] strAnswer = oProgram.NextSent("DisplayAnswer");
-                Assert.True(IsTaught(strDatabase, strRight, strAnswer[0], 2), strRight + ": " + strAnswer[0]);
-                Assert.Equal("true", strAnswer[1]);
-
-                strCard = oProgram.NextSent("DisplayWord");
-                string strWrong = strCard[4];
-                Assert.Equal("2", strCard[0]);
-                Assert.Equal(TranslationsTaught(strDatabase, strWrong, 2).ToString(), strCard[3]);
-                Assert.Null(oProgram.Flash("", "", "checkanswer", "Kuckuck"));
-                strAnswer = oProgram.NextSent("DisplayAnswer");
-                Assert.True(IsTaught(strDatabase, strWrong, strAnswer[0], 2), strWrong + ": " + strAnswer[0]);
-                Assert.Equal("false", strAnswer[1]);
+                // DisplayWord(question, questions, translation, translations, word, ...), DisplayAnswer(solution, right, sound):
+                // one vocable answered right, one wrong, the others skipped until vocare, answered with a meaning taught in lesson 4
+                string strRight = null, strWrong = null;
+                int iAnswered = 0;
+                while (iAnswered < 3)
+                {
+                    string[] strCard = oProgram.NextSent("DisplayWord");
+                    string strVocable = strCard[4];
+                    Assert.Equal((iAnswered + 1).ToString(), strCard[0]);
+                    Assert.Equal(TranslationsTaught(strDatabase, strVocable, 2).ToString(), strCard[3]);
+                    string strAnswer;
+                    if (strVocable == "vocare") strAnswer = "nennen";
+                    else if (strRight == null)
+                    {
+                        strRight = strVocable;
+                        strAnswer = RightAnswer(strDatabase, strVocable, 2);
+                    }
+                    else if (strWrong == null)
+                    {
+                        strWrong = strVocable;
+                        strAnswer = "Kuckuck";
+                    }
+                    else
+                    {
+                        Assert.Null(oProgram.Flash("", "", "skip"));
+                        continue;
+                    }
+                    iAnswered++;
+                    Assert.Null(oProgram.Flash("", "", "checkanswer", strAnswer));
+                    string[] strSolution = oProgram.NextSent("DisplayAnswer");
+                    Assert.True(IsTaught(strDatabase, strVocable, strSolution[0], 2), strVocable + ": " + strSolution[0]);
+                    Assert.Equal(strVocable == strWrong ? "false" : "true", strSolution[1]);
+                }
 
                 // ending early: the vocables not asked stay out of the memobox
                 Assert.Equal("Vokabeln in Memobox übernehmen?", oProgram.Flash("Schola", "ScholaTestingAnalysisForm", "navForward"));
@@ -119,7 +134,7 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Equal("ScholaTestingAnalysisForm", oProgram.Page());
                 int iVocables = TestDatabase.Count(strDatabase, "SELECT COUNT(DISTINCT V.ID) " + TAUGHT + "WHERE L.LESSONNUMBER <= 2 AND V.CAVE <> 'unübersetzte Fragepartikel'");
                 // lessons, right, wrong, not asked, put in the memobox
-                Assert.Equal(new[] { "Lektionen 1, 2", "1", "1", (iVocables - 2).ToString(), "1" }, oProgram.NextSent("DisplayAnalysis"));
+                Assert.Equal(new[] { "Lektionen 1, 2", "2", "1", (iVocables - 3).ToString(), "1" }, oProgram.NextSent("DisplayAnalysis"));
 
                 // the wrong vocable alone is in the memobox, once for each lesson up to 2 that teaches it
                 int iLessons = TestDatabase.Count(strDatabase, "SELECT COUNT(DISTINCT L.ID) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2", strWrong);

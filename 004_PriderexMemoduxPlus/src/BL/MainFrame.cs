@@ -569,7 +569,7 @@ namespace Priderex.MemoduxPlus.BL
                     // stored here; ResizeEnd applies them.
                     m_iNewWidth = this.Width - (this.Width - ClientSize.Width);
                     m_iNewHeight = Convert.ToInt32((m_iNewWidth / (double)4) * 2.895);
-                    if (m_iNewWidth > Screen.PrimaryScreen.WorkingArea.Width)
+                    if (m_iNewHeight > Screen.PrimaryScreen.WorkingArea.Height)
                     {
                         m_iNewHeight = Screen.PrimaryScreen.WorkingArea.Height - (this.Height - ClientSize.Height);
                         m_iNewWidth = Convert.ToInt32((m_iNewHeight / 2.895) * 4);

@@ -471,8 +471,7 @@ namespace Priderex.MemoduxPlus.BL.Schola {
 				strTranslations = CollectionServices.CreateFormattedString(oSelectedTranslation.getRelevantTranslationsUptoSelectedLesson(), ",", false);
 
 				foreach (TranslationBean oTranslationToCheck in m_oTranslationsLaterList) {
-					CollectionServices.compareTranslation(e.Answers[0], oTranslationToCheck.getAllExistingTranslations());
-					if (bCorrectResponse) {
+					if (CollectionServices.compareTranslation(e.Answers[0], oTranslationToCheck.getAllExistingTranslations())) {
 						bCorrectResponse = true;
 						m_oTranslationsLaterList.Remove(oTranslationToCheck);
 						break;

@@ -46,8 +46,8 @@ namespace Priderex.MemoduxPlus.DB.Campus
 
 		/// <summary>
 		/// Returns true when at least one view row matches the series, the spelling and the counter
-		/// value for the exercise type. With bLessonDepending, rows from the vocable's own lesson
-		/// are excluded. Exercise types outside the switch add no counter-value filter. Any
+		/// value for the exercise type. With bLessonDepending, only rows taught up to the vocable's
+		/// lesson (the highest selected one) count. Exercise types outside the switch add no counter-value filter. Any
 		/// exception during the query is logged and gives false.
 		/// </summary>
 		public Boolean isBoth(Boolean bLessonDepending)
@@ -65,7 +65,7 @@ namespace Priderex.MemoduxPlus.DB.Campus
 			if(bLessonDepending)
 			{
 				// 1.2 Lesson
-				predExpr.Add(new FieldCompareValuePredicate(VwVocableFlectionFields.Lessonnumber, ComparisonOperator.NotEqual, m_oVocable.Lessonnumber));
+				predExpr.Add(new FieldCompareValuePredicate(VwVocableFlectionFields.Lessonnumber, ComparisonOperator.LessEqual, m_oVocable.Lessonnumber));
 
 				// 1.3 Lesson
 				relations.Add(VwVocableFlectionEntity.Relations.VocableEntityUsingVocableid);
@@ -76,7 +76,7 @@ namespace Priderex.MemoduxPlus.DB.Campus
 				relations.Add(Trans2LesEntity.Relations.LessonEntityUsingLessonid);
 				relations.Add(LessonEntity.Relations.BookEntityUsingBookid);
 				relations.Add(BookEntity.Relations.SeriesEntityUsingSeriesid);
-				predExpr.Add( new FieldCompareValuePredicate( LessonFields.Lessonnumber, ComparisonOperator.NotEqual, m_oVocable.Lessonnumber ) );
+				predExpr.Add( new FieldCompareValuePredicate( LessonFields.Lessonnumber, ComparisonOperator.LessEqual, m_oVocable.Lessonnumber ) );
 				// predicate1 is reused for the series filter on the joined Series entity. The
 				// first predicate is already in predExpr, so reassigning the variable does not
 				// change it.
