@@ -45,6 +45,27 @@ namespace Priderex.MemoduxPlus.Tests
             }
         }
 
+        /// <summary>
+        /// The Coin card on screen shows two different forms (by their FORMID) of one vocable taught up to lesson 2, the
+        /// one just moved to the end of the queue, with two different codes; answers it right or wrong.
+        /// </summary>
+        private static void PlayCoinCard(ProgramDriver oProgram, bool bRight)
+        {
+            string strVocable = ((string[])oProgram.Field("m_oRandomizedVocabels[].getVocable")).Last();
+            string[] strCodes = { (string)oProgram.Field("m_oUpperFlection.Formcode"), (string)oProgram.Field("m_oLowerFlection.Formcode") };
+            string[] strForms = { (string)oProgram.Field("m_oUpperFlection.Flection"), (string)oProgram.Field("m_oLowerFlection.Flection") };
+            int[] iFormIds = { (int)oProgram.Field("m_oUpperFlection.m_oVwArenaCoinFlectionEntity.Formid"), (int)oProgram.Field("m_oLowerFlection.m_oVwArenaCoinFlectionEntity.Formid") };
+            Assert.NotEqual(strCodes[0], strCodes[1]);
+            Assert.NotEqual(iFormIds[0], iFormIds[1]);
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.True(TestDatabase.Count(oProgram.Database, "SELECT COUNT(*) FROM COMPLETEFORM CF JOIN VOCABLE V ON V.ID = CF.VOCABLEID JOIN CF2LES CL ON CL.COMPLETEFORMID = CF.ID "
+                    + "WHERE V.WORD = @p0 AND CF.WORD = @p1 AND CF.FORMID = @p2 AND CL.LESSONNUMBER <= 2 "
+                    + "AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER <= 2)", strVocable, strForms[i], iFormIds[i]) > 0, strVocable + ": " + strCodes[i] + " " + strForms[i]);
+            }
+            Assert.Null(oProgram.Flash("", "", "checkAnswer", " " + strForms[0].ToUpper(), bRight ? strForms[1] : "falsch"));
+        }
+
         [Fact]
         public void OneFromFour()
         {
@@ -114,26 +135,32 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "startLessonSlider", "CoinForm", "LearnSubstantiv"));
                 Assert.Null(oProgram.Flash("Arena", "CoinForm", "startLesson", "40", "2"));
                 Assert.Equal("CoinForm", oProgram.Page());
-                // a right card, then a wrong one: each shows two forms of a noun taught up to
-                // lesson 2 with two different codes that name them
+                // a right card, then a wrong one, of nouns
                 for (int iCard = 1; iCard <= 2; iCard++)
                 {
                     if (iCard > 1) WaitForChange(oProgram, "m_iCounter", iCard - 1);
-                    string strVocable = ((string[])oProgram.Field("m_oRandomizedVocabels[].getVocable")).Last();
-                    string[] strCodes = { (string)oProgram.Field("m_oUpperFlection.Formcode"), (string)oProgram.Field("m_oLowerFlection.Formcode") };
-                    string[] strForms = { (string)oProgram.Field("m_oUpperFlection.Flection"), (string)oProgram.Field("m_oLowerFlection.Flection") };
-                    Assert.NotEqual(strCodes[0], strCodes[1]);
-                    for (int i = 0; i < 2; i++)
-                    {
-                        Assert.True(TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM COMPLETEFORM CF JOIN VOCABLE V ON V.ID = CF.VOCABLEID JOIN FORM F ON F.ID = CF.FORMID JOIN CF2LES CL ON CL.COMPLETEFORMID = CF.ID "
-                            + "WHERE V.WORD = @p0 AND CF.WORD = @p1 AND F.CODE = @p2 AND CL.LESSONNUMBER <= 2", strVocable, strForms[i], strCodes[i]) > 0, strVocable + ": " + strCodes[i] + " " + strForms[i]);
-                    }
-                    Assert.Null(oProgram.Flash("", "", "checkAnswer", " " + strForms[0].ToUpper(), iCard == 1 ? strForms[1] : "falsch"));
+                    PlayCoinCard(oProgram, iCard == 1);
                 }
                 Assert.Equal(1, oProgram.Field("m_iCounterRightAnswers"));
                 Assert.Equal(1, oProgram.Field("m_iCounterWrongAnswers"));
                 WaitForPage(oProgram, "HighscoreForm");
                 Assert.Equal(1, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 2 AND NAME = 'Anna' AND LESSONSTRING = '1, 2' AND CORRECTANSWERS = 1 AND INCORRECTANSWERS = 1 AND NOTANSWERED = 0"));
+
+                // verbs with the most cards the slider offers, every card answered right to the end
+                Assert.Null(oProgram.Flash("", "", "end"));
+                Assert.Null(oProgram.Flash("", "", "end"));
+                Assert.Equal("ArenaNavForm", oProgram.Page());
+                Assert.Null(oProgram.Flash("Arena", "LearnCoinLessonsNavForm", "startCoin"));
+                Assert.Null(oProgram.Flash("Arena", "DoubleSliderSettingForm", "startLessonSlider", "CoinForm", "LearnVerb"));
+                string strMaxCount = oProgram.Sent("InitSliderPage").Last()[4];
+                Assert.Null(oProgram.Flash("Arena", "CoinForm", "startLesson", "40", strMaxCount));
+                for (int iCard = 1; iCard <= int.Parse(strMaxCount); iCard++)
+                {
+                    if (iCard > 1) WaitForChange(oProgram, "m_iCounter", iCard - 1);
+                    PlayCoinCard(oProgram, true);
+                }
+                WaitForPage(oProgram, "HighscoreForm");
+                Assert.Equal(1, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM HIGHSCORE WHERE EXERCISETYPE = 2 AND NAME = 'Anna' AND LESSONSTRING = '1, 2' AND CORRECTANSWERS = @p0 AND INCORRECTANSWERS = 0 AND NOTANSWERED = 0", int.Parse(strMaxCount)));
             }
         }
 

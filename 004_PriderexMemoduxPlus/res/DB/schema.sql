@@ -800,24 +800,29 @@ BEGIN
   DO SUSPEND;
 END^
 
-/* coin exercise: forms (VW_ARENA_COIN_FLECTION) of word class WORDFORM or NEXTWORDFORM
-   ('#empty#' = none) taught in lesson LESSON or earlier, of vocables of word class WORDCLASS
-   taught in lesson LESSON or earlier (ArenaLoader.loadVocable + CoinVocableBean) */
+/* coin exercise: the cards that the forms make. A card shows two forms of one vocable and uses
+   them up (CoinForm.GenerateQuestion), so each vocable of word class WORDCLASS taught in lesson
+   LESSON or earlier (ArenaLoader.loadVocable) makes half its forms, rounded down: its forms
+   (VW_ARENA_COIN_FLECTION) of word class WORDFORM or NEXTWORDFORM ('#empty#' = none) taught in
+   lesson LESSON or earlier (CoinVocableBean) */
 CREATE PROCEDURE PROC_ARENA_COIN_COUNT (LESSON INTEGER, WORDCLASS VARCHAR(50), SERIESCODE VARCHAR(50),
   CAP INTEGER, WORDFORM VARCHAR(50), NEXTWORDFORM VARCHAR(50))
 RETURNS (OUT_COUNT INTEGER) AS
 BEGIN
-  SELECT COUNT(*)
-  FROM VW_ARENA_COIN_FLECTION F
-    JOIN VOCABLE V ON V.ID = F.VOCABLEID
-    JOIN WORDCLASS VWC ON VWC.ID = V.WORDCLASSID
-  WHERE UPPER(F.SERIESCODE) = UPPER(:SERIESCODE)
-    AND F.LESSONNUMBER <= :LESSON
-    AND F.WCNAME IN (:WORDFORM, :NEXTWORDFORM)
-    AND VWC.NAME = :WORDCLASS
-    AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
-                WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER <= :LESSON
-                  AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
+  SELECT COALESCE(SUM(VOCABLES.FORMS / 2), 0) FROM (
+    SELECT COUNT(*) FORMS
+    FROM VW_ARENA_COIN_FLECTION F
+      JOIN VOCABLE V ON V.ID = F.VOCABLEID
+      JOIN WORDCLASS VWC ON VWC.ID = V.WORDCLASSID
+    WHERE UPPER(F.SERIESCODE) = UPPER(:SERIESCODE)
+      AND F.LESSONNUMBER <= :LESSON
+      AND F.WCNAME IN (:WORDFORM, :NEXTWORDFORM)
+      AND VWC.NAME = :WORDCLASS
+      AND EXISTS (SELECT 1 FROM VW_VOCABLE_LESSON VL
+                  WHERE VL.VOCABLEID = V.ID AND VL.LESSONNUMBER <= :LESSON
+                    AND UPPER(VL.SERIESCODE) = UPPER(:SERIESCODE))
+    GROUP BY F.VOCABLEID
+  ) VOCABLES
   INTO :OUT_COUNT;
   IF (OUT_COUNT > CAP) THEN OUT_COUNT = CAP;
   SUSPEND;
