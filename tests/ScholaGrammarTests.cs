@@ -13,10 +13,10 @@ namespace Priderex.MemoduxPlus.Tests
 {
     public class ScholaGrammarTests
     {
-        /// <summary>Logs Anna in, who has lessons 1-3 selected and bQuickStart as her Schola grammar shortcut, and opens the grammar trainer's word class page in the mode "all forms and all words".</summary>
-        private static ProgramDriver StartGrammar(bool bQuickStart)
+        /// <summary>Logs Anna in, who has lessons 1 to iLastLesson selected and bQuickStart as her Schola grammar shortcut, and opens the grammar trainer's word class page in the mode "all forms and all words".</summary>
+        private static ProgramDriver StartGrammar(bool bQuickStart, int iLastLesson = 3)
         {
-            string strDatabase = TestDatabase.CreateWithAnna("", false, 1, 2, 3);
+            string strDatabase = TestDatabase.CreateWithAnna("", false, Enumerable.Range(1, iLastLesson).ToArray());
             TestDatabase.Execute(strDatabase, "UPDATE USERS SET SCHOLAGRAMMARSHORTCUT = @p0", bQuickStart ? 1 : 0);
             return GeneralJobsTests.LoggedIn(strDatabase, "", oProgram =>
             {
@@ -116,8 +116,8 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void TestInflectedForms()
         {
-            // expert mode: a selection of nouns (o-declension) and one of finite verbs (a-conjugation)
-            using (ProgramDriver oProgram = StartGrammar(false))
+            // lessons 1-5, expert mode: a selection of nouns (o-declension) and one of finite verbs (a-conjugation)
+            using (ProgramDriver oProgram = StartGrammar(false, 5))
             {
                 Assert.Null(oProgram.Flash("Schola", "LearnGroupSelectionForm", "navForwardParam", "Substantiv", "SelectFormCountForm"));
                 Assert.Null(oProgram.Flash("Schola", "CurrentGrammarSelectionForm", "apply", "1"));
@@ -175,6 +175,26 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Equal(1, oProgram.Field("m_iWrongAnswers"));
                 Assert.Null(oProgram.Flash("Schola", "GrammarTestingAnalysisForm", "navForward"));
                 Assert.Equal("GrammarTestingAnalysisForm", oProgram.Page());
+
+                // the verbs' quick start, the perfect passive participle among its groups: Intellego opens, and a participle
+                // form of one meaning answered with the buttons offered counts right
+                Assert.Null(oProgram.Flash("Schola", "CurrentGrammarSelectionForm", "navForward"));
+                Assert.Null(oProgram.Flash("Schola", "LearnGrammarForm", "newSelection"));
+                Assert.Null(oProgram.Flash("Schola", "WordClassSelectionForm", "navForwardParam", "AllFormsAllWords"));
+                Assert.Equal("Lerngruppenauswahl entfernen", oProgram.Flash("", "", "ExpertSelected", "false"));
+                Assert.Null(oProgram.Answer(true));
+                Assert.Null(oProgram.Flash("Schola", "SelectFinitInfinitForm", "DependNav", "", "LearnGroupSelectionForm", "SelectFormCountForm"));
+                Assert.Equal(new[] { "[a-Konjugation, e-Konjugation, konsonantische Konjugation]", "[Infinitiv Präsens, Partizip Perfekt Passiv]" }, oProgram.Field("LearnGroupSelection.AllSelectionWrapper[].getAllSelectedLearnGroups[].getLearngroupTitle"));
+                Assert.Null(oProgram.Flash("Schola", "ScholaGrammarForm", "start", "20"));
+                Assert.Null(oProgram.Flash("Schola", "SelectTestTypeForm", "navForward"));
+                Assert.Null(oProgram.Flash("Schola", "GrammarTestingForm", "startIntellego"));
+                Assert.Equal("GrammarTestingForm", oProgram.Page());
+                for (int i = 0; i < 60 && ((int)oProgram.Field("m_iAnswerCount") != 1 || (string)oProgram.Field("m_oCurrentElement.WordClassName") != "Partizip"); i++) Assert.Null(oProgram.Flash("", "", "skip"));
+                Assert.Equal("Partizip", oProgram.Field("m_oCurrentElement.WordClassName"));
+                Assert.Null(oProgram.Flash("", "", "selectWordclass", "VerbPartizip"));
+                Assert.Null(oProgram.Flash("", "", "checkanswer", IntellegoAnswer(oProgram, "m_aIntellegoPartGerundButtons", (string)oProgram.Field("m_oCurrentElement.FlectionName"))));
+                Assert.Equal(1, oProgram.Field("m_iCorrectAnswers"));
+                Assert.Equal(0, oProgram.Field("m_iWrongAnswers"));
             }
         }
     }

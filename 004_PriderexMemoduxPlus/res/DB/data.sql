@@ -31,6 +31,8 @@ INSERT INTO WORDCLASS (ID, NAME, SHORTNAME) VALUES (4, 'Pronomina', 'Pro.');
 INSERT INTO WORDCLASS (ID, NAME, SHORTNAME) VALUES (5, 'Infinitiv', 'Inf.');
 INSERT INTO WORDCLASS (ID, NAME, SHORTNAME) VALUES (6, 'Partizip', 'Part.');
 INSERT INTO WORDCLASS (ID, NAME, SHORTNAME) VALUES (7, 'Unflektiert', 'Unfl.');
+/* no forms of the sample course have this class, but the program looks it up by name (the participle buttons of the grammar test) */
+INSERT INTO WORDCLASS (ID, NAME, SHORTNAME) VALUES (8, 'Gerundivum', 'Gerundiv');
 
 INSERT INTO CLASSATTRIBUTE (ID, NAME) VALUES (1, 'Genus');
 INSERT INTO CLASSATTRIBUTE (ID, NAME) VALUES (2, 'Deklination');

@@ -365,8 +365,8 @@ namespace Priderex.MemoduxPlus.BL.Schola
 				{
 					// Es gibt keine weiteren FlectionElement, daher kann die Vokabel auch aus
 					// dem Puffer genommen werden.
-					m_oFVPuffer.Remove(oCurrentVocable);
-					m_oFEPuffer.Remove(oFlectionElementList);
+					m_oFVPuffer.RemoveAt(iRandom);
+					m_oFEPuffer.RemoveAt(iRandom);
 				}
 			}
 
