@@ -116,6 +116,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 		}
 
+		/// <summary>Compares the field as read under objectAlias (an alias given to its entity in the relations).</summary>
+		public FieldCompareValuePredicate(IEntityField2 field, IFieldPersistenceInfo persistenceInfo, ComparisonOperator comparisonOperator, object value, string objectAlias)
+			: this(field, persistenceInfo, comparisonOperator, value)
+		{
+			field.ObjectAlias = objectAlias;
+		}
+
 		public FieldCompareValuePredicate(IEntityField field, ComparisonOperator comparisonOperator, object value)
 			: this(field, null, comparisonOperator, value)
 		{

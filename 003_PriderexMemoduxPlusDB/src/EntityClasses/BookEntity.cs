@@ -435,7 +435,7 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 
 			// This restricts the start of the chain to this book, so the result is the series of
 			// the books that follow it.
-			toReturn.PredicateExpression.Add(new FieldCompareValuePredicate(EntityFieldFactory.Create(BookFieldIndex.Id), null, ComparisonOperator.Equal, this.Id));
+			toReturn.PredicateExpression.Add(new FieldCompareValuePredicate(EntityFieldFactory.Create(BookFieldIndex.Id), null, ComparisonOperator.Equal, this.Id, "__BookEntity__"));
 
 			return toReturn;
 		}
@@ -579,11 +579,14 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 		{
 			// Any existing previous book is fully detached first, with its FK reset and the old
 			// side signalled, so this book never stays in two books' Book_ lists.
-			DesetupSyncBook(true, true);
-			_book = (BookEntity)relatedEntity;
-			// The empty string array means no properties of the related book are copied into this
-			// entity when it changes.
-			this.PerformSetupSyncRelatedEntity( _book, new PropertyChangedEventHandler( OnBookPropertyChanged ), "Book", BookEntity.Relations.BookEntityUsingIdPreviousbookid, true, new string[] {  } );
+			if(_book!=relatedEntity)
+			{
+				DesetupSyncBook(true, true);
+				_book = (BookEntity)relatedEntity;
+				// The empty string array means no properties of the related book are copied into this
+				// entity when it changes.
+				this.PerformSetupSyncRelatedEntity( _book, new PropertyChangedEventHandler( OnBookPropertyChanged ), "Book", BookEntity.Relations.BookEntityUsingIdPreviousbookid, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary>Handles property change notifications which are forwarded by related entities.</summary>
@@ -617,10 +620,13 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 		{
 			// The old series is detached and signalled before the new one is cached, so this book
 			// is not left in two series.
-			DesetupSyncSeries(true, true);
-			_series = (SeriesEntity)relatedEntity;
-			// As with the book, no property of the series is copied into this entity.
-			this.PerformSetupSyncRelatedEntity( _series, new PropertyChangedEventHandler( OnSeriesPropertyChanged ), "Series", BookEntity.Relations.SeriesEntityUsingSeriesid, true, new string[] {  } );
+			if(_series!=relatedEntity)
+			{
+				DesetupSyncSeries(true, true);
+				_series = (SeriesEntity)relatedEntity;
+				// As with the book, no property of the series is copied into this entity.
+				this.PerformSetupSyncRelatedEntity( _series, new PropertyChangedEventHandler( OnSeriesPropertyChanged ), "Series", BookEntity.Relations.SeriesEntityUsingSeriesid, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary>Handles property change notifications which are forwarded by related entities.</summary>
