@@ -451,12 +451,15 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 		private void SetupSyncBook(SD.LLBLGen.Pro.ORMSupportClasses.IEntity2 relatedEntity)
 		{
 			// Detaches with both flags true before assigning, so handlers from two books are never
-			// attached at once. Passing the same book again unhooks it and hooks it back.
-			DesetupSyncBook(true, true);
-			_book = (BookEntity)relatedEntity;
-			// The empty array names no book properties, so none are copied into this lesson when
-			// the book changes.
-			this.PerformSetupSyncRelatedEntity( _book, new PropertyChangedEventHandler( OnBookPropertyChanged ), "Book", LessonEntity.Relations.BookEntityUsingBookid, true, new string[] {  } );
+			// attached at once. Passing the same book again leaves the existing link as it is.
+			if(_book!=relatedEntity)
+			{
+				DesetupSyncBook(true, true);
+				_book = (BookEntity)relatedEntity;
+				// The empty array names no book properties, so none are copied into this lesson when
+				// the book changes.
+				this.PerformSetupSyncRelatedEntity( _book, new PropertyChangedEventHandler( OnBookPropertyChanged ), "Book", LessonEntity.Relations.BookEntityUsingBookid, true, new string[] {  } );
+			}
 		}
 		
 		/// <summary>Handles property changes of the related Book entity. No action is performed.</summary>
