@@ -584,12 +584,15 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 			// Detaching first, with signal and reset both true, makes any previous base word drop
 			// this word and clears Simplexid before the new link is made. When there is no
 			// previous base word, this step only sets _vocable to null.
-			DesetupSyncVocable(true, true);
-			_vocable = (VocableEntity)relatedEntity;
-			// Hooks OnVocablePropertyChanged on the new base word and registers the
-			// Id-to-Simplexid relation. A related entity that is not a VocableEntity makes the
-			// cast above throw InvalidCastException, while null passes that cast.
-			base.PerformSetupSyncRelatedEntity( _vocable, new PropertyChangedEventHandler( OnVocablePropertyChanged ), "Vocable", VocableEntity.Relations.VocableEntityUsingIdSimplexid, true, new string[] {  } );
+			if(_vocable!=relatedEntity)
+			{
+				DesetupSyncVocable(true, true);
+				_vocable = (VocableEntity)relatedEntity;
+				// Hooks OnVocablePropertyChanged on the new base word and registers the
+				// Id-to-Simplexid relation. A related entity that is not a VocableEntity makes the
+				// cast above throw InvalidCastException, while null passes that cast.
+				base.PerformSetupSyncRelatedEntity( _vocable, new PropertyChangedEventHandler( OnVocablePropertyChanged ), "Vocable", VocableEntity.Relations.VocableEntityUsingIdSimplexid, true, new string[] {  } );
+			}
 		}
 
 		/// <summary>Event handler which will be called when Vocable (_vocable) fires the OnPropertyChanged event.</summary>
