@@ -551,6 +551,7 @@ namespace Priderex.MemoduxPlus.BL.Arena
                                                                                  InflectTimeControl.AnswerState.WRONG,
                                                                                  DataContainer.Instance.User.Sound);
                     m_strCorrectAnswers.Remove(iRow.ToString() + iColumn.ToString());
+                    m_strWrongAnswers.Remove(iRow.ToString() + iColumn.ToString());
                     m_strWrongAnswers.Add(iRow.ToString() + iColumn.ToString());
                 }
                 m_aAnswersForCurrentVocable[iRow - 1, iColumn - 1] = strAnswerTmp;
