@@ -120,8 +120,8 @@ namespace Priderex.MemoduxPlus.BL.Campus
                 if (GetSelectedLessonFromSession().getAudioExercise() != null)
                 {
                     exende++;
-                    // Audio and dialog both use button exstart + 1, which is 1 without a text
-                    // exercise and 2 with one.
+                    // Audio uses button exstart + 1, which is 1 without a text exercise and 2
+                    // with one; dialog uses the next button after all preceding exercises.
                     if ((EmbeddedGUIControl as CampusLessonControl).ShowButton(exstart + 1))
                     {
                         (EmbeddedGUIControl as CampusLessonControl).SetBalloonForButton(exstart + 1, GetSelectedLessonFromSession().getAudioExercise().getFiletitle());
@@ -130,9 +130,9 @@ namespace Priderex.MemoduxPlus.BL.Campus
                 if (GetSelectedLessonFromSession().getDialogExercise() != null)
                 {
                     exende++;
-                    if ((EmbeddedGUIControl as CampusLessonControl).ShowButton(exstart + 1))
+                    if ((EmbeddedGUIControl as CampusLessonControl).ShowButton(exende))
                     {
-                        (EmbeddedGUIControl as CampusLessonControl).SetBalloonForButton(exstart + 1, GetSelectedLessonFromSession().getDialogExercise().getFiletitle());
+                        (EmbeddedGUIControl as CampusLessonControl).SetBalloonForButton(exende, GetSelectedLessonFromSession().getDialogExercise().getFiletitle());
                     }
                 }
 
@@ -149,7 +149,8 @@ namespace Priderex.MemoduxPlus.BL.Campus
             // Runs for both lesson kinds and reads the vocable exercise's title for the balloon.
             if ((EmbeddedGUIControl as CampusLessonControl).ShowButton(4))
             {
-                (EmbeddedGUIControl as CampusLessonControl).SetBalloonForButton(3, GetSelectedLessonFromSession().getVocableExercise().getFiletitle());
+                if (GetSelectedLessonFromSession().getVocableExercise() != null)
+                    (EmbeddedGUIControl as CampusLessonControl).SetBalloonForButton(4, GetSelectedLessonFromSession().getVocableExercise().getFiletitle());
             }
             this.ResumeLayout();
         }
