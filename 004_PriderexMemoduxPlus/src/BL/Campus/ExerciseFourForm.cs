@@ -415,6 +415,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
 			oTranslationHelpForm.DisplayHelp(oVocableBean.getWord(), oVocableBean.getForeignWordGerman(), oVocableBean.getForeignWordEnglish(),
 				oVocableBean.getForeignWordFrench(), oVocableBean.getForeignWordItalian(), strForms + oVocableBean.getCave(), strJunctures);
 			oTranslationHelpForm.ShowDialog(this);
+			oTranslationHelpForm.Dispose();
 		}
 
 
