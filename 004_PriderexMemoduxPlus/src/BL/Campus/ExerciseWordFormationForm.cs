@@ -371,7 +371,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
 
                         foreach (string strTranslationWord in oTranslationRow.getAllExistingTranslations())
                         {
-                            if (strTranslation.Length > 0)
+                            if (strTranslation.Length > 0 && !strTranslation.EndsWith("; "))
                             {
                                 strTranslation = strTranslation + ", ";
                             }
@@ -393,6 +393,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
             // until the hint is closed.
             HelpForm.DisplayHelp(strWord, strPart, strTranslation);
             HelpForm.ShowDialog(this);
+            HelpForm.Dispose();
         }
 
         private void ExerciseWordFormationForm_FLOpenDictionaryClick(object sender, Priderex.MemoduxPlus.GUI.Events.FLParameterisedClickEventArgs e)
@@ -403,6 +404,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
             DF.SetSearchVocable(e.Parameter[0]);
             DF.DictionaryForm_FLSearchVocableClick(sender, new SearchVocableEventArgs(e.Parameter[0]));
             DF.ShowDialog(this);
+            DF.Dispose();
         }
 
 
