@@ -194,8 +194,9 @@ namespace Priderex.MemoduxPlus.BL.Campus
 			catch (Exception e)
 			{
 				MainFrame.Instance.IsDoEvents = false;
-				// Rethrows after resetting the flag, so the form is never built with half-set
-				// visibility.
+				iHighestLectionnumber = 0;
+				// Rethrows after resetting the flag and the cached lesson, so the form is never
+				// built with half-set visibility and the next opening loads again.
 				throw e;
 			}
 			
