@@ -303,7 +303,10 @@ namespace Priderex.MemoduxPlus.BL
       {
          m_bShowCloseDlg = bShowCloseDlg;
 
-         // Each call creates a fresh timer, and the tick handler stops it, so it fires only once.
+         // Each call stops and replaces any pending timer with a fresh one, and the tick handler
+         // stops it, so it fires only once.
+         m_oCloseRequestTimer.Stop();
+         m_oCloseRequestTimer.Dispose();
          m_oCloseRequestTimer = new Timer();
          m_oCloseRequestTimer.Interval = 10; // MS
          m_oCloseRequestTimer.Tick += new EventHandler(m_oCloseRequestTimer_Tick);
@@ -314,6 +317,7 @@ namespace Priderex.MemoduxPlus.BL
       private void m_oCloseRequestTimer_Tick(object sender, EventArgs e)
       {
          m_oCloseRequestTimer.Stop();
+         m_oCloseRequestTimer.Dispose();
          MainFrame.Instance.Close( m_bShowCloseDlg );
       }
 
