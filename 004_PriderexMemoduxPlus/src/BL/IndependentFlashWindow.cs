@@ -49,6 +49,10 @@ namespace Priderex.MemoduxPlus.BL {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing) {
+                if (m_oFontMessage != null) m_oFontMessage.Dispose();
+                if (m_oFormatMessage != null) m_oFormatMessage.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -226,7 +230,10 @@ namespace Priderex.MemoduxPlus.BL {
                 return m_oFlashControl;
             }
             set {
+                this.Controls.Remove(m_oFlashControl);
                 m_oFlashControl = value;
+                m_oFlashControl.Location = new Point(8, 33);
+                this.Controls.Add(m_oFlashControl);
             }
         }
         #endregion
@@ -240,11 +247,12 @@ namespace Priderex.MemoduxPlus.BL {
         #region Mouse events
         private void IndependentFlashWindow_MouseDown(object sender, MouseEventArgs e) {
             if(e.Button == MouseButtons.Left) {
-                // The offset is the negated click position, corrected by system frame and caption
-                // sizes and a constant; e.X and e.Y are relative to whichever panel or form raised
-                // the event.
-                int iOffsetX = -e.X - SystemInformation.FrameBorderSize.Width;
-                int iOffsetY = -e.Y - SystemInformation.CaptionHeight - SystemInformation.FrameBorderSize.Height + 30;
+                // The offset is the window location minus the click position in screen coordinates;
+                // e.X and e.Y are relative to whichever panel or form raised the event, so they are
+                // converted to screen coordinates first.
+                Point oScreenPoint = ((Control)sender).PointToScreen(e.Location);
+                int iOffsetX = this.Left - oScreenPoint.X;
+                int iOffsetY = this.Top - oScreenPoint.Y;
                 m_oMouseOffset = new Point(iOffsetX, iOffsetY);
                 m_bIsMouseDown = true;
             }
