@@ -311,18 +311,21 @@ namespace Priderex.MemoduxPlus.BL.Memobox
 
 		private void MemoboxLearningForm_FLLessonEndClick(object sender, FLLessonEndClickEventArgs e)
 		{
-			// The start delay is stopped too, so a lesson ended within its first 1500 ms never
-			// shows a card. Afterwards the form returns to the previous page.
+			// The start delay and the reveal are stopped too, so a lesson ended within its first
+			// 1500 ms never shows a card and no translation is revealed after leaving. Afterwards
+			// the form returns to the previous page.
 			this.m_oStartLessonTimer.Stop();
 			this.m_oVocableTimer.Stop();
+			this.m_oShowVocableTimer.Stop();
 			
 			MainFrame.Instance.SetLayout(ObjectFactory.GetObject(NavigationHistory.Instance.GetPreviousPage()), false);
 		}
 
 		public override bool ExternalContentClose(bool bCloseApplication, out bool bCloseDlg, bool bNoQuestion)
 		{	
-			// Stops the card and reveal timers. The close is always allowed: bCloseDlg is set and
-			// true is returned.
+			// Stops the start-delay, card and reveal timers. The close is always allowed: bCloseDlg
+			// is set and true is returned.
+			m_oStartLessonTimer.Stop();
 			m_oVocableTimer.Stop();
 			m_oShowVocableTimer.Stop();
 			bCloseDlg = true;
