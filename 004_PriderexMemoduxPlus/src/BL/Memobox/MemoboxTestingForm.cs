@@ -497,6 +497,7 @@ namespace Priderex.MemoduxPlus.BL.Memobox
             this.m_iCurrentCountOfVocable = 1;
             this.m_iCorrectTranslations = 0;
             this.m_iWrongTranslations = 0;
+            this.m_bAnswerWithHelp = false;
 
             // The tick shows the next question after the interval the caller set: 1 ms after a
             // skip, 2000 ms after a checked answer.
