@@ -158,6 +158,7 @@ namespace Priderex.MemoduxPlus.BL {
             OptionPageForm oOptionPageForm = new OptionPageForm();
             oOptionPageForm.FillDialog();
             oOptionPageForm.ShowDialog(this);
+            oOptionPageForm.Dispose();
         }
 
         private void MenubarForm_FLOpenHelpClick(object sender, EventArgs e) {
@@ -167,6 +168,7 @@ namespace Priderex.MemoduxPlus.BL {
         private void MenubarForm_FLOpenDictionaryClick(object sender, EventArgs e) {
             DictionaryForm oDictionaryForm = new DictionaryForm();
             oDictionaryForm.ShowDialog(this);
+            oDictionaryForm.Dispose();
         }
 
         private void MenubarForm_FLNavigateToMemoboxClick(object sender, EventArgs e) {
