@@ -239,12 +239,15 @@ namespace Priderex.MemoduxPlus.BL
         /// </summary>
         public void SetLectionSelected(List<int> oLectionNumbers, bool bSelected)
         {
-            // Highlights each given lesson with bSelected and appends it to the shared selection.
-            // The list is sorted once, after the loop.
+            // Highlights each given lesson with bSelected and adds it to or removes it from the
+            // shared selection. The list is sorted once, after the loop.
             for (int i = 0; i < oLectionNumbers.Count; i++)
             {
                 EmbeddedGUIControl.SetLectionSelected(oLectionNumbers[i], bSelected);
-                DataContainer.Instance.SelectedLectionnumbers.Add(oLectionNumbers[i]);
+                if (!bSelected)
+                    DataContainer.Instance.SelectedLectionnumbers.Remove(oLectionNumbers[i]);
+                else if (!DataContainer.Instance.SelectedLectionnumbers.Contains(oLectionNumbers[i]))
+                    DataContainer.Instance.SelectedLectionnumbers.Add(oLectionNumbers[i]);
             }
 
             // The other handlers rely on ascending order: index 0 is the lowest selected lesson
@@ -426,6 +429,7 @@ namespace Priderex.MemoduxPlus.BL
 
                     DataContainer.Instance.SelectedLectionnumbers.Remove(oDeselectLectionForm.LectionToDeselect);
                     EmbeddedGUIControl.SetLectionSelected(oDeselectLectionForm.LectionToDeselect, false);
+                    oDeselectLectionForm.Dispose();
                 }
                 EmbeddedGUIControl.SetSelectionOverview(DataContainer.Instance.SelectedLectionnumbers.ToArray());
 
