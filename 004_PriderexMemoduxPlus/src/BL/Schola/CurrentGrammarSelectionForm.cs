@@ -60,6 +60,7 @@ namespace Priderex.MemoduxPlus.BL.Schola {
                 MainFrame.Instance.SetLayout(ObjectFactory.GetObject(e.BLRelClassname, allForms), false);
             }
             else {
+                MainFrame.SetCursor(Cursors.Default);
                 MDMessageBox.Show("Für die ausgewählten Lerngruppen sind keine Formen vorhanden.",
                     "Keine Formen", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
