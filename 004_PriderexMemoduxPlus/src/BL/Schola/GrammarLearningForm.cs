@@ -473,9 +473,9 @@ namespace Priderex.MemoduxPlus.BL.Schola
 				#endregion is a frontpage
 
 				string strColor;
-				// The highlight colour is used only when this text equals the element's spelling,
-				// otherwise the standard colour.
-				if (strValue.Equals(m_oCurrentElement.FlectionValue))
+				// The highlight colour is used only when the front line's value equals the element's
+				// spelling, otherwise the standard colour.
+				if (oFrontPage != null && oFrontPage.FlectionValue.Equals(m_oCurrentElement.FlectionValue))
 				{
 					strColor = m_strFlectionValueColor;
 				}
@@ -529,10 +529,13 @@ namespace Priderex.MemoduxPlus.BL.Schola
 				// are exhausted. The position steps back to the last question, which stays on
 				// screen. For example, with 20 forms, Next at 20 gives 21, no draw happens, and
 				// the position returns to 20. The pause button is disabled and the timer stopped.
-				m_iCurrentFormCount -= 1;
-				m_oCurrentElement = m_oFEToLearnList[m_iCurrentFormCount - 1];
-				m_oCurrentVocable = m_oFVToLearnList[m_iCurrentFormCount - 1];
-				m_oCurrentPage = m_oCurrentElement.Page;
+				if (m_iCurrentFormCount > 1)
+				{
+					m_iCurrentFormCount -= 1;
+					m_oCurrentElement = m_oFEToLearnList[m_iCurrentFormCount - 1];
+					m_oCurrentVocable = m_oFVToLearnList[m_iCurrentFormCount - 1];
+					m_oCurrentPage = m_oCurrentElement.Page;
+				}
 				((GrammarLearningControl)EmbeddedGUIControl).SetAndDisablePause();
 
 				m_oQuestionTimer.Stop();
