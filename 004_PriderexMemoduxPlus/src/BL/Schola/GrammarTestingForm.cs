@@ -323,9 +323,12 @@ namespace Priderex.MemoduxPlus.BL.Schola
 					// this vocable use a different spelling. Example: if the chosen value is
 					// shared by two cases, both leave the candidates, and the question asks for
 					// every meaning of that spelling.
-					foreach (FlectionElement oElement in (oCurrentElement.Page.getSameWrittenElements(oCurrentElement.FlectionValue)))
+					for (int i = oFlectionElementList.Count - 1; i >= 0; i--)
 					{
-						oFlectionElementList.Remove(oElement);
+						if (oFlectionElementList[i].FlectionValue.Equals(oCurrentElement.FlectionValue))
+						{
+							oFlectionElementList.RemoveAt(i);
+						}
 					}
 
 					// Falls weitere Elemente in der Page vorhanden sind werden diese erst
@@ -1083,7 +1086,7 @@ namespace Priderex.MemoduxPlus.BL.Schola
 		/// </summary>
 		private void GrammarTestingForm_FLFormSkipClick(object sender, EventArgs e)
 		{
-			if (m_iWrongFormAnswers > 0)
+			if (m_eCurrentTestType == ScholaGrammarTestType.INTELLEGO && m_iWrongFormAnswers > 0)
 			{
 				m_iWrongAnswers++;
 				m_oAnsweredForms.Add(m_iCurrentFormCount);
