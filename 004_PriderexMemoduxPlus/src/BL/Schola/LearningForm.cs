@@ -372,10 +372,11 @@ namespace Priderex.MemoduxPlus.BL.Schola
 
 		private void LearningForm_FLLessonEndClick(object sender, Priderex.MemoduxPlus.GUI.Events.FLLessonEndClickEventArgs e)
 		{
-			// Both timers are stopped before leaving so that no tick updates this form after the
+			// All timers are stopped before leaving so that no tick updates this form after the
 			// previous page from the navigation history is shown.
 			m_oStartLessonTimer.Stop();
 			m_oVocableTimer.Stop();
+			m_oShowVocableTimer.Stop();
 			MainFrame.Instance.SetLayout(ObjectFactory.GetObject(NavigationHistory.Instance.GetPreviousPage()), false);
 		}
 
