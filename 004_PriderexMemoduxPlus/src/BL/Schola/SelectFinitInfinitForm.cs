@@ -110,6 +110,7 @@ namespace Priderex.MemoduxPlus.BL.Schola{
 					LearnGroupSelection.Instance.AllSelectionWrapper.Remove(LearnGroupSelection.Instance.CurrentSelectionWrapper);				
 					LearnGroupSelection.Instance.CurrentSelectionWrapper.ClearSelectedIndices();				
 				}else{
+					MainFrame.SetCursor(System.Windows.Forms.Cursors.Default);
 					return;
 				}
 			}
@@ -128,6 +129,7 @@ namespace Priderex.MemoduxPlus.BL.Schola{
 					LearnGroupSelection.Instance.AllSelectionWrapper.Remove(LearnGroupSelection.Instance.CurrentSelectionWrapper);				
 					LearnGroupSelection.Instance.CurrentSelectionWrapper.ClearSelectedIndices();				
 				}else{
+					MainFrame.SetCursor(System.Windows.Forms.Cursors.Default);
 					return;
 				}
 			}
