@@ -233,6 +233,7 @@ namespace Priderex.MemoduxPlus.BL.Schola
 					MainFrame.Instance.SetLayout(ObjectFactory.GetObject(e.Area  + "." +  e.Parameter[2].ToString(), new Object[] {iFormCount}) , false);
 				}
 				else {
+					MainFrame.SetCursor(Cursors.Default);
 					MDMessageBox.Show("Für die ausgewählte Wortart sind in den ausgewählten Lektionen keine Formen vorhanden.", "Keine Formen",  MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return;
 				}
@@ -311,6 +312,7 @@ namespace Priderex.MemoduxPlus.BL.Schola
                     MainFrame.Instance.SetLayout(ObjectFactory.GetObject(e.Area  + "." +  e.Parameter[1].ToString(), new Object[] {iFormCount}) , false);
                 }
                 else {
+                    MainFrame.SetCursor(Cursors.Default);
                     MDMessageBox.Show("Für die ausgewählte Wortart sind in den ausgewählten Lektionen keine Formen vorhanden.", "Keine Formen",  MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
