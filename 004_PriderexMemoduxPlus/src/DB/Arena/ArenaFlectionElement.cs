@@ -75,7 +75,7 @@ namespace Priderex.MemoduxPlus.DB.Arena
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return SortRow == null ? 0 : SortRow.GetHashCode();
         }
 
 
