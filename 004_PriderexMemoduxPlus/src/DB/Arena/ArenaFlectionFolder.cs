@@ -143,9 +143,9 @@ namespace Priderex.MemoduxPlus.DB.Arena
         logger.Error("Extensional form (" + oGE.FlectionName + " " +
                      oGE.FlectionValue + ") found.", "addToColumn(ArenaFlectionElement)");
       }
-      else if (m_oColumnList[iTemp].Count <= 6)
+      else if (m_oColumnList[iTemp].Count < 6)
       {
-        // An element is added while the column holds six or fewer. Otherwise it is dropped and
+        // An element is added while the column holds fewer than six. Otherwise it is dropped and
         // false is returned, although its Folder has already been set to this folder.
         m_oColumnList[iTemp].Add(oGE);
       }
@@ -456,7 +456,7 @@ namespace Priderex.MemoduxPlus.DB.Arena
 
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return SortName == null ? 0 : SortName.GetHashCode();
     }
 
     #endregion Object Methods
