@@ -32,10 +32,12 @@ namespace Priderex.MemoduxPlus.DB.Arena
 
         public List<ArenaFlectionPage> getPages()
         {
-            // Each call runs loadPages again and appends its pages to this same list.
+            // The first call runs loadPages; later calls return the same list.
             if (this.m_oPages == null)
+            {
                 m_oPages = new List<ArenaFlectionPage>();
-            loadPages();
+                loadPages();
+            }
             return m_oPages;
         }
 
