@@ -132,7 +132,19 @@ namespace Priderex.MemoduxPlus.DB.Arena
         /// <returns>overridden hash code</returns>
         public override int GetHashCode()
         {
-            return m_oHighscoreEntity.GetHashCode();
+            unchecked
+            {
+                int iHash = 17;
+                iHash = iHash * 31 + (Name == null ? 0 : Name.GetHashCode());
+                iHash = iHash * 31 + (Lectionsstring == null ? 0 : Lectionsstring.GetHashCode());
+                iHash = iHash * 31 + Datetime.GetHashCode();
+                iHash = iHash * 31 + Correctanswers;
+                iHash = iHash * 31 + Wronganswers;
+                iHash = iHash * 31 + Notanswered;
+                iHash = iHash * 31 + Duration;
+                iHash = iHash * 31 + Exercisetype;
+                return iHash;
+            }
         }
 
         /// <summary>
