@@ -34,13 +34,14 @@ namespace Priderex.MemoduxPlus.DB
 
         private readonly VocableEntity m_oVocableE;
         /// <summary>
-        /// Null when the one-argument constructor is used.
+        /// Empty when the one-argument constructor is used.
         /// </summary>
         private readonly IPredicateExpression m_oConstraint;
 
         public ArenaVocableBean(VwArenaEntity oVocable)
         {
             m_oVocable = oVocable;
+            m_oConstraint = new PredicateExpression();
         }
 
         public ArenaVocableBean(VwArenaEntity oVocable, IPredicateExpression oConstraint)
