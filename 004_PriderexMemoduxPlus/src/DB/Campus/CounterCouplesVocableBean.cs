@@ -49,13 +49,13 @@ namespace Priderex.MemoduxPlus.DB.Campus
 
         public List<CounterCouplesFlectionBean> getFlections()
         {
-            // Null means not loaded yet. A load whose query failed still returns a list, possibly
-            // empty, and that list is cached, so the query is not retried by this instance.
+            // Null means not loaded yet. A load whose query failed returns null and caches
+            // nothing, so the next call runs the query again.
             if (this.m_oFlectionCollection == null)
             {
                 this.m_oFlectionCollection = this.loadFlection();
             }
-            return this.m_oFlectionCollection;
+            return this.m_oFlectionCollection ?? new List<CounterCouplesFlectionBean>();
         }
 
         private List<CounterCouplesFlectionBean> loadFlection()
@@ -101,8 +101,7 @@ namespace Priderex.MemoduxPlus.DB.Campus
                     }
             }
             VwVocableFlectionCollection oVocableFlectionCollection = new VwVocableFlectionCollection();                               
-            // A query failure is only logged; the method then builds its result from whatever the
-            // collection holds.
+            // A query failure is only logged, and null is returned so that nothing is cached.
             try
             {
                 oVocableFlectionCollection.GetMulti(oPredicate, oRelationCollection);
@@ -110,6 +109,7 @@ namespace Priderex.MemoduxPlus.DB.Campus
             catch (Exception e)
             {
                 logger.Error(e.Message, "loadFlection()");
+                return null;
             }
             List<CounterCouplesFlectionBean> oFlectionList = new List<CounterCouplesFlectionBean>();
             foreach (VwVocableFlectionEntity oEntity in oVocableFlectionCollection)
