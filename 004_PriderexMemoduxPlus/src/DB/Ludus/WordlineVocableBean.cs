@@ -38,11 +38,16 @@ namespace Priderex.MemoduxPlus.DB.Ludus
 
         public List<LudusWordlineFlectionBean> getFlections()
         {
-            // The result is cached even when it is empty, so a query that failed or matched
-            // nothing is not run again for this bean.
+            // The result is cached even when it is empty, so a query that matched nothing is
+            // not run again for this bean; a failed query is retried on the next call.
             if (this.m_oFlectionCollection == null)
             {
-                this.m_oFlectionCollection = this.loadFlection();
+                List<LudusWordlineFlectionBean> list = this.loadFlection();
+                if (list == null)
+                {
+                    return new List<LudusWordlineFlectionBean>();
+                }
+                this.m_oFlectionCollection = list;
             }
             return this.m_oFlectionCollection;
         }
@@ -82,9 +87,10 @@ namespace Priderex.MemoduxPlus.DB.Ludus
             }
             catch (Exception exception)
             {
-                // A failed query is only logged, and the method still returns a list built from
-                // the collection, so callers never see the exception.
+                // A failed query is only logged, and the method returns null so that nothing is
+                // cached; callers never see the exception.
                 logger.Error(exception.Message, "loadFlection()");
+                return null;
             }
             List<LudusWordlineFlectionBean> list = new List<LudusWordlineFlectionBean>();
             foreach (VwVocableFlectionEntity entity in vwVocables)
