@@ -6,7 +6,8 @@
  * collections or typed views. Series codes are upper-cased and compared with case-sensitive
  * collation almost everywhere. Several static buffers (form and word-class hashtables, the
  * attribute-lesson, form-value-lesson and word-class collections) are filled on first use and
- * reused by every later call, so their contents depend on the first call that fills them. The
+ * reused by later calls; the attribute-lesson and form-value-lesson collections are filled again
+ * when a call asks for another series code. The
  * grammar-drill path runs loadLearnGroupList, then loadVocablesForLearnGroups, then
  * countFormsForLearnGroups, while getFormString, getFlectionFormString and
  * loadScholaIntellegoButtons build what the drills show.
@@ -76,6 +77,10 @@ namespace Priderex.MemoduxPlus.DB
         public static Priderex.MemoduxPlus.DB.CollectionClasses.FormvaluetolessonCollection s_oFVToLessonCol = null;
         /// Buffers the complete WordclassCollection to avoid multiple querys.
         public static Priderex.MemoduxPlus.DB.CollectionClasses.WordclassCollection s_oWCCol = null;
+        /// Series code the FormattributelessonCollection buffer was filled for.
+        private static string s_strFALSeriesCode = null;
+        /// Series code the FormvaluetolessonCollection buffer was filled for.
+        private static string s_strFVToLessonSeriesCode = null;
 
         /// Loads all Vocables for the given lection und seriescode.
         public static System.Collections.IList loadVocable(int[] iLesson, string strSeriesCode)
@@ -699,9 +704,12 @@ namespace Priderex.MemoduxPlus.DB
 				// Takes the series from the first selected lesson's book; with self-servicing
 				// entities this walks related collections that are fetched lazily on access, so it
 				// queries per user and needs each user to have at least one selected lesson.
-				SeriesEntity oSerie =
-					oUsersEntity.LessonCollectionViaSelectedlesson[0].
+				SeriesEntity oSerie = null;
+				if(oUsersEntity.LessonCollectionViaSelectedlesson.Count > 0)
+				{
+					oSerie = oUsersEntity.LessonCollectionViaSelectedlesson[0].
 						Book.Series;
+				}
 
 				UserBean oUser = new UserBean(oUsersEntity, oSerie);
 				oUserList.Add(oUser);
@@ -1659,10 +1667,11 @@ namespace Priderex.MemoduxPlus.DB
         private static List<FormattributelessonEntity> loadFormAttributeLesson(string strSeriesCode, int iMaxLesson, int iWordClassId)
         {
             // Buffer the table to avoid multiple requests
-            if(s_oFALCol == null)
+            if(s_oFALCol == null || !strSeriesCode.ToUpper().Equals(s_strFALSeriesCode))
             {
-                // The buffer is filled on first use, with the series code of that call, and the
-                // same rows serve every later call for any series.
+                // The buffer is filled with the series code of the call, and the same rows serve
+                // later calls for that series.
+                s_strFALSeriesCode = strSeriesCode.ToUpper();
                 RelationCollection oRelationsToUse = new RelationCollection();
                 oRelationsToUse.Add(FormattributelessonEntity.Relations.SeriesEntityUsingSeriesid);
                 s_oFALCol = new FormattributelessonCollection();
@@ -1793,10 +1802,11 @@ namespace Priderex.MemoduxPlus.DB
                 }
             }
             // Buffer the table to avoid multiple requests
-            if(s_oFVToLessonCol == null)
+            if(s_oFVToLessonCol == null || !strSeriesCode.ToUpper().Equals(s_strFVToLessonSeriesCode))
             {
-	            // Filled on first use with the series of that call and reused afterwards, like the
-	            // attribute-lesson buffer.
+	            // Filled with the series of the call and reused while the series stays the same,
+	            // like the attribute-lesson buffer.
+	            s_strFVToLessonSeriesCode = strSeriesCode.ToUpper();
 	            s_oFVToLessonCol = new FormvaluetolessonCollection();
 	            FieldCompareValuePredicate oFvalueFilterPredicate = new FieldCompareValuePredicate(FormvaluetolessonFields.Seriescode,
 	            	ComparisonOperator.Equal, strSeriesCode.ToUpper());
