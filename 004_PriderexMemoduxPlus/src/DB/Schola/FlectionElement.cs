@@ -90,7 +90,7 @@ namespace Priderex.MemoduxPlus.DB.Schola
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode ();
+			return FlectionValue == null ? 0 : FlectionValue.GetHashCode ();
 		}
 
 		
