@@ -5,7 +5,7 @@
  * predicate once. The junktur, translation and lesson-ID queries then combine those predicates
  * with a join chain from the queried table up to the series table. Junkturen and translations load
  * lazily on first request and are cached in the two list fields, so later calls reuse whatever the
- * first load produced. The other getters read the entity's related collections directly.
+ * first successful load produced. The other getters read the entity's related collections directly.
  */
 using System;
 using System.Collections;
@@ -55,8 +55,8 @@ namespace Priderex.MemoduxPlus.DB
         /// </summary>
         protected bool m_bLoadLessonDepending;
         /// <summary>
-        /// Null means not yet loaded; loadJunkturen fills it once, and the cached list is reused
-        /// even if that load failed and came back empty.
+        /// Null means not yet loaded; loadJunkturen fills it once, and a failed load leaves it
+        /// null so that the next request loads again.
         /// </summary>
         IList m_oJunkturList;
 
@@ -390,8 +390,7 @@ namespace Priderex.MemoduxPlus.DB
             oPredicate.Add(TranslationFields.Vocableid == this.m_oVocableEntity.Id);
 
             JunkturCollection oCollection = new JunkturCollection();
-            // A failed query is only traced; the list is still assigned below, so it holds
-            // whatever the collection contains and is not retried.
+            // A failed query is traced and the list stays null, so the next request loads again.
             try
             {
                 oCollection.GetMulti(oPredicate, 0, null, oRelations);
@@ -400,6 +399,7 @@ namespace Priderex.MemoduxPlus.DB
             {
                 Trace.WriteLine("ERROR - VocableBean - loadJunkturen: " + oe.Message);
                 Trace.WriteLine(oe.StackTrace);
+                return;
             }
             this.m_oJunkturList = oCollection.GetList();
         }
@@ -413,7 +413,7 @@ namespace Priderex.MemoduxPlus.DB
             {
                 loadJunkturen();
             }
-            if (m_oJunkturList.Count < iNumber)
+            if (m_oJunkturList == null || m_oJunkturList.Count < iNumber)
             {
                 return null;
             }
@@ -431,7 +431,7 @@ namespace Priderex.MemoduxPlus.DB
             {
                 loadJunkturen();
             }
-            if (m_oJunkturList.Count < iNumber)
+            if (m_oJunkturList == null || m_oJunkturList.Count < iNumber)
             {
                 return null;
             }
@@ -465,8 +465,8 @@ namespace Priderex.MemoduxPlus.DB
                 oPredicate.AddWithAnd(m_oSeriesPredicate);
                 oPredicate.AddWithAnd(TranslationFields.Vocableid == m_oVocableEntity.Id);
 
-                // On failure the error is logged and the empty collection is used, so the cache
-                // ends up as an empty list rather than null.
+                // On failure the error is logged and the cache stays null, so the next request
+                // loads again.
                 try
                 {
                     oTransCollection.GetMulti(
@@ -479,6 +479,7 @@ namespace Priderex.MemoduxPlus.DB
                 {
                     logger.Error(oe.Message, "loadTranslations()");
                     logger.Error(oe.StackTrace);
+                    return;
                 }
             }
             else
@@ -560,7 +561,7 @@ namespace Priderex.MemoduxPlus.DB
             {
                 loadTranslations();
             }
-            return this.m_oTranslationsList;
+            return this.m_oTranslationsList ?? new ArrayList();
         }
 
         /// <summary>
@@ -611,7 +612,7 @@ namespace Priderex.MemoduxPlus.DB
             {
                 loadTranslations();
             }
-            foreach (object oTranslation in m_oTranslationsList)
+            foreach (object oTranslation in m_oTranslationsList ?? new ArrayList())
             {
                 TranslationBean oTransBean = (TranslationBean)oTranslation;
                 // Words are merged across all translation beans, keeping first occurrence order
@@ -641,7 +642,7 @@ namespace Priderex.MemoduxPlus.DB
             {
                 loadTranslations();
             }
-            foreach (object oTranslation in m_oTranslationsList)
+            foreach (object oTranslation in m_oTranslationsList ?? new ArrayList())
             {
                 TranslationBean oTransBean = (TranslationBean)oTranslation;
                 foreach (String strWord in oTransBean.getRelevantTranslationsUptoSelectedLesson())
