@@ -217,6 +217,10 @@ namespace Priderex.MemoduxPlus.GUI.CSharp
             InitializeComponent();
 
             // Centred both ways, used for the labels drawn onto the button images.
+            if (s_oFormatButton != null) s_oFormatButton.Dispose();
+            if (s_oFormatMessage != null) s_oFormatMessage.Dispose();
+            if (s_oFontButton != null) s_oFontButton.Dispose();
+            if (s_oFontMessage != null) s_oFontMessage.Dispose();
             s_oFormatButton = new StringFormat();
             s_oFormatButton.Alignment = StringAlignment.Center;
             s_oFormatButton.LineAlignment = StringAlignment.Center;
@@ -347,6 +351,7 @@ namespace Priderex.MemoduxPlus.GUI.CSharp
             // The window text is set, but the caption visible on the borderless form is the one
             // drawn by MDMessageBox_Paint.
             s_oMB.Text = s_strCaption;
+            DialogResult = DialogResult.Cancel;
 
             // Blocks until the form closes through a button click or a key.
             if (owner != null)
@@ -357,6 +362,7 @@ namespace Priderex.MemoduxPlus.GUI.CSharp
             {
                 s_oMB.ShowDialog();
             }
+            s_oMB.Dispose();
             // Reads the static DialogResult property, which the click handlers set; it is not the
             // Form's own DialogResult.
             return DialogResult;
