@@ -159,7 +159,8 @@ namespace Priderex.MemoduxPlus.GUI.CSharp {
 
         #region öffentliche Methoden
         /// <summary>
-        /// Does nothing while an instance exists, so repeated calls show a single overlay.
+        /// Does nothing while an instance exists or a dialog thread is starting one, so repeated
+        /// calls show a single overlay.
         /// Otherwise it polls every 10 ms until any earlier dialog thread has stopped. It then
         /// clears the close flag, so a stale request cannot close the new dialog, and starts the
         /// dialog thread.
@@ -167,7 +168,7 @@ namespace Priderex.MemoduxPlus.GUI.CSharp {
         public static void DisplayDialog() {
             Thread.BeginCriticalRegion();
             s_bPainted = false;
-            if (s_oInstance == null) {
+            if (s_oInstance == null && (s_bClose || s_oDialogThread == null || !s_oDialogThread.IsAlive)) {
                 //Warte, wenn noch eine Instanz läuft
                 while (s_oInstance != null) {
                     Thread.Sleep(10);
@@ -247,10 +248,14 @@ namespace Priderex.MemoduxPlus.GUI.CSharp {
                     // never opened. A ThreadAbortException is swallowed without logging.
                     s_oTimeOutTimer.Stop();
                     logger.Warning("NullReferenceException beim Initialisieren des Dialoges.", "InitAndDisplayDlg");
+                    s_oInstance = null;
+                    s_bIsInitComplete = true;
                 } catch (ThreadAbortException ) {
                 } catch (Exception ex) {
                     s_oTimeOutTimer.Stop();
                     logger.Warning("Unbekannte Exception: " + ex.Message, "InitAndDisplayDlg");
+                    s_oInstance = null;
+                    s_bIsInitComplete = true;
                 }
             }
             Thread.EndCriticalRegion();
@@ -265,16 +270,20 @@ namespace Priderex.MemoduxPlus.GUI.CSharp {
             if (!s_bPainted) {
                 try {
                     if (s_oInstance != null) {
+                        if (s_oBackground != null) {
+                            s_oBackground.Dispose();
+                        }
                         s_oBackground = new Bitmap(s_oInstance.Width, s_oInstance.Height);
                     }
                     if (s_oBackground != null) {
-                        Graphics gg = Graphics.FromImage(s_oBackground);
+                        using (Graphics gg = Graphics.FromImage(s_oBackground)) {
                         // The screen inside the main window's rectangle is drawn directly for this
                         // paint and also copied into the bitmap. The bitmap then becomes the
                         // background image, so later repaints show the same snapshot without
                         // capturing again.
                         e.Graphics.CopyFromScreen(s_oLocation, new Point(0, 0), s_oSize);
                         gg.CopyFromScreen(s_oLocation, new Point(0, 0), s_oSize);
+                        }
                     }
                     if (s_oInstance != null && s_oBackground != null) {
                         s_oInstance.BackgroundImage = s_oBackground;
