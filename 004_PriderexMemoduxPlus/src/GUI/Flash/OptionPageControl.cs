@@ -112,7 +112,7 @@ namespace Priderex.MemoduxPlus.GUI.Flash
             }
             
             //Save-Button wurde geklickt
-            if (strAction == "save" && FLCloseClick != null)
+            if (strAction == "save" && FLSaveClick != null)
             {
                 // Save forwards the area name, the class name and the parameter list as an array,
                 // in the order the movie sent them.
@@ -121,12 +121,13 @@ namespace Priderex.MemoduxPlus.GUI.Flash
             }
 
             //Change password button clicked
-            if (strAction == "changepassword" && FLCloseClick != null)
+            if (strAction == "changepassword")
             {
                 // Opens the password dialog modally with this control as owner; the call blocks
                 // until the dialog closes. Any action other than these three is ignored.
                 PasswordPageForm oPassword = new PasswordPageForm();
                 oPassword.ShowDialog(this);
+                oPassword.Dispose();
             }
 
         }
