@@ -173,6 +173,10 @@ namespace Priderex.MemoduxPlus.Tools
 			foreach (string strSolution in oCorrectAnswers)
 			{
 				string strSolutionString = unifyString (strSolution);				
+				if (strSolutionString.Length == 0)
+				{
+					continue;
+				}
 				GraphMember oGraphMember = null;
 
 				for (int iPos = 0; iPos > -1; )
