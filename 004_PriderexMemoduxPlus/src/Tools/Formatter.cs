@@ -47,7 +47,8 @@ namespace Priderex.MemoduxPlus.Tools
                 s_oGraphicObject.PageUnit = GraphicsUnit.Pixel;
             }
 
-			return Convert.ToInt32( s_oGraphicObject.MeasureString(strText, new Font( strFontname, (float)iFontsize )).Width * 0.75f + 0.5f );
+			using( Font oFont = new Font( strFontname, (float)iFontsize ) )
+				return Convert.ToInt32( s_oGraphicObject.MeasureString(strText, oFont).Width * 0.75f + 0.5f );
         }
     }
 }
