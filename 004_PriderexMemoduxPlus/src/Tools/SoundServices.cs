@@ -47,7 +47,7 @@ namespace Priderex.MemoduxPlus.Tools
                     }
                     c_oWaveStream = new System.IO.FileStream(soundLocation + soundName + ".wav", FileMode.Open, FileAccess.Read);
                     // PlaySound reads the file fully into memory, so playback does not depend on
-                    // this stream, which stays open here until the next call closes it.
+                    // this stream, which is closed here once the call returns.
                     SoundPlayerAsync.PlaySound(c_oWaveStream);
                 }
                 catch (InvalidOperationException exception)
@@ -57,6 +57,14 @@ namespace Priderex.MemoduxPlus.Tools
                 catch (IOException exception2)
                 {
                     logger.Error("System.IO.Exception: '" + exception2.Message + "' ist beim Zugriff auf die Datei '" + soundLocation + soundName + ".wav' zu der Vokabel '" + oVocable.getWord() + "' aufgetreten", "PlayArticulation");
+                }
+                finally
+                {
+                    if (c_oWaveStream != null)
+                    {
+                        c_oWaveStream.Close();
+                        c_oWaveStream = null;
+                    }
                 }
             }
             else
