@@ -451,9 +451,12 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 			// Detaching first removes the link and handler of any previous user record before the
 			// reference is replaced; _users must be assigned before the base call because the new
 			// record is passed from that field.
-			DesetupSyncUsers(true, true);
-			_users = (UsersEntity)relatedEntity;
-			PerformSetupSyncRelatedEntity(_users, new PropertyChangedEventHandler( OnUsersPropertyChanged ), "Users", MemoboxEntity.Relations.UsersEntityUsingUserid, true, new string[] {  } );
+			if(_users!=relatedEntity)
+			{
+				DesetupSyncUsers(true, true);
+				_users = (UsersEntity)relatedEntity;
+				PerformSetupSyncRelatedEntity(_users, new PropertyChangedEventHandler( OnUsersPropertyChanged ), "Users", MemoboxEntity.Relations.UsersEntityUsingUserid, true, new string[] {  } );
+			}
 		}
 
 		/// <summary> Handles property change notifications on related entity UsersEntity</summary>
@@ -486,9 +489,12 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 		{
 			// Same order as SetupSyncUsers: detach the old lesson record, then assign and link the
 			// new one.
-			DesetupSyncLesson(true, true);
-			_lesson = (LessonEntity)relatedEntity;
-			PerformSetupSyncRelatedEntity(_lesson, new PropertyChangedEventHandler( OnLessonPropertyChanged ), "Lesson", MemoboxEntity.Relations.LessonEntityUsingLessonid, true, new string[] {  } );
+			if(_lesson!=relatedEntity)
+			{
+				DesetupSyncLesson(true, true);
+				_lesson = (LessonEntity)relatedEntity;
+				PerformSetupSyncRelatedEntity(_lesson, new PropertyChangedEventHandler( OnLessonPropertyChanged ), "Lesson", MemoboxEntity.Relations.LessonEntityUsingLessonid, true, new string[] {  } );
+			}
 		}
 
 		/// <summary> Handles property change notifications on related entity LessonEntity</summary>
@@ -519,9 +525,12 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses
 		{
 			// Same order as SetupSyncUsers: detach the old vocable record, then assign and link
 			// the new one.
-			DesetupSyncVocable(true, true);
-			_vocable = (VocableEntity)relatedEntity;
-			PerformSetupSyncRelatedEntity(_vocable, new PropertyChangedEventHandler( OnVocablePropertyChanged ), "Vocable", MemoboxEntity.Relations.VocableEntityUsingVocableid, true, new string[] {  } );
+			if(_vocable!=relatedEntity)
+			{
+				DesetupSyncVocable(true, true);
+				_vocable = (VocableEntity)relatedEntity;
+				PerformSetupSyncRelatedEntity(_vocable, new PropertyChangedEventHandler( OnVocablePropertyChanged ), "Vocable", MemoboxEntity.Relations.VocableEntityUsingVocableid, true, new string[] {  } );
+			}
 		}
 
 		/// <summary> Handles property change notifications on related entity VocableEntity</summary>

@@ -413,13 +413,15 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses {
 		private void SetupSyncUsers(IEntity2 relatedEntity)
 		{
 			// Fully detaches the previous user, signalling it and resetting Userid, before storing
-			// the new one; assigning the same user again goes through the same detach and
-			// reattach.
-			DesetupSyncUsers(true, true);
-			_users = (UsersEntity)relatedEntity;
-			// Subscribes OnUsersPropertyChanged on the new user through the UsersEntityUsingUserid
-			// relation; the empty array names no fields to copy across.
-			this.PerformSetupSyncRelatedEntity( _users, new PropertyChangedEventHandler( OnUsersPropertyChanged ), "Users", Relations.UsersEntityUsingUserid, true, new string[] { } );
+			// the new one; assigning the same user again leaves the link as it is.
+			if(_users!=relatedEntity)
+			{
+				DesetupSyncUsers(true, true);
+				_users = (UsersEntity)relatedEntity;
+				// Subscribes OnUsersPropertyChanged on the new user through the UsersEntityUsingUserid
+				// relation; the empty array names no fields to copy across.
+				this.PerformSetupSyncRelatedEntity( _users, new PropertyChangedEventHandler( OnUsersPropertyChanged ), "Users", Relations.UsersEntityUsingUserid, true, new string[] { } );
+			}
 		}
 
 		/// <summary> Handles property changed events of related entity and reflects them in this entity's fields involved in the relation</summary>
@@ -447,11 +449,14 @@ namespace Priderex.MemoduxPlus.DB.EntityClasses {
 		{
 			// Detaches the previous lesson, signalling it and resetting Lessonid, before the new
 			// one is stored.
-			DesetupSyncLesson(true, true);
-			_lesson = (LessonEntity)relatedEntity;
-			// Subscribes OnLessonPropertyChanged on the new lesson through the
-			// LessonEntityUsingLessonid relation.
-			this.PerformSetupSyncRelatedEntity( _lesson, new PropertyChangedEventHandler( OnLessonPropertyChanged ), "Lesson", Relations.LessonEntityUsingLessonid, true, new string[] { } );
+			if(_lesson!=relatedEntity)
+			{
+				DesetupSyncLesson(true, true);
+				_lesson = (LessonEntity)relatedEntity;
+				// Subscribes OnLessonPropertyChanged on the new lesson through the
+				// LessonEntityUsingLessonid relation.
+				this.PerformSetupSyncRelatedEntity( _lesson, new PropertyChangedEventHandler( OnLessonPropertyChanged ), "Lesson", Relations.LessonEntityUsingLessonid, true, new string[] { } );
+			}
 		}
 
 		/// <summary> Handles property changed events of related entity and reflects them in this entity's fields involved in the relation</summary>
