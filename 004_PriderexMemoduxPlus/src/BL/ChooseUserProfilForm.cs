@@ -65,6 +65,7 @@ namespace Priderex.MemoduxPlus.BL
 		{
 			AboutForm about = new AboutForm();
 			about.ShowDialog(this);
+			about.Dispose();
 		}
 
 

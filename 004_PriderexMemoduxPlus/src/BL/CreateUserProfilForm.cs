@@ -64,6 +64,7 @@ namespace Priderex.MemoduxPlus.BL
 		{
 			AboutForm oAboutForm = new AboutForm();
 			oAboutForm.ShowDialog(this);
+			oAboutForm.Dispose();
 		}
 
 		private void CreateUserProfilForm_FLAddUser(object sender, FLAddUserEventArgs e)
