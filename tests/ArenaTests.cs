@@ -184,9 +184,10 @@ namespace Priderex.MemoduxPlus.Tests
                 int[] aCells = Enumerable.Range(0, 12).Where(i => strLearn[i] == "True").ToArray();
                 Assert.Equal(TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM COMPLETEFORM CF JOIN VOCABLE V ON V.ID = CF.VOCABLEID JOIN CF2LES CL ON CL.COMPLETEFORMID = CF.ID "
                     + "WHERE V.WORD = @p0 AND CL.LESSONNUMBER <= 3", strVocable), aCells.Length);
-                // a wrong cell, then every cell right; the next table follows
+                // a cell wrong twice, then every cell right; the next table follows
                 string strFirstCell = (aCells[0] / 2 + 1).ToString() + (aCells[0] % 2 + 1);
                 Assert.Null(oProgram.Flash("", "", "checkAnswer", strFirstCell.Substring(0, 1), strFirstCell.Substring(1), "falsch"));
+                Assert.Null(oProgram.Flash("", "", "checkAnswer", strFirstCell.Substring(0, 1), strFirstCell.Substring(1), "falscher"));
                 Assert.Equal(new[] { strFirstCell }, oProgram.Field("m_strWrongAnswers"));
                 foreach (int iCell in aCells)
                 {

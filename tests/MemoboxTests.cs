@@ -102,16 +102,17 @@ namespace Priderex.MemoduxPlus.Tests
             AddToMemobox(strDatabase, "amicus", 1);
             using (ProgramDriver oProgram = StartGame(strDatabase, "MemoboxTestingForm"))
             {
-                // the first vocable right, the second wrong: DisplayWord(question, questions, translation, translations, word, ...)
+                // the first vocable right, the second wrong, right after help: DisplayWord(question, questions, translation, translations, word, ...)
                 string strRight = oProgram.NextSent("DisplayWord")[4];
                 Assert.Null(oProgram.Flash("", "", "checkanswer", strRight == "vocare" ? "nennen" : "Freund"));
                 Assert.Equal("true", oProgram.NextSent("DisplayAnswer")[1]);
                 string strWrong = oProgram.NextSent("DisplayWord")[4];
                 Assert.NotEqual(strRight, strWrong);
-                Assert.Null(oProgram.Flash("", "", "checkanswer", "Kuckuck"));
+                Assert.Equal("Hilfe anzeigen?", oProgram.Flash("", "", "help"));
+                Assert.Null(oProgram.Answer(true));
+                Assert.Null(oProgram.Flash("", "", "checkanswer", strWrong == "vocare" ? "nennen" : "Freund"));
                 string[] strAnswer = oProgram.NextSent("DisplayAnswer");
                 Assert.True(IsTaughtInItsLessons(strDatabase, strWrong, strAnswer[0]), strWrong + ": " + strAnswer[0]);
-                Assert.Equal("false", strAnswer[1]);
 
                 // title, right, wrong, not asked, left in the memobox
                 Assert.Equal(new[] { "Latein mit Freude - Memobox", "1", "1", "0", "1" }, oProgram.NextSent("DisplayAnalysis"));

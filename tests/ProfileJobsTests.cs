@@ -61,7 +61,10 @@ namespace Priderex.MemoduxPlus.Tests
         [Fact]
         public void LogIn()
         {
-            using (ProgramDriver oProgram = new ProgramDriver(DatabaseWithUser("geheim")))
+            // beside Anna a user who has not selected a lesson yet
+            string strDatabase = DatabaseWithUser("geheim");
+            TestDatabase.AddUser(strDatabase, "Bernd", "", false);
+            using (ProgramDriver oProgram = new ProgramDriver(strDatabase))
             {
                 Assert.Equal("ChooseUserProfilForm", oProgram.Page());
                 Assert.Equal("Falsches Passwort", oProgram.Flash("", "MainNavigationForm", "login", "Anna", "falsch"));
