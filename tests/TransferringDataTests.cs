@@ -1,5 +1,5 @@
 /*
- * The data-transfer job of 002_ServicePack: users, their selected lessons, memobox rows and
+ * The data-transfer job of ServicePack: users, their selected lessons, memobox rows and
  * highscores go from an old database file into a new one, with the user references remapped.
  */
 using System;
