@@ -145,7 +145,7 @@ namespace Priderex.MemoduxPlus.DB
             IList oorResult = new ArrayList();
             IEnumerator oEnumerator = null;
 
-            if (oCampusObject.getCampusType() == 1)
+            if (oCampusObject.getCampusType() == CampusCategorie.s_iWORDFIELD)
             {
                 oEnumerator = m_oVocableEntity.ScopeCollectionViaScope2Voc.GetEnumerator();
                 while (oEnumerator.MoveNext())
@@ -153,7 +153,7 @@ namespace Priderex.MemoduxPlus.DB
                     oorResult.Add(new Wordfield((ScopeEntity)oEnumerator.Current));
                 }
             }
-            else if (oCampusObject.getCampusType() == 2)
+            else if (oCampusObject.getCampusType() == CampusCategorie.s_iTHINGFIELD)
             {
                 oEnumerator = m_oVocableEntity.ScopeCollectionViaScope2Voc.GetEnumerator();
                 while (oEnumerator.MoveNext())
@@ -161,7 +161,7 @@ namespace Priderex.MemoduxPlus.DB
                     oorResult.Add(new Thingfield((ScopeEntity)oEnumerator.Current));
                 }
             }
-            else if (oCampusObject.getCampusType() == 3)
+            else if (oCampusObject.getCampusType() == CampusCategorie.s_iWORDFAMILY)
             {
                 oEnumerator = m_oVocableEntity.WordfamilyCollectionViaWf2Voc.GetEnumerator();
                 while (oEnumerator.MoveNext())
@@ -169,7 +169,7 @@ namespace Priderex.MemoduxPlus.DB
                     oorResult.Add(new Wordfamily((WordfamilyEntity)oEnumerator.Current));
                 }
             }
-            else if (oCampusObject.getCampusType() == 4)
+            else if (oCampusObject.getCampusType() == CampusCategorie.s_iGENDER)
             {
                 // Goes through Classgroup first, so this branch and the next depend on the vocable
                 // having a class group.
@@ -179,7 +179,7 @@ namespace Priderex.MemoduxPlus.DB
                     oorResult.Add(new Gender((ClassvalueEntity)oEnumerator.Current));
                 }
             }
-            else if (oCampusObject.getCampusType() == 5)
+            else if (oCampusObject.getCampusType() == CampusCategorie.s_iPERFECT)
             {
                 oEnumerator = m_oVocableEntity.Classgroup.ClassvalueCollectionViaCv2Cg.GetEnumerator();
                 while (oEnumerator.MoveNext())
@@ -187,7 +187,7 @@ namespace Priderex.MemoduxPlus.DB
                     oorResult.Add(new Perfect((ClassvalueEntity)oEnumerator.Current));
                 }
             }
-            else if (oCampusObject.getCampusType() == 6)
+            else if (oCampusObject.getCampusType() == CampusCategorie.s_iWORDKIND)
             {
                 oEnumerator = m_oVocableEntity.WordkindCollectionViaWk2Cg.GetEnumerator();
                 while (oEnumerator.MoveNext())
@@ -195,7 +195,7 @@ namespace Priderex.MemoduxPlus.DB
                     oorResult.Add(new Wordkind((WordkindEntity)oEnumerator.Current));
                 }
             }
-            else if (oCampusObject.getCampusType() == 7)
+            else if (oCampusObject.getCampusType() == CampusCategorie.s_iPREFIX)
             {
                 oEnumerator = m_oVocableEntity.PrefixCollectionViaPre2Voc.GetEnumerator();
                 while (oEnumerator.MoveNext())
@@ -203,7 +203,7 @@ namespace Priderex.MemoduxPlus.DB
                     oorResult.Add(new Prefix((PrefixEntity)oEnumerator.Current));
                 }
             }
-            else if (oCampusObject.getCampusType() == 8)
+            else if (oCampusObject.getCampusType() == CampusCategorie.s_iSUFFIX)
             {
                 oEnumerator = m_oVocableEntity.SuffixCollectionViaSuf2Voc.GetEnumerator();
                 while (oEnumerator.MoveNext())
@@ -211,7 +211,7 @@ namespace Priderex.MemoduxPlus.DB
                     oorResult.Add(new Suffix((SuffixEntity)oEnumerator.Current));
                 }
             }
-            else if (oCampusObject.getCampusType() == 9)
+            else if (oCampusObject.getCampusType() == CampusCategorie.s_iSIMPLEX)
             {
                 oorResult.Add(new Simplex(m_oVocableEntity.Vocable));
             }

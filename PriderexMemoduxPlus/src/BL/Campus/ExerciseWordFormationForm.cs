@@ -134,13 +134,13 @@ namespace Priderex.MemoduxPlus.BL.Campus
             string strActualWorldMemoryType = "";
             switch (m_oCampusCategorieList[0].getCampusType())
             {
-                case 7:
+                case CampusCategorie.s_iPREFIX:
                     strActualWorldMemoryType = "Präfix: ";
                     break;
-                case 8:
+                case CampusCategorie.s_iSUFFIX:
                     strActualWorldMemoryType = "Suffix: ";
                     break;
-                case 9:
+                case CampusCategorie.s_iSIMPLEX:
                     strActualWorldMemoryType = "Wortart: ";
                     break;
                 default:
@@ -188,7 +188,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
                 // Type 7 needs a prefix; the prefix comes first and the base word second, so
                 // strType1/strWord1 is always the left part of the shown word, as with type 8
                 // below.
-                if (m_oCampusCategorieList[0].getCampusType().Equals((int)7) && !object.ReferenceEquals(oVocableBean.getPrefix(), null))
+                if (m_oCampusCategorieList[0].getCampusType().Equals(CampusCategorie.s_iPREFIX) && !object.ReferenceEquals(oVocableBean.getPrefix(), null))
                 {
                     // for Prefix
                     strType1 = "Präfix";
@@ -198,7 +198,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
                     bOK = true;
                 }
 
-                if (m_oCampusCategorieList[0].getCampusType().Equals(8) && !object.ReferenceEquals(oVocableBean.getSuffix(), null))
+                if (m_oCampusCategorieList[0].getCampusType().Equals(CampusCategorie.s_iSUFFIX) && !object.ReferenceEquals(oVocableBean.getSuffix(), null))
                 {
                     // for Suffix
                     strType1 = "Wortbasis";
@@ -209,7 +209,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
                 }
 
                 // for wordcategory
-                if (m_oCampusCategorieList[0].getCampusType().Equals(9))
+                if (m_oCampusCategorieList[0].getCampusType().Equals(CampusCategorie.s_iSIMPLEX))
                 {
                     // random between prefix and suffix
                     if (Randomizer.Instance.Next(2) == 1)
