@@ -1,6 +1,6 @@
 /*
  * The Schola grammar jobs, each from the program's start as its user reaches it: set up a
- * selection of learn groups (J18), learn inflected forms (J19), test inflected forms (J20).
+ * selection of learn groups, learn inflected forms, test inflected forms.
  * What a page shows is read from the page's own members (ProgramDriver.Field), since the movie
  * that would show it does not exist.
  */
