@@ -42,7 +42,7 @@ namespace Priderex.MemoduxPlus.BL
 
 			SeriesEntity oSerieBean = ObjectLoader.loadSerieCode(strSeriesCode);
 
-			((CreateUserProfilControl)this.EmbeddedGUIControl).FillSeries(((SeriesEntity)oSerieBean).Title);
+			((CreateUserProfilControl)this.EmbeddedGUIControl).FillSeries(oSerieBean.Title);
 
 			this.Shown += new EventHandler(CreateUserProfilForm_Shown);
 
@@ -124,7 +124,7 @@ namespace Priderex.MemoduxPlus.BL
 			if(strPreviousPage == null)
 				this.SendCloseRequest(this);
 			else
-				MainFrame.Instance.SetLayout(ObjectFactory.GetObject((string)strPreviousPage), false);
+				MainFrame.Instance.SetLayout(ObjectFactory.GetObject(strPreviousPage), false);
 		}
 
 		public override string getHelpPage()

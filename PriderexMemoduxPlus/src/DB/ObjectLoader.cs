@@ -331,7 +331,7 @@ namespace Priderex.MemoduxPlus.DB
 			{
 				// Every vocable becomes a VocableBean that carries the same lesson ids and series
 				// code; the final true is passed through unchanged to the bean constructor.
-				VocableEntity oVocableEntity = (VocableEntity)((IEnumerator<VocableEntity>)oVocableIterator).Current;
+				VocableEntity oVocableEntity = oVocableIterator.Current;
 				VocableBean oVocableBean = new VocableBean(oVocableEntity, aLessonIds, strSeriesCode, true);
 				oVocableList.Add(oVocableBean);
 			}
@@ -1421,12 +1421,12 @@ namespace Priderex.MemoduxPlus.DB
             bool bEinendig = false;
 
             //decide if you see three or two forms in the flection
-            ClassvalueCollection oCvCol = ((VocableEntity)(oVocableEntity)).Classgroup.ClassvalueCollectionViaCv2Cg;
+            ClassvalueCollection oCvCol = oVocableEntity.Classgroup.ClassvalueCollectionViaCv2Cg;
             foreach(ClassvalueEntity oSingleCv in oCvCol)
             {
                // Stops at the first matching class value; the class group and its values load
                // lazily through the self-servicing relations.
-               if(((ClassvalueEntity)oSingleCv).Classattribute.Name.Equals("Endung") && ((ClassvalueEntity)oSingleCv).Name.Equals("einendige"))
+               if(oSingleCv.Classattribute.Name.Equals("Endung") && oSingleCv.Name.Equals("einendige"))
                {
                     bEinendig = true;
                     break;
@@ -1525,16 +1525,16 @@ namespace Priderex.MemoduxPlus.DB
             }
             
             //m/f/n as abbreviation
-            ClassvalueCollection oCvCol = ((VocableEntity)(oVocableEntity)).Classgroup.ClassvalueCollectionViaCv2Cg;
+            ClassvalueCollection oCvCol = oVocableEntity.Classgroup.ClassvalueCollectionViaCv2Cg;
             // Only the first class value whose attribute is named "Genus" is used, and nothing is
             // appended when there is none.
             foreach(ClassvalueEntity oSingleCv in oCvCol)
             {
-                if(((ClassvalueEntity)oSingleCv).Classattribute.Name.Equals("Genus"))
+                if(oSingleCv.Classattribute.Name.Equals("Genus"))
                 {
                     // Three spaces separate the forms from the gender short name; a null fLine
                     // concatenates as empty, giving only the gender part.
-                    fLine = fLine + "   "+ ((ClassvalueEntity)oSingleCv).Shortname+".";
+                    fLine = fLine + "   "+ oSingleCv.Shortname+".";
                     break;
                 }
             }

@@ -195,7 +195,7 @@ namespace Priderex.MemoduxPlus.BL.Arena
 				// Sorts the shared selection list in place, so its last entry is the highest
 				// lesson number.
 				oLessonsSelected.Sort();
-				int iLastLesson = (int)oLessonsSelected[oLessonsSelected.Count - 1];
+				int iLastLesson = oLessonsSelected[oLessonsSelected.Count - 1];
 				int iLesson = iLastLesson - 1;
 				int iCount = oLessonsSelected.Count;
 				while (iCount < 3)
@@ -464,10 +464,10 @@ namespace Priderex.MemoduxPlus.BL.Arena
 					{
 						// erhalte Zufallslatein.
 						bSame = true;
-						oVocable2 =  ((ArenaVocableBean)m_oActualCategory[0]);
-						m_oActualCategory.RemoveAt(0);				
-						m_oActualCategory.Add((object)oVocable2);
-						if (m_oSeenVocables.Contains(oVocable2))
+						oVocable2 =  ((ArenaVocableBean)oActualCategory[0]);
+						oActualCategory.RemoveAt(0);				
+						oActualCategory.Add(oVocable2);
+						if (oSeenVocables.Contains(oVocable2))
 						{
 							bSame = false;
 						}

@@ -143,7 +143,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
 			// The new form is appended, yet index 0 is displayed. The new form is shown only when
 			// m_oDragFlections was empty before this Add; otherwise a form put back by
 			// FLRemoveWord stays in front.
-			m_oDragFlections.Add((CounterCouplesFlectionBean)m_oFlectionList[0]);              
+			m_oDragFlections.Add(oFlectionList[0]);              
 			//Flextion des Vokabelpaars an den Beamer Control übergeben
 			((ExerciseCounterCouplesControl)EmbeddedGUIControl).DisplayWord(m_oDragFlections[0].Flection);
 			//Vokabel aus der Vokabelliste löschen

@@ -73,11 +73,11 @@ namespace Priderex.MemoduxPlus.BL.Campus
             //
             InitializeComponent();
 
-            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)(object)EmbeddedGUIControl).FLLessonNextClick += new Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl.FLLessonNextClickEventHandler(ExerciseWordFormationForm_FLLessonNextClick);
-            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)(object)EmbeddedGUIControl).FLLessonEndClick += new Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl.FLLessonEndClickEventHandler(ExerciseWordFormationForm_FLLessonEndClick);
-            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)(object)EmbeddedGUIControl).FLCheckAnswer += new Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl.FLCheckAnswerEventHandler(ExerciseWordFormationForm_FLCheckAnswer);
-            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)(object)EmbeddedGUIControl).FLShowHelp += new Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl.FLShowHelpEventHandler(ExerciseWordFormationForm_FLShowHelp);
-            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)(object)EmbeddedGUIControl).FLOpenDictionaryClick += new Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl.FLOpenDictionaryClickEventHandler(ExerciseWordFormationForm_FLOpenDictionaryClick);
+            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)EmbeddedGUIControl).FLLessonNextClick += new Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl.FLLessonNextClickEventHandler(ExerciseWordFormationForm_FLLessonNextClick);
+            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)EmbeddedGUIControl).FLLessonEndClick += new Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl.FLLessonEndClickEventHandler(ExerciseWordFormationForm_FLLessonEndClick);
+            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)EmbeddedGUIControl).FLCheckAnswer += new Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl.FLCheckAnswerEventHandler(ExerciseWordFormationForm_FLCheckAnswer);
+            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)EmbeddedGUIControl).FLShowHelp += new Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl.FLShowHelpEventHandler(ExerciseWordFormationForm_FLShowHelp);
+            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)EmbeddedGUIControl).FLOpenDictionaryClick += new Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl.FLOpenDictionaryClickEventHandler(ExerciseWordFormationForm_FLOpenDictionaryClick);
             // The order matters: element 0 sets the exercise mode in FillSubject and
             // GenerateNewWord.
             m_oCampusCategorieList.Clear();
@@ -121,7 +121,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
 
         private void FillLessonText()
         {
-            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)(object)EmbeddedGUIControl).FillLessonText(m_strTitle);
+            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)EmbeddedGUIControl).FillLessonText(m_strTitle);
         }
 
         /// <summary>
@@ -148,12 +148,12 @@ namespace Priderex.MemoduxPlus.BL.Campus
                     break;
             }
             strActualWorldMemoryType = strActualWorldMemoryType + m_oCampusCategorieList[0].Name + ", " + m_oCampusCategorieList[1].Name + ", " + m_oCampusCategorieList[2].Name;
-            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)(object)EmbeddedGUIControl).FillSubject(strActualWorldMemoryType);
+            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)EmbeddedGUIControl).FillSubject(strActualWorldMemoryType);
         }
 
         private void DisplayVocNumber()
         {
-            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)(object)EmbeddedGUIControl).DisplayVocNumber(m_iActualPagenumber, m_iNumberOfPages);
+            ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)EmbeddedGUIControl).DisplayVocNumber(m_iActualPagenumber, m_iNumberOfPages);
         }
 
         private void GenerateNewWord()
@@ -273,7 +273,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
             }
             if (bOK)
             {
-                ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)(object)EmbeddedGUIControl).DisplayNewWord(strType1, strType2, strWord1, strWord2, strTranslation, bLaw, DataContainer.Instance.User.Sound);
+                ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)EmbeddedGUIControl).DisplayNewWord(strType1, strType2, strWord1, strWord2, strTranslation, bDisplaySolution, DataContainer.Instance.User.Sound);
             }
             else
             {
@@ -328,11 +328,11 @@ namespace Priderex.MemoduxPlus.BL.Campus
 
             if (bOK)
             {
-                ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)(object)EmbeddedGUIControl).ActivateForwardButton(m_iActualPagenumber == m_iNumberOfPages, DataContainer.Instance.User.Sound);
+                ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)EmbeddedGUIControl).ActivateForwardButton(m_iActualPagenumber == m_iNumberOfPages, DataContainer.Instance.User.Sound);
             }
             else
             {
-                ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)(object)EmbeddedGUIControl).SetTranslationStatus(false, DataContainer.Instance.User.Sound);
+                ((Priderex.MemoduxPlus.GUI.Flash.Campus.ExerciseWordFormationControl)EmbeddedGUIControl).SetTranslationStatus(false, DataContainer.Instance.User.Sound);
             }
         }
 

@@ -353,7 +353,7 @@ namespace Priderex.MemoduxPlus.BL.Memobox
 
             // One of the remaining candidates is picked at random to display.
             int iRandomTranslation = Randomizer.Instance.Next(oRelevantTranslations.Count);
-            this.m_strGermanWordToDisplay = (String)oRelevantTranslations[iRandomTranslation];
+            this.m_strGermanWordToDisplay = oRelevantTranslations[iRandomTranslation];
             // German questions show a dash instead of a forms string.
             this.m_strFormsCave = "-";
 

@@ -274,7 +274,7 @@ namespace Priderex.MemoduxPlus.BL.Schola
 				// random the flection vocable
 				Int32 iVoc = Randomizer.Instance.Next(m_oFVForAllLGList.Count);
 				// Random pick from the pool. Its index iVoc is needed again for RemoveAt below.
-				FlectionVocable oVocTemp = (FlectionVocable)m_oFVForAllLGList[iVoc];
+				FlectionVocable oVocTemp = m_oFVForAllLGList[iVoc];
 				oCurrentVocable = oVocTemp;
 
 				// get pages with the grammarelements
@@ -298,7 +298,7 @@ namespace Priderex.MemoduxPlus.BL.Schola
 					// The drawn element and its vocable are appended to both history lists
 					// together, keeping their indices aligned.
 					Int32 iFE = Randomizer.Instance.Next(liFE.Count);
-					oCurrentElement = (FlectionElement)liFE[iFE];
+					oCurrentElement = liFE[iFE];
 					// Save the current flection vocable and the current element
 					m_oFEToLearnList.Add(oCurrentElement);
 					m_oFVToLearnList.Add(oCurrentVocable);
@@ -329,10 +329,10 @@ namespace Priderex.MemoduxPlus.BL.Schola
 			{
 				// Buffer phase. iVoc selects the same entry in m_oFVPuffer and m_oFEPuffer.
 				Int32 iVoc = Randomizer.Instance.Next(m_oFVPuffer.Count);
-				oCurrentVocable = (FlectionVocable)m_oFVPuffer[iVoc];
-				List<FlectionElement> liFE = (List<FlectionElement>)m_oFEPuffer[iVoc];
+				oCurrentVocable = m_oFVPuffer[iVoc];
+				List<FlectionElement> liFE = m_oFEPuffer[iVoc];
 				Int32 iFE = Randomizer.Instance.Next(liFE.Count);
-				oCurrentElement = ((FlectionElement)liFE[iFE]);
+				oCurrentElement = liFE[iFE];
 				// Save the current flection vocable and the current element
 				m_oFEToLearnList.Add(oCurrentElement);
 				m_oFVToLearnList.Add(oCurrentVocable);

@@ -220,7 +220,7 @@ namespace Priderex.MemoduxPlus.BL.Schola {
 
 			m_oTranslationsLaterList = new List<TranslationBean>();
 			foreach (TranslationBean oTranslation in m_oVocable.getLaterTranslations()) {
-				m_oTranslationsLaterList.Add((TranslationBean)oTranslation);
+				m_oTranslationsLaterList.Add(oTranslation);
 			}
 
 			m_iMaxCountOfVocable = m_oTranslationsList.Count;
@@ -463,7 +463,7 @@ namespace Priderex.MemoduxPlus.BL.Schola {
 				}
 
 				if (oSelectedTranslation == null) {
-					oSelectedTranslation = (TranslationBean)m_oTranslationsList[Randomizer.Instance.Next(m_oTranslationsList.Count)];
+					oSelectedTranslation = m_oTranslationsList[Randomizer.Instance.Next(m_oTranslationsList.Count)];
 				}
 
 				m_oTranslationsList.Remove(oSelectedTranslation);

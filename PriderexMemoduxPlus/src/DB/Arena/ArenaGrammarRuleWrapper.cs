@@ -37,9 +37,7 @@ namespace Priderex.MemoduxPlus.DB.Arena {
             if ((this.m_iMaxLessonNumber >= oFlection.Lessonnumber && (oFlection.Lessonnumber > 0 || m_strWCName.Equals("Pronomina"))) && !oFlection.Formcode.Equals("Nom. Sg. Gerund")) {
                 blRuleGuessEnabled=true;
             }
-            ArenaFlectionElement oFlectionElement = new ArenaFlectionElement(oFlection, blRuleGuessEnabled);
-            
-            return oFlectionElement;
+            return new ArenaFlectionElement(oFlection, blRuleGuessEnabled);
             
         }
 

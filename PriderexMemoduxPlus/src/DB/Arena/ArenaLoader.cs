@@ -76,11 +76,10 @@ namespace Priderex.MemoduxPlus.DB.Arena
                         filter.Add(predSeries); //Seriesnfilter
 
                         //Relation vom choice zum wordclass -> Überführung des String in die Zahl
-                        LessonType wcOwn = eWordClass;
                         // The default branch is reached only by a cast value outside 0 to 3, such
                         // as (LessonType)7; it logs the value and returns an empty list without
                         // querying.
-                        switch (wcOwn)
+                        switch (eWordClass)
                         {
                                 case LessonType.SUBSTANTIV:
                                         filter.Add(WordclassFields.Name == "Substantiv");
@@ -140,8 +139,7 @@ namespace Priderex.MemoduxPlus.DB.Arena
                         string wordForm = "";
                         string nextWordForm = "";
 
-                        LessonType wcOwn = eWordClass;
-                        switch (wcOwn)
+                        switch (eWordClass)
                         {
                                 case LessonType.SUBSTANTIV:
                                         wordClass = "Substantiv";

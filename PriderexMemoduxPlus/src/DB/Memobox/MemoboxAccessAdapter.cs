@@ -136,11 +136,9 @@ namespace Priderex.MemoduxPlus.DB.Memobox
         public static int getCount(UserBean oUser) {
             VwMemoboxCountCollection col = new VwMemoboxCountCollection();
             PredicateExpression pe = new PredicateExpression(VwMemoboxCountFields.Userid == oUser.getId());
-            RelationCollection relations = new RelationCollection();
             // Counts the user's rows in the count view by their Vocableid field; this is the
             // figure isMemoboxFull compares with the limit.
-            int erg = (int)col.GetScalar(VwMemoboxCountFieldIndex.Vocableid, null, AggregateFunction.Count, pe);
-            return erg;
+            return (int)col.GetScalar(VwMemoboxCountFieldIndex.Vocableid, null, AggregateFunction.Count, pe);
         }
 
         /// <summary>

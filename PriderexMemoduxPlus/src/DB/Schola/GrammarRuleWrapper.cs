@@ -123,9 +123,7 @@ namespace Priderex.MemoduxPlus.DB.Schola
 
             // The element is always returned with both flags, including for forms from lessons
             // beyond the selection.
-            FlectionElement oFlectionElement = new FlectionElement(oFlection, bPrimary, bShowAsResult);
-
-            return oFlectionElement;
+            return new FlectionElement(oFlection, bPrimary, bShowAsResult);
         }
         #endregion
 

@@ -198,8 +198,7 @@ namespace Priderex.MemoduxPlus.GUI.CSharp {
             try {
                 Thread.BeginCriticalRegion();
                 CloseDlg = true;
-                bool fulscreenEnabled = MainFrame.Instance.IsFullScreenEnabled;
-                MainFrame.Instance.TopMost = fulscreenEnabled;
+                MainFrame.Instance.TopMost = MainFrame.Instance.IsFullScreenEnabled;
                 Thread.EndCriticalRegion();
 
             } catch (Exception e) {
