@@ -117,7 +117,7 @@ namespace Priderex.MemoduxPlus
                               MessageBoxIcon.Error);
 
 
-            bool intCancel = true;
+            bool bCloseDlg = true;
 
             try
             {
@@ -142,7 +142,7 @@ namespace Priderex.MemoduxPlus
 
                 // Closes the current content form and then loads the main navigation, so after an
                 // error the user lands back on the start screen.
-                MainFrame.Instance.CurrentContentForm.ExternalContentClose(true, out intCancel, true);
+                MainFrame.Instance.CurrentContentForm.ExternalContentClose(true, out bCloseDlg, true);
                 MainFrame.Instance.SetLayout(new MainNavigationForm(), true);
             }
             catch (Exception exc)

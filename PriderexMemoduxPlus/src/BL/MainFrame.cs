@@ -789,15 +789,15 @@ namespace Priderex.MemoduxPlus.BL
         /// Verwendung, die die Methode will
         /// </summary>
         /// <param name="oContentContainer"></param>
-        /// <param name="bNavigateBack"></param>
-        public void SetLayout(ContentForm oContentContainer, bool bNavigateBack)
+        /// <param name="bAddHistoryEntry"></param>
+        public void SetLayout(ContentForm oContentContainer, bool bAddHistoryEntry)
         {
             if (oContentContainer != null)
             {
 
-                // When bNavigateBack is true, the type name of the page being left is recorded in
+                // When bAddHistoryEntry is true, the type name of the page being left is recorded in
                 // the navigation history before the switch.
-                if (bNavigateBack)
+                if (bAddHistoryEntry)
                 {
                     NavigationHistory.Instance.AddHistoryEntry(m_oCurrentContentForm.GetType().FullName);
                 }

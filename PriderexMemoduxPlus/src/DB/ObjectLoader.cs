@@ -368,8 +368,8 @@ namespace Priderex.MemoduxPlus.DB
             DataTable dataTable = StoredProcedureCallerClasses.RetrievalProcedures.ProcScopeforlesson(iLesson, Thingfield.s_iTYPE, strSeriesCode);
             foreach(DataRow oRow in dataTable.Rows)
             {
-                Thingfield oWordfamily = new Thingfield((string)oRow["Name"], (int)oRow["ID"]);
-                workVocableExtension.Add(oWordfamily);
+                Thingfield oThingfield = new Thingfield((string)oRow["Name"], (int)oRow["ID"]);
+                workVocableExtension.Add(oThingfield);
             }
             workVocableExtension.Sort();
 			return workVocableExtension;            
@@ -986,14 +986,14 @@ namespace Priderex.MemoduxPlus.DB
             }
             // One wrapper, built from the selection and series, is shared by every FlectionVocable
             // created below.
-            GrammarRuleWrapper oGRWrpapper = new GrammarRuleWrapper(oLGWrapper, strSeriesCode);
+            GrammarRuleWrapper oGRWrapper = new GrammarRuleWrapper(oLGWrapper, strSeriesCode);
             //build only unique vocables 
             List<FlectionVocable> oFlectionVocableCollection = new System.Collections.Generic.List<FlectionVocable>();
             // Each fetched vocable becomes a FlectionVocable in fetch order; this first pass adds
             // no duplicate check.
             foreach(VocableEntity oEntity in oVocableCollection)
             {
-                    FlectionVocable oFlectionVocable = new FlectionVocable(oGRWrpapper, oEntity);
+                    FlectionVocable oFlectionVocable = new FlectionVocable(oGRWrapper, oEntity);
                     oFlectionVocableCollection.Add(oFlectionVocable);
             }
             
@@ -1058,7 +1058,7 @@ namespace Priderex.MemoduxPlus.DB
             
                     foreach(VocableEntity oEntity in oVocableCollection)
                     {
-                        FlectionVocable oFlectionVocable = new FlectionVocable(oGRWrpapper, oEntity);
+                        FlectionVocable oFlectionVocable = new FlectionVocable(oGRWrapper, oEntity);
                         // Contains uses FlectionVocable's equality, so only vocables that compare
                         // unequal to those already collected are appended.
                         if(! oFlectionVocableCollection.Contains(oFlectionVocable))
@@ -1584,10 +1584,10 @@ namespace Priderex.MemoduxPlus.DB
         /// its attributes is taught after iMaxLesson; those values are left out. If nothing is
         /// hidden, the result is "".
         /// </summary>
-        public static string getFlectionFormString(int oWCId, int iFormId, string strSeriesCode, int iMaxLesson)
+        public static string getFlectionFormString(int iWCId, int iFormId, string strSeriesCode, int iMaxLesson)
         {	
             List<VwScholaFormvalueSortEntity> oShortNameList = new List<VwScholaFormvalueSortEntity>();//for returns
-            List<FormattributelessonEntity> oWCFALCollection = loadFormAttributeLesson(strSeriesCode, iMaxLesson, oWCId);
+            List<FormattributelessonEntity> oWCFALCollection = loadFormAttributeLesson(strSeriesCode, iMaxLesson, iWCId);
 
             // No attribute of this word class is taught later, so nothing would be left out and
             // the result is empty.

@@ -99,7 +99,7 @@ namespace Priderex.MemoduxPlus.BL.Arena
 		/// </summary>
 		private System.Collections.IList m_oWrongVocableList = new System.Collections.ArrayList();
 		/// <summary>
-		/// Word-class pools used only as sources of distractors; getCateroyList tops them up to 16
+		/// Word-class pools used only as sources of distractors; getCategoryList tops them up to 16
 		/// entries in place when a question needs one.
 		/// </summary>
 		private System.Collections.IList m_oVerbList = new System.Collections.ArrayList();
@@ -359,7 +359,7 @@ namespace Priderex.MemoduxPlus.BL.Arena
 		/// series; a non-empty misc pool under 16 is merged with the topped-up adverb pool instead,
 		/// and an empty one is returned empty.
 		/// </summary>
-		private IList getCateroyList( ArenaVocableBean oVocable)
+		private IList getCategoryList( ArenaVocableBean oVocable)
 		{
 			if (oVocable.getWordClass().Contains(ArenaVocableBean.ADJEKTIV))
 			{	
@@ -437,29 +437,29 @@ namespace Priderex.MemoduxPlus.BL.Arena
 			m_strQuestion = oVocable.getWord();
 			
 			// erhalte dsn
-			System.Collections.Generic.List<string> m_aAllGermanWordsOfVocable = oVocable.getAllGermanWords();
+			System.Collections.Generic.List<string> aAllGermanWordsOfVocable = oVocable.getAllGermanWords();
 			//holen der falschen Vokabeln//
 			
 			bool bSame = false;
 			m_iRightAnswer = Randomizer.Instance.Next(4);			
-			m_aAnswers[m_iRightAnswer] =  m_aAllGermanWordsOfVocable[Randomizer.Instance.Next(m_aAllGermanWordsOfVocable.Count)];
+			m_aAnswers[m_iRightAnswer] =  aAllGermanWordsOfVocable[Randomizer.Instance.Next(aAllGermanWordsOfVocable.Count)];
 			//generieren von falschen Antworten//
-			System.Collections.Generic.List<string> m_oNotCorrect = null;
-			System.Collections.Generic.List<string> m_oTempNotCorrect = new System.Collections.Generic.List<string>();
-			System.Collections.Generic.List<ArenaVocableBean> m_oSeenVocables = new System.Collections.Generic.List<ArenaVocableBean>();
-			m_oSeenVocables.Add(oVocable);
-			System.Collections.Generic.List<string> m_oAllSeenAnswers = new System.Collections.Generic.List<string>();
-			m_oAllSeenAnswers.Add(m_aAnswers[m_iRightAnswer]);
-			System.Collections.IList m_oActualCategory = getCateroyList((ArenaVocableBean)m_oRandomizeVocabels[m_iCounter]);
+			System.Collections.Generic.List<string> oNotCorrect = null;
+			System.Collections.Generic.List<string> oTempNotCorrect = new System.Collections.Generic.List<string>();
+			System.Collections.Generic.List<ArenaVocableBean> oSeenVocables = new System.Collections.Generic.List<ArenaVocableBean>();
+			oSeenVocables.Add(oVocable);
+			System.Collections.Generic.List<string> oAllSeenAnswers = new System.Collections.Generic.List<string>();
+			oAllSeenAnswers.Add(m_aAnswers[m_iRightAnswer]);
+			System.Collections.IList oActualCategory = getCategoryList((ArenaVocableBean)m_oRandomizeVocabels[m_iCounter]);
 			for (int iCounter = 0; iCounter< 4; iCounter++)
 			{
-				m_oActualCategory = CollectionServices.RandomizeIList(m_oActualCategory);
+				oActualCategory = CollectionServices.RandomizeIList(oActualCategory);
 
 				if (iCounter != m_iRightAnswer )
 				{
 					ArenaVocableBean oVocable2 = null;
-					m_oNotCorrect = null;
-					m_oTempNotCorrect.Clear();
+					oNotCorrect = null;
+					oTempNotCorrect.Clear();
 					do 
 					{
 						// erhalte Zufallslatein.
@@ -474,22 +474,22 @@ namespace Priderex.MemoduxPlus.BL.Arena
 						if (bSame)
 						{
 							// erhalte falsche Antwortmöglichkeiten.
-							m_oNotCorrect = oVocable2.getAllGermanWords();		
-							foreach (string sTest in m_oNotCorrect)
+							oNotCorrect = oVocable2.getAllGermanWords();		
+							foreach (string sTest in oNotCorrect)
 							{
 								// entferne falsche Worte die schon als Antwort gegeben wurden//
-								if (!m_aAllGermanWordsOfVocable.Contains(sTest) && !m_oAllSeenAnswers.Contains(sTest)) m_oTempNotCorrect.Add(sTest);
+								if (!aAllGermanWordsOfVocable.Contains(sTest) && !oAllSeenAnswers.Contains(sTest)) oTempNotCorrect.Add(sTest);
 							}
 							// A candidate whose words are all excluded is rejected like an already
 							// used one, and the rotation moves on to the next vocable.
-							if (m_oTempNotCorrect.Count == 0) bSame = false; // Keine Vokabel mehr vorhanden.
+							if (oTempNotCorrect.Count == 0) bSame = false; // Keine Vokabel mehr vorhanden.
                         }
 				
 					} while (!bSame);
 					// erhalte zufälliges Wort der falschen
-					if (m_oTempNotCorrect != null) m_aAnswers[iCounter] = m_oTempNotCorrect[Randomizer.Instance.Next(m_oTempNotCorrect.Count)] ;
-					m_oAllSeenAnswers.Add(m_aAnswers[iCounter]);
-					m_oSeenVocables.Add((ArenaVocableBean)oVocable2);
+					if (oTempNotCorrect != null) m_aAnswers[iCounter] = oTempNotCorrect[Randomizer.Instance.Next(oTempNotCorrect.Count)] ;
+					oAllSeenAnswers.Add(m_aAnswers[iCounter]);
+					oSeenVocables.Add((ArenaVocableBean)oVocable2);
 				}
 			}
 			// Converts the 0..3 slot index to the 1..4 number the control sends back.
@@ -508,15 +508,15 @@ namespace Priderex.MemoduxPlus.BL.Arena
 			//hole Vokabel//
 			ArenaVocableBean oVocable =  ((ArenaVocableBean)m_oRandomizeVocabels[m_iCounter]);
 			// erhalte dsn
-			System.Collections.Generic.List<string> m_aAllGermanWordsOfVocable = oVocable.getAllGermanWords();
+			System.Collections.Generic.List<string> aAllGermanWordsOfVocable = oVocable.getAllGermanWords();
 			bool bSame = false;
 			m_iRightAnswer = Randomizer.Instance.Next(4);			
-			m_strQuestion = m_aAllGermanWordsOfVocable[Randomizer.Instance.Next(m_aAllGermanWordsOfVocable.Count)];
+			m_strQuestion = aAllGermanWordsOfVocable[Randomizer.Instance.Next(aAllGermanWordsOfVocable.Count)];
 			m_aAnswers[m_iRightAnswer] =  oVocable.getWord();
 			//generieren von falschen Antworten//
-			System.Collections.Generic.List<ArenaVocableBean> m_oSeenVocables = new System.Collections.Generic.List<ArenaVocableBean>();
-			m_oSeenVocables.Add(oVocable);
-			System.Collections.IList m_oActualCategory = getCateroyList(oVocable);
+			System.Collections.Generic.List<ArenaVocableBean> oSeenVocables = new System.Collections.Generic.List<ArenaVocableBean>();
+			oSeenVocables.Add(oVocable);
+			System.Collections.IList oActualCategory = getCategoryList(oVocable);
 			for (int iCounter = 0; iCounter< 4; iCounter++)
 			{
 				if (iCounter != m_iRightAnswer )
@@ -526,8 +526,8 @@ namespace Priderex.MemoduxPlus.BL.Arena
 					{
 						bSame = true;
 						// erhalte Zufallsvokabel.
-						oVocable2 =  ((ArenaVocableBean)m_oActualCategory[Randomizer.Instance.Next(m_oActualCategory.Count)]);
-						if (m_oSeenVocables.Contains(oVocable2) || oVocable2.getAllGermanWords().Contains(m_strQuestion) || oVocable2.getWord().Equals(oVocable.getWord()))
+						oVocable2 =  ((ArenaVocableBean)oActualCategory[Randomizer.Instance.Next(oActualCategory.Count)]);
+						if (oSeenVocables.Contains(oVocable2) || oVocable2.getAllGermanWords().Contains(m_strQuestion) || oVocable2.getWord().Equals(oVocable.getWord()))
 						{
 							bSame = false;
 						}
@@ -537,7 +537,7 @@ namespace Priderex.MemoduxPlus.BL.Arena
 						}
 					} while (!bSame);
 					m_aAnswers[iCounter] = oVocable2.getWord();
-					m_oSeenVocables.Add(oVocable2);
+					oSeenVocables.Add(oVocable2);
 				}
 			}
 			// Same 0..3 to 1..4 shift as in GenerateLatinQuestion.
@@ -559,13 +559,13 @@ namespace Priderex.MemoduxPlus.BL.Arena
 		private void CloseLesson(bool bShowAnalysePage)
 		{
 			m_bLessonClosed = true;
-			int m_iCountWrongAnsers =  m_oWrongVocableList.Count;
+			int iCountWrongAnswers =  m_oWrongVocableList.Count;
 
 			// Unworked questions exist when fewer answers than questions were given; they are
 			// added from the question on screen (index m_iCounter - 1), or from the next one when
 			// it is already answered, to the end, automatically after a timeout and otherwise
 			// only if the user agrees.
-			if (m_iCounter <= m_iMaxQuestionCounter && (m_iCounterRightAnswers + m_iCountWrongAnsers) < m_iMaxQuestionCounter )
+			if (m_iCounter <= m_iMaxQuestionCounter && (m_iCounterRightAnswers + iCountWrongAnswers) < m_iMaxQuestionCounter )
 			{
 				if (m_bTimeOut || 
 					(MDMessageBox.Show(this, "Sollen die nicht bearbeiteten Vokabeln in die Memobox übernommen werden?", "Vokabeln in Memobox übernehmen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question)== DialogResult.Yes))
@@ -582,7 +582,7 @@ namespace Priderex.MemoduxPlus.BL.Arena
 			storeWrongVocables();
 			// The remainder not answered at all, taken before the unworked vocables were added: 20
 			// questions with 12 right and 3 wrong give 5.
-			int iCounterWrongAnswers =  m_iMaxQuestionCounter -  m_iCounterRightAnswers - m_iCountWrongAnsers;
+			int iCounterWrongAnswers =  m_iMaxQuestionCounter -  m_iCounterRightAnswers - iCountWrongAnswers;
 			#region GUI
 			m_oSetElapsedTimeTimer.Stop();
 			m_oGenerateNewQuestionTimer.Stop();
@@ -606,7 +606,7 @@ namespace Priderex.MemoduxPlus.BL.Arena
                     }
                 }
                 HighscoreBean h = new HighscoreBean(ActualUser.getUserName(), strActualLectionnumbers, HighscoreBean.ExcerciseType.ONEFROMFOUR_EXERCISE,
-                    System.DateTime.Now, m_iCounterRightAnswers, m_iCountWrongAnsers, iCounterWrongAnswers, m_iElapsedSecounds);
+                    System.DateTime.Now, m_iCounterRightAnswers, iCountWrongAnswers, iCounterWrongAnswers, m_iElapsedSecounds);
                 // After saving, the stored list is sorted by HighscoreBean's own ordering and
                 // every entry after the tenth is deleted, keeping a top ten.
                 h.save();
@@ -618,7 +618,7 @@ namespace Priderex.MemoduxPlus.BL.Arena
                     hlist.RemoveAt(10);
                 }
                 // Fill Analysispanel
-                ContentForm oContentForm = (ContentForm)ObjectFactory.GetObject("Arena.ArenaAnalysisWithTimeForm", m_iCounterRightAnswers, m_iCountWrongAnsers, iCounterWrongAnswers, Formatter.ConvertSecToMMSS(m_iTotalTimeSecounds), Formatter.ConvertSecToMMSS(m_iElapsedSecounds), "- Eins aus Vier -");
+                ContentForm oContentForm = (ContentForm)ObjectFactory.GetObject("Arena.ArenaAnalysisWithTimeForm", m_iCounterRightAnswers, iCountWrongAnswers, iCounterWrongAnswers, Formatter.ConvertSecToMMSS(m_iTotalTimeSecounds), Formatter.ConvertSecToMMSS(m_iElapsedSecounds), "- Eins aus Vier -");
                 // Set Analysispanel
                 if (hlist.Contains(h))
                 {

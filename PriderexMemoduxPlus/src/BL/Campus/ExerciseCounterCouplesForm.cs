@@ -66,18 +66,18 @@ namespace Priderex.MemoduxPlus.BL.Campus
 			// number is what the loader receives.
 			DataContainer.Instance.SelectedLectionnumbers.Sort();   
 
-			List < List < CounterCouplesVocableBean>> m_oResultList=CounterCouplesLoader.loadExerciseVocables(this.m_eLessionType, m_strExerciseValue_A, m_strExerciseValue_B, DataContainer.Instance.SelectedLectionnumbers[DataContainer.Instance.SelectedLectionnumbers.Count - 1], ResourcesLocations.GetSeriesCode());          
+			List < List < CounterCouplesVocableBean>> oResultList=CounterCouplesLoader.loadExerciseVocables(this.m_eLessionType, m_strExerciseValue_A, m_strExerciseValue_B, DataContainer.Instance.SelectedLectionnumbers[DataContainer.Instance.SelectedLectionnumbers.Count - 1], ResourcesLocations.GetSeriesCode());          
 			m_bIsBoth = CounterCouplesLoader.isBoth(this.m_eLessionType, m_strExerciseValue_A, m_strExerciseValue_B);			
             
 			// Listen mergen
-			List<CounterCouplesVocableBean> m_oMergedList = new List<CounterCouplesVocableBean>();
+			List<CounterCouplesVocableBean> oMergedList = new List<CounterCouplesVocableBean>();
 			// The loader's first two result lists are merged, so forms of both values are mixed
 			// before shuffling.
-			m_oMergedList.AddRange(m_oResultList[0]);
-			m_oMergedList.AddRange(m_oResultList[1]);
+			oMergedList.AddRange(oResultList[0]);
+			oMergedList.AddRange(oResultList[1]);
             
 			// Liste zufällig anordnen
-			m_oAllVocableList = CollectionServices.RandomizeList(m_oMergedList);
+			m_oAllVocableList = CollectionServices.RandomizeList(oMergedList);
    
 			// The page number must be set before DisplayVocNumber runs, and the shuffled list must
 			// exist before GenerateNewWord reads index 0.
@@ -130,15 +130,15 @@ namespace Priderex.MemoduxPlus.BL.Campus
 			// Vocables with no flections are removed from the list for good. A vocable that yields
 			// a form is moved to the end so the list rotates, e.g. [v1, v2, v3] becomes [v2, v3,
 			// v1] and v1 can come up again.
-			CounterCouplesVocableBean m_oVocableBean=m_oAllVocableList[0];
+			CounterCouplesVocableBean oVocableBean=m_oAllVocableList[0];
             
 			//Liste der Flexionen randomisieren
-			List<CounterCouplesFlectionBean> m_oFlectionList = CollectionServices.RandomizeList(m_oVocableBean.getFlections());
-			while (m_oFlectionList.Count == 0)
+			List<CounterCouplesFlectionBean> oFlectionList = CollectionServices.RandomizeList(oVocableBean.getFlections());
+			while (oFlectionList.Count == 0)
 			{
 				m_oAllVocableList.RemoveAt(0);
-				m_oVocableBean = m_oAllVocableList[0];
-				m_oFlectionList = CollectionServices.RandomizeList(m_oVocableBean.getFlections());
+				oVocableBean = m_oAllVocableList[0];
+				oFlectionList = CollectionServices.RandomizeList(oVocableBean.getFlections());
 			}
 			// The new form is appended, yet index 0 is displayed. The new form is shown only when
 			// m_oDragFlections was empty before this Add; otherwise a form put back by
@@ -147,11 +147,11 @@ namespace Priderex.MemoduxPlus.BL.Campus
 			//Flextion des Vokabelpaars an den Beamer Control übergeben
 			((ExerciseCounterCouplesControl)EmbeddedGUIControl).DisplayWord(m_oDragFlections[0].Flection);
 			//Vokabel aus der Vokabelliste löschen
-			m_oFlectionList.RemoveAt(0);
+			oFlectionList.RemoveAt(0);
 			//Vokabel von der Liste aller Vokabeln löschen
 			m_oAllVocableList.RemoveAt(0);
 			//Vokabel wieder ans Ende der Vokabelliste hängen, damit sie evtl. später noch einmal verwendet wird.
-			m_oAllVocableList.Add(m_oVocableBean);
+			m_oAllVocableList.Add(oVocableBean);
             
 		}   
 

@@ -168,7 +168,7 @@ namespace Priderex.MemoduxPlus.BL.Campus
             string strWord1 = "";
             string strWord2 = "";
             string strTranslation = "";
-            bool bLaw = false;
+            bool bDisplaySolution = false;
             bool bOK = false;
 
             // The loop runs while page - 1 is a valid index and stops at the first vocable that
@@ -257,11 +257,11 @@ namespace Priderex.MemoduxPlus.BL.Campus
                 // through the loop.
                 if (m_strSessiontype == "Wordmeaning")
                 {
-                    bLaw = true;
+                    bDisplaySolution = true;
                 }
                 else
                 {
-                    bLaw = false;
+                    bDisplaySolution = false;
                 }
 
                 // An unusable vocable is skipped by advancing the page; the loop ends once the

@@ -105,22 +105,22 @@ namespace Priderex.MemoduxPlus.BL.Ludus
             // qualify.
             m_oAllVocableList = CollectionServices.RandomizeIList(allVocables);
 
-            List<List<string>> m_oListLONG = new List<List<string>>();
+            List<List<string>> oListLONG = new List<List<string>>();
 
-            List<string> m_oListSmall = new List<string>();
+            List<string> oListSmall = new List<string>();
 
             for (int i = 0; i < m_oAllVocableList.Count; i++)
             {
                 // One shuffled translation list per vocable, in the same order as
                 // m_oAllVocableList, so index i names the same vocable in both lists.
-                m_oListLONG.Add(CollectionServices.RandomizeList(((VocableBean)m_oAllVocableList[i]).getRelevantTranslationsUptoSelectedLesson()));
+                oListLONG.Add(CollectionServices.RandomizeList(((VocableBean)m_oAllVocableList[i]).getRelevantTranslationsUptoSelectedLesson()));
             }
 
             List<string> filteredListString = new List<string>();
             // Walks the vocables until ten have a usable translation. Vocables without one are
             // skipped, so fewer pairs result when too few qualify, and no cards at all when the
             // loader returns no vocables.
-            for (int i = 0; (i < m_oListLONG.Count) && (filteredListString.Count < iCardsToShow); i++)
+            for (int i = 0; (i < oListLONG.Count) && (filteredListString.Count < iCardsToShow); i++)
             {
                 string wordTranslation = "";
                 
@@ -129,13 +129,13 @@ namespace Priderex.MemoduxPlus.BL.Ludus
                 // one that no other vocable's list contains. Example: if A has house and home and
                 // B has only home, A keeps house, and B is skipped because its only translation is
                 // shared.
-                for (int j = 0; (j < m_oListLONG[i].Count) && (transIsUnique == false); j++)
+                for (int j = 0; (j < oListLONG[i].Count) && (transIsUnique == false); j++)
                 {
-                    wordTranslation = m_oListLONG[i][j];
+                    wordTranslation = oListLONG[i][j];
                     bool uniqueFound = false;
-                    for (int k = 0; (k < m_oListLONG.Count) && (uniqueFound == false); k++)
+                    for (int k = 0; (k < oListLONG.Count) && (uniqueFound == false); k++)
                     {
-                        if ((i != k) && (m_oListLONG[k].Contains(wordTranslation)))
+                        if ((i != k) && (oListLONG[k].Contains(wordTranslation)))
                         {
                             uniqueFound = true;
                             wordTranslation = "";
@@ -147,28 +147,28 @@ namespace Priderex.MemoduxPlus.BL.Ludus
                 }
 
                 // Word and translation are always added together, so filteredListString and
-                // m_oListSmall keep equal length and matching indices.
+                // oListSmall keep equal length and matching indices.
                 if (transIsUnique) 
                 {
                     filteredListString.Add(wordTranslation);
-                    m_oListSmall.Add(((VocableBean)m_oAllVocableList[i]).getWord());
+                    oListSmall.Add(((VocableBean)m_oAllVocableList[i]).getWord());
                 }
             }
 
 
-            List<KeyValuePair<string, int>> m_oListCards = new List<KeyValuePair<string, int>>();
+            List<KeyValuePair<string, int>> oListCards = new List<KeyValuePair<string, int>>();
 
             for (int i = 0; (i < iCardsToShow) && (i < filteredListString.Count); ++i)
             {
                 // Both cards of a pair get the same Value i, which TurnBackCards compares. The
                 // text is trimmed before it reaches the card.
-                m_oListCards.Add(new KeyValuePair<string, int>(filteredListString[i].Trim(), i));
-                m_oListCards.Add(new KeyValuePair<string, int>(m_oListSmall[i].Trim(), i));
+                oListCards.Add(new KeyValuePair<string, int>(filteredListString[i].Trim(), i));
+                oListCards.Add(new KeyValuePair<string, int>(oListSmall[i].Trim(), i));
             }
             
             // The shuffle fixes the layout: the position in this list is the card number used by
             // the movie's click events and by TurnToFront.
-            m_oAllSolutions = CollectionServices.RandomizeList(m_oListCards);
+            m_oAllSolutions = CollectionServices.RandomizeList(oListCards);
             ( EmbeddedGUIControl as ExerciseMemoryControl ).GenerateCards(m_oAllSolutions.Count, 4);
         }
         #endregion

@@ -627,7 +627,7 @@ namespace Priderex.MemoduxPlus.BL.Ludus
             // After the loop, iLast equals the number of marks, so this repeats the start
             // computation for the word running to the last letter; iLast is 0 only when there are
             // no marks, and then the whole line is checked as one word.
-            bool iLastBAdditionalStart = false;
+            bool bLastAdditionalStart = false;
             if (iLast == 0)
             {
                 iLastUntilEnd = 0;
@@ -636,17 +636,17 @@ namespace Priderex.MemoduxPlus.BL.Ludus
                 if (m_oUserSeperatorList[iLast - 1] - 1 == m_oUserSeperatorList[iLast - 2])
                 {
                     iLastUntilEnd = m_oUserSeperatorList[iLast - 2];
-                    iLastBAdditionalStart = true;
+                    bLastAdditionalStart = true;
                 }
                 else
                 {
                     iLastUntilEnd = m_oUserSeperatorList[iLast - 1];
-                    iLastBAdditionalStart = false;
+                    bLastAdditionalStart = false;
                 }
             else
             {
                 iLastUntilEnd = m_oUserSeperatorList[iLast - 1];
-                iLastBAdditionalStart = false;
+                bLastAdditionalStart = false;
             }
 
             //NOTE: Search last word until end
@@ -656,7 +656,7 @@ namespace Priderex.MemoduxPlus.BL.Ludus
             if (!bIsUserWordValidUntilEnd)
             {
                 //WORKAROUND (Remove last separator if it's wrong)
-                if (iLastBAdditionalStart && SearchUserWord(iLastUntilEnd + 1, (m_oCharacterList.Count - 1)))
+                if (bLastAdditionalStart && SearchUserWord(iLastUntilEnd + 1, (m_oCharacterList.Count - 1)))
                     oCorrectedSeperatorList.Remove(iLastUntilEnd);
                 else//NOTE: no additional separator, find first wrong sep and remove others
                 {

@@ -278,14 +278,14 @@ namespace Priderex.MemoduxPlus.BL.Memobox
             this.m_strFormsCave = m_oVocable.getFormenCaveString(); 
             // The foreign words list needs at least four entries, because GetRange(0, 2) and
             // GetRange(2, 2) throw on a shorter list.
-            List<String> m_oForeignWordsList = new List<String>(this.m_oVocable.getForeignWords());
+            List<String> oForeignWordsList = new List<String>(this.m_oVocable.getForeignWords());
 
-            this.m_strForeignWords1 = CollectionServices.CreateFormattedString(m_oForeignWordsList.GetRange(0, 2).ToArray(), "",true);
-            this.m_strForeignWords2 = CollectionServices.CreateFormattedString(m_oForeignWordsList.GetRange(2, 2).ToArray(), "",true);
+            this.m_strForeignWords1 = CollectionServices.CreateFormattedString(oForeignWordsList.GetRange(0, 2).ToArray(), "",true);
+            this.m_strForeignWords2 = CollectionServices.CreateFormattedString(oForeignWordsList.GetRange(2, 2).ToArray(), "",true);
 
             MemoboxTestingControl oMemoboxTestingControl = (MemoboxTestingControl)EmbeddedGUIControl;
             // Help is enabled only when there is something to show; see HasVocableHelp.
-            oMemoboxTestingControl.EnableHelp(this.HasVocableHelp(m_oForeignWordsList, this.m_oJunkturList.ToArray()));
+            oMemoboxTestingControl.EnableHelp(this.HasVocableHelp(oForeignWordsList, this.m_oJunkturList.ToArray()));
 
         }
 
@@ -371,13 +371,13 @@ namespace Priderex.MemoduxPlus.BL.Memobox
             this.m_iMaxCountOfVocable = 1;
 
 
-            List<String> m_oForeignWordsList = new List<string>(this.m_oVocable.getForeignWords());
-            this.m_strForeignWords1 = CollectionServices.CreateFormattedString(m_oForeignWordsList.GetRange(0, 2).ToArray(), "", true);
-            this.m_strForeignWords2 = CollectionServices.CreateFormattedString(m_oForeignWordsList.GetRange(2, 2).ToArray(), "", true);
+            List<String> oForeignWordsList = new List<string>(this.m_oVocable.getForeignWords());
+            this.m_strForeignWords1 = CollectionServices.CreateFormattedString(oForeignWordsList.GetRange(0, 2).ToArray(), "", true);
+            this.m_strForeignWords2 = CollectionServices.CreateFormattedString(oForeignWordsList.GetRange(2, 2).ToArray(), "", true);
 
             MemoboxTestingControl oMemoboxTestingControl =
     (MemoboxTestingControl)EmbeddedGUIControl;
-            oMemoboxTestingControl.EnableHelp(this.HasVocableHelp(m_oForeignWordsList, this.m_oJunkturList.ToArray()));
+            oMemoboxTestingControl.EnableHelp(this.HasVocableHelp(oForeignWordsList, this.m_oJunkturList.ToArray()));
         }
 
         /// <summary>
@@ -504,11 +504,11 @@ namespace Priderex.MemoduxPlus.BL.Memobox
             this.m_oShowVocableTimer.Start();
         }
 
-        private void OpenAnalysisPage(string strAnalysisForm, int iCorrectAnswers, int iWrongAnswers, int iNotArranged, int oWrongVocableListCount)
+        private void OpenAnalysisPage(string strAnalysisForm, int iCorrectAnswers, int iWrongAnswers, int iNotArranged, int iWrongVocableListCount)
         {
             // The results form is created by name through ObjectFactory with the four counts as
             // constructor arguments, and replaces this form in the main frame.
-            MainFrame.Instance.SetLayout(ObjectFactory.GetObject(strAnalysisForm, new object[] { iCorrectAnswers, iWrongAnswers, iNotArranged, oWrongVocableListCount }), false);
+            MainFrame.Instance.SetLayout(ObjectFactory.GetObject(strAnalysisForm, new object[] { iCorrectAnswers, iWrongAnswers, iNotArranged, iWrongVocableListCount }), false);
         }
 
         private void CloseLesson(string strAnalysisForm, bool bShowAnalysePage)

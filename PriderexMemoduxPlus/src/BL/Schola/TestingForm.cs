@@ -372,8 +372,8 @@ namespace Priderex.MemoduxPlus.BL.Schola {
 		}
 
 		/// <summary>Opens the Page with the Analysis of the Exercise</summary>
-		private void OpenAnalysisPage(string strAnalysisForm, int iCorrectAnswers, int iWrongAnswers, int iNotArranged, int oWrongVocableListCount) {
-			MainFrame.Instance.SetLayout(ObjectFactory.GetObject(strAnalysisForm, iCorrectAnswers, iWrongAnswers, iNotArranged, oWrongVocableListCount), false);
+		private void OpenAnalysisPage(string strAnalysisForm, int iCorrectAnswers, int iWrongAnswers, int iNotArranged, int iWrongVocableListCount) {
+			MainFrame.Instance.SetLayout(ObjectFactory.GetObject(strAnalysisForm, iCorrectAnswers, iWrongAnswers, iNotArranged, iWrongVocableListCount), false);
 		}
 
 		private void CloseLesson(string strAnalysisForm, bool bShowAnalysePage) {

@@ -78,15 +78,15 @@ namespace Priderex.MemoduxPlus.GUI.Flash.Campus
         /// fill the current selection with the entries of the given list;
         /// if list is empty, current selection will be deleted
         /// </summary>
-        /// <param name="oSelectionLis">List containing selection</param>
-        public void FillSelectionList(List<string> oSelectionLis)
+        /// <param name="oSelectionList">List containing selection</param>
+        public void FillSelectionList(List<string> oSelectionList)
         {
             string strMessage = "FillSelectionList";
             CSharp2FlashParam[] oParamList = new CSharp2FlashParam[1];
             // The whole list becomes one STRING parameter holding an array and is sent with
             // SendComplexFlashCall, unlike the single-string setters below. An empty list sends an
             // empty array, and a null list throws at ToArray.
-            oParamList[0] = new CSharp2FlashParam(CSharp2FlashParam.ParamType.STRING, oSelectionLis.ToArray());
+            oParamList[0] = new CSharp2FlashParam(CSharp2FlashParam.ParamType.STRING, oSelectionList.ToArray());
 
             this.SendComplexFlashCall(strMessage, oParamList);
         }
