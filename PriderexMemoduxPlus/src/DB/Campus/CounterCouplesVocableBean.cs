@@ -4,8 +4,8 @@
  * CounterCouplesFlectionBean objects. Both values are turned into GUI form by
  * CounterCouplesLoader.toggleToGUIString when the bean is built. The ...DB properties turn them
  * back with toggleToDBString whenever a query needs the stored form. The first getFlections call
- * runs the query and caches the list, so later calls return the same list without going back to
- * the database.
+ * whose query succeeds caches the list, so later calls return the same list without going back
+ * to the database.
  */
 using System;
 using System.Collections.Generic;

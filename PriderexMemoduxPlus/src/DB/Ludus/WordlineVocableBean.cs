@@ -2,7 +2,8 @@
  * Loads, on first request, the inflected forms of one vocable for the word-line game. The
  * constructor fixes the vocable, a minimum lesson number, a series code and optional start
  * characters. getFlections builds one filter from these values, queries the flection view once
- * through LLBLGen and caches the resulting beans, so later calls return the same list.
+ * through LLBLGen and caches the resulting beans once the query succeeds, so later calls return
+ * the same list.
  */
 namespace Priderex.MemoduxPlus.DB.Ludus
 {

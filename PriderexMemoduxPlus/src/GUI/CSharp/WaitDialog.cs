@@ -160,10 +160,9 @@ namespace Priderex.MemoduxPlus.GUI.CSharp {
         #region öffentliche Methoden
         /// <summary>
         /// Does nothing while an instance exists or a dialog thread is starting one, so repeated
-        /// calls show a single overlay.
-        /// Otherwise it polls every 10 ms until any earlier dialog thread has stopped. It then
-        /// clears the close flag, so a stale request cannot close the new dialog, and starts the
-        /// dialog thread.
+        /// calls show a single overlay. Otherwise it polls every 10 ms until any earlier dialog
+        /// thread has stopped. It then clears the close flag, so a stale request cannot close the
+        /// new dialog, and starts the dialog thread.
         /// </summary>
         public static void DisplayDialog() {
             Thread.BeginCriticalRegion();
@@ -276,12 +275,12 @@ namespace Priderex.MemoduxPlus.GUI.CSharp {
                     }
                     if (s_oBackground != null) {
                         using (Graphics gg = Graphics.FromImage(s_oBackground)) {
-                        // The screen inside the main window's rectangle is drawn directly for this
-                        // paint and also copied into the bitmap. The bitmap then becomes the
-                        // background image, so later repaints show the same snapshot without
-                        // capturing again.
-                        e.Graphics.CopyFromScreen(s_oLocation, new Point(0, 0), s_oSize);
-                        gg.CopyFromScreen(s_oLocation, new Point(0, 0), s_oSize);
+                            // The screen inside the main window's rectangle is drawn directly for
+                            // this paint and also copied into the bitmap. The bitmap then becomes
+                            // the background image, so later repaints show the same snapshot
+                            // without capturing again.
+                            e.Graphics.CopyFromScreen(s_oLocation, new Point(0, 0), s_oSize);
+                            gg.CopyFromScreen(s_oLocation, new Point(0, 0), s_oSize);
                         }
                     }
                     if (s_oInstance != null && s_oBackground != null) {
