@@ -128,17 +128,31 @@ namespace Priderex.MemoduxPlus.Tests
                     Assert.Equal(strVocable == strWrong ? "false" : "true", strSolution[1]);
                 }
 
-                // ending early: the vocables not asked stay out of the memobox
+                // one of a single translation answered right after help counts wrong
+                string[] strNext = oProgram.NextSent("DisplayWord");
+                while (strNext[3] != "1")
+                {
+                    Assert.Null(oProgram.Flash("", "", "skip"));
+                    strNext = oProgram.NextSent("DisplayWord");
+                }
+                string strHelped = strNext[4];
+                Assert.Equal("Hilfe anzeigen?", oProgram.Flash("", "", "help"));
+                Assert.Null(oProgram.Answer(true));
+                Assert.Null(oProgram.Flash("", "", "checkanswer", RightAnswer(strDatabase, strHelped, 2)));
+                Assert.Equal("true", oProgram.NextSent("DisplayAnswer")[1]);
+
+                // ending early, while that answer shows: the vocables not asked stay out of the memobox
                 Assert.Equal("Vokabeln in Memobox übernehmen?", oProgram.Flash("Schola", "ScholaTestingAnalysisForm", "navForward"));
                 Assert.Null(oProgram.Answer(false));
                 Assert.Equal("ScholaTestingAnalysisForm", oProgram.Page());
                 int iVocables = TestDatabase.Count(strDatabase, "SELECT COUNT(DISTINCT V.ID) " + TAUGHT + "WHERE L.LESSONNUMBER <= 2 AND V.CAVE <> 'unübersetzte Fragepartikel'");
                 // lessons, right, wrong, not asked, put in the memobox
-                Assert.Equal(new[] { "Lektionen 1, 2", "2", "1", (iVocables - 3).ToString(), "1" }, oProgram.NextSent("DisplayAnalysis"));
+                Assert.Equal(new[] { "Lektionen 1, 2", "2", "2", (iVocables - 4).ToString(), "2" }, oProgram.NextSent("DisplayAnalysis"));
 
-                // the wrong vocable alone is in the memobox, once for each lesson up to 2 that teaches it
+                // the wrong vocable and the one answered after help alone are in the memobox, once for each lesson up to 2 that teaches it
                 int iLessons = TestDatabase.Count(strDatabase, "SELECT COUNT(DISTINCT L.ID) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2", strWrong);
-                Assert.Equal(iLessons, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
+                int iHelpedLessons = TestDatabase.Count(strDatabase, "SELECT COUNT(DISTINCT L.ID) " + TAUGHT + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2", strHelped);
+                Assert.Equal(iLessons + iHelpedLessons, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX"));
                 Assert.Equal(iLessons, TestDatabase.Count(strDatabase, "SELECT COUNT(*) FROM MEMOBOX M JOIN VOCABLE V ON V.ID = M.VOCABLEID JOIN LESSON L ON L.ID = M.LESSONID "
                     + "WHERE V.WORD = @p0 AND L.LESSONNUMBER <= 2 AND EXISTS (SELECT 1 FROM TRANSLATION T JOIN TRANS2LES TL ON TL.TRANSLATIONID = T.ID WHERE T.VOCABLEID = V.ID AND TL.LESSONID = L.ID)", strWrong));
 

@@ -364,6 +364,7 @@ namespace Priderex.MemoduxPlus.BL.Schola {
 			m_iCurrentCountOfVocable = 1;
 			m_iCorrectTranslations = 0;
 			m_iWrongTranslations = 0;
+			m_bAnswerWithHelp = false;
 
 			// The tick then loads the next vocable or closes the lesson; the interval is 2000 ms
 			// after a check and 1 ms after a skip.
