@@ -55,16 +55,16 @@ namespace Priderex.MemoduxPlus.DB.Schola
         }
 
         /// <summary>
-        /// Builds the page list by loading flections and appending the pages created from them; the
-        /// same list instance is returned each time.
+        /// The first call builds the page list by loading flections and appending the pages created
+        /// from them; later calls return the same list instance.
         /// </summary>
         public List<FlectionPage> getPages(bool bShowNotLearnForms)
         {
             if (m_oPages == null)
             {
                 m_oPages = new List<FlectionPage>();
+                loadPages(bShowNotLearnForms);
             }
-            loadPages(bShowNotLearnForms);
             return m_oPages;
         }
         public int getPageCount()
