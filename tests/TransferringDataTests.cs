@@ -65,12 +65,15 @@ namespace Priderex.MemoduxPlus.Tests
         {
             string strOld = TestDatabase.Create();
             string strNew = TestDatabase.Create();
+            TestDatabase.Execute(strOld, "INSERT INTO USERS (ID, NAME, SCHOLAGRAMMARSHORTCUT) VALUES (@p0, @p1, 1)", 3, "Bernd");
             TestDatabase.Execute(strOld, "INSERT INTO USERS (ID, NAME, SCHOLAGRAMMARSHORTCUT) VALUES (@p0, @p1, 1)", 4, "Anna");
-            TestDatabase.Execute(strNew, "INSERT INTO USERS (ID, NAME, SCHOLAGRAMMARSHORTCUT) VALUES (@p0, @p1, 1)", 1, "Anna");
+            TestDatabase.Execute(strNew, "INSERT INTO USERS (ID, NAME, SCHOLAGRAMMARSHORTCUT) VALUES (GEN_ID(USERS_ID_INC, 1), @p0, 1)", "Anna");
 
             TransferringData oTransfer = new TransferringData(strOld);
             UserInformationException ex = Assert.Throws<UserInformationException>(() => oTransfer.TransferDataToNewDB(strNew));
             Assert.Equal(Errortype.DB_UserSaveError, ex.Errortype);
+            // nothing of the failed transfer stays, not even the user saved before the failure
+            Assert.Equal(0, TestDatabase.Count(strNew, "SELECT COUNT(*) FROM USERS WHERE NAME = @p0", "Bernd"));
         }
     }
 }

@@ -88,6 +88,9 @@ namespace ServicePack
             // field.
             m_oDataAccessAdapter.ConnectionString = @"Database=" + strDBPath.Replace('\\', '/') + ";Charset=ISO8859_1;ServerType=1;User=SYSDBA;ClientLibrary=libfbclient.so.2;Pooling=false";
 
+            // All saves run in one transaction, so a failed step leaves the new file as it was.
+            m_oDataAccessAdapter.StartTransaction(System.Data.IsolationLevel.ReadCommitted, "TransferData");
+
             // Users must go first: the returned list maps each old user id to its saved copy,
             // whose new Id the next two steps read.
             SortedList<int, UsersEntity> oNewUsers = SaveUsers(m_oUsersList);
