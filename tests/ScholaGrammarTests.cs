@@ -13,16 +13,16 @@ namespace Priderex.MemoduxPlus.Tests
 {
     public class ScholaGrammarTests
     {
-        /// <summary>Logs Anna in, who has lessons 1 to iLastLesson selected and bQuickStart as her Schola grammar shortcut, and opens the grammar trainer's word class page in the mode "all forms and all words".</summary>
-        private static ProgramDriver StartGrammar(bool bQuickStart, int iLastLesson = 3)
+        /// <summary>Logs Anna in, who has lessons iFirstLesson to iLastLesson selected and bQuickStart as her Schola grammar shortcut, and opens the grammar trainer's word class page in the mode strMode ("all forms and all words" unless given).</summary>
+        private static ProgramDriver StartGrammar(bool bQuickStart, int iLastLesson = 3, int iFirstLesson = 1, string strMode = "AllFormsAllWords")
         {
-            string strDatabase = TestDatabase.CreateWithAnna("", false, Enumerable.Range(1, iLastLesson).ToArray());
+            string strDatabase = TestDatabase.CreateWithAnna("", false, Enumerable.Range(iFirstLesson, iLastLesson - iFirstLesson + 1).ToArray());
             TestDatabase.Execute(strDatabase, "UPDATE USERS SET SCHOLAGRAMMARSHORTCUT = @p0", bQuickStart ? 1 : 0);
             return GeneralJobsTests.LoggedIn(strDatabase, "", oProgram =>
             {
                 Assert.Null(oProgram.Flash("Schola", "ScholaNavForm", "navForward"));
                 Assert.Null(oProgram.Flash("Schola", "LearnGrammarForm", "DependNav", "CurrentGrammarSelectionForm"));
-                Assert.Null(oProgram.Flash("Schola", "WordClassSelectionForm", "navForwardParam", "AllFormsAllWords"));
+                Assert.Null(oProgram.Flash("Schola", "WordClassSelectionForm", "navForwardParam", strMode));
                 Assert.Equal("WordClassSelectionForm", oProgram.Page());
             });
         }
@@ -70,6 +70,27 @@ namespace Priderex.MemoduxPlus.Tests
                 Assert.Equal("SelectFormCountForm", oProgram.Page());
                 Assert.Equal(new[] { "[a-Deklination, o-Deklination]" }, oProgram.Field("LearnGroupSelection.AllSelectionWrapper[].getAllSelectedLearnGroups[].getLearngroupTitle"));
                 Assert.Equal(1, TestDatabase.Count(oProgram.Database, "SELECT SCHOLAGRAMMARSHORTCUT FROM USERS WHERE NAME = @p0", "Anna"));
+            }
+        }
+
+        [Fact]
+        public void SetUpSelectionOfAnotherWordClass()
+        {
+            // lesson 3 alone, its forms only: verbs without infinite groups lead straight to their learn groups
+            using (ProgramDriver oProgram = StartGrammar(false, 3, 3, "AllFormsNewWords"))
+            {
+                Assert.Null(oProgram.Flash("Schola", "LearnGroupSelectionForm", "navForwardParam", "Substantiv", "SelectFormCountForm"));
+                Assert.Null(oProgram.Flash("Schola", "CurrentGrammarSelectionForm", "apply", "0"));
+                Assert.Equal(1, oProgram.Read("BL.LearnGroupSelection.Instance.AllSelectionWrapper.Count"));
+
+                // the noun selection changed to verbs: it is discarded on request, none of its groups stays chosen
+                Assert.Null(oProgram.Flash("Schola", "WordClassSelectionForm", "modify", "1"));
+                Assert.Equal("WordClassSelectionForm", oProgram.Page());
+                Assert.Equal("Lerngruppenauswahl verwerfen?", oProgram.Flash("Schola", "SelectFinitInfinitForm", "DependNav", "", "LearnGroupSelectionForm", "SelectFormCountForm"));
+                Assert.Null(oProgram.Answer(true));
+                Assert.Equal("LearnGroupSelectionForm", oProgram.Page());
+                Assert.Equal(0, oProgram.Read("BL.LearnGroupSelection.Instance.AllSelectionWrapper.Count"));
+                Assert.Equal(new string[0], oProgram.Field("LearnGroupSelection.CurrentSelectionWrapper.getAllSelectedIndices"));
             }
         }
 

@@ -157,7 +157,17 @@ namespace Priderex.MemoduxPlus.BL.Schola
 					return;
 				}
                 // Otherwise exactly one kind is set on the current wrapper, with infinite groups
-                // taking precedence, before the page named by Parameter[1] opens.
+                // taking precedence, before the page named by Parameter[1] opens. As for the other
+                // word classes, a selection of another word class is discarded only on request.
+                List<LearnGroupBean> oNewWordClassGroup=(LearnGroupSelection.Instance.LearnGroupsForInfinitVerbs.Count>0) ? LearnGroupSelection.Instance.LearnGroupsForInfinitVerbs : LearnGroupSelection.Instance.LearnGroupsForVerb;
+                if (LearnGroupSelection.Instance.CurrentSelectionWrapper.AllWordClassLearnGroups!=null && LearnGroupSelection.Instance.CurrentSelectionWrapper.AllWordClassLearnGroups!=oNewWordClassGroup) {
+                    MainFrame.SetCursor(Cursors.Default);
+                    if(DialogResult.Yes==MDMessageBox.Show(this, "Durch die Änderung der Wortart wird die vorherige Lerngruppenauswahl verworfen. Möchtest Du die vorherige Lerngruppenauswahl verwerfen?", "Lerngruppenauswahl verwerfen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question)) {
+                        LearnGroupSelection.Instance.AllSelectionWrapper.Remove(LearnGroupSelection.Instance.CurrentSelectionWrapper);
+                        LearnGroupSelection.Instance.CurrentSelectionWrapper.ClearSelectedIndices();
+                    }
+                    else return;
+                }
                 if (LearnGroupSelection.Instance.LearnGroupsForInfinitVerbs.Count>0) {
                     LearnGroupSelection.Instance.CurrentSelectionWrapper.AllWordClassLearnGroups=LearnGroupSelection.Instance.LearnGroupsForInfinitVerbs;
                 }
