@@ -102,8 +102,12 @@ namespace Priderex.MemoduxPlus.DB.Campus
 				case CounterCouplesLoader.Types.CONJUGATIONDIFFER: // Wortart bleibt gleich, deshalb keine Ünderung
 				case CounterCouplesLoader.Types.DECLINSIONDIFFER: // Wortart bleibt gleich, deshalb keine Ünderung
 					// Conjugation and declension exercises reach the class value through the
-					// vocable's class group and its value links.
-					relations.Add(VwVocableFlectionEntity.Relations.VocableEntityUsingVocableid);
+					// vocable's class group and its value links; the lesson join above already
+					// holds the vocable.
+					if(!bLessonDepending)
+					{
+						relations.Add(VwVocableFlectionEntity.Relations.VocableEntityUsingVocableid);
+					}
 					relations.Add(VocableEntity.Relations.ClassgroupEntityUsingClassgroupid);
 					relations.Add(ClassgroupEntity.Relations.Cv2CgEntityUsingClassgroupid);
 					relations.Add(Cv2CgEntity.Relations.ClassvalueEntityUsingClassvalueid);
