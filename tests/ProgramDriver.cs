@@ -160,7 +160,17 @@ namespace Priderex.MemoduxPlus.Tests
 
         private static MainFrame Frame()
         {
-            return Application.OpenForms.OfType<MainFrame>().FirstOrDefault();
+            return OpenForms().OfType<MainFrame>().FirstOrDefault();
+        }
+
+        /// <summary>The open forms; the wait overlay's own thread opens and closes its form meanwhile, so the copy is taken again when that happened during it.</summary>
+        private static Form[] OpenForms()
+        {
+            while (true)
+            {
+                try { return Application.OpenForms.Cast<Form>().ToArray(); }
+                catch (InvalidOperationException) { }
+            }
         }
 
         private static object OnUi(Func<object> oFunction)
@@ -180,7 +190,7 @@ namespace Priderex.MemoduxPlus.Tests
         {
             // a dialog that was open before the call (the one the movie plays in) is not its answer,
             // nor is the wait dialog, which asks the user nothing
-            s_oOpenBefore = (Form[])OnUi(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray());
+            s_oOpenBefore = (Form[])OnUi(() => OpenForms().Where(f => f.Modal && f.Visible).ToArray());
             s_oPending = Frame().BeginInvoke(oAction);
             return WaitPending();
         }
@@ -192,7 +202,7 @@ namespace Priderex.MemoduxPlus.Tests
             {
                 MainFrame oFrame = Frame();
                 if (s_oPending.IsCompleted || oFrame == null) return null;
-                string strDialog = (string)oFrame.Invoke(new Func<object>(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !s_oOpenBefore.Contains(f) && !(f is WaitDialog)).Select(f => f.Text).LastOrDefault()));
+                string strDialog = (string)oFrame.Invoke(new Func<object>(() => OpenForms().Where(f => f.Modal && f.Visible && !s_oOpenBefore.Contains(f) && !(f is WaitDialog)).Select(f => f.Text).LastOrDefault()));
                 if (strDialog != null) return strDialog;
                 Thread.Sleep(50);
             }
@@ -205,7 +215,7 @@ namespace Priderex.MemoduxPlus.Tests
             FlashControl oControl = (FlashControl)OnUi(() =>
                 strTarget == "Pensum" ? (object)oFrame.PensumSelection.EmbeddedGUIControl
                 : strTarget == "Menubar" ? MenubarForm.Instance.EmbeddedGUIControl
-                : strTarget == "Dialog" ? Application.OpenForms.OfType<IndependentFlashWindow>().Last().EmbeddedGUIControl
+                : strTarget == "Dialog" ? OpenForms().OfType<IndependentFlashWindow>().Last().EmbeddedGUIControl
                 : oFrame.CurrentContentForm.EmbeddedGUIControl);
             // the movie's ExternalInterface call, as the Flash object hands it to the control
             string strRequest = "<invoke name=\"FlashCall\" returntype=\"xml\"><arguments>"
@@ -240,7 +250,7 @@ namespace Priderex.MemoduxPlus.Tests
                     }
                 });
                 if (strArguments != null) return strArguments;
-                string strDialog = (string)OnUi(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is WaitDialog)).Select(f => f.Text).LastOrDefault());
+                string strDialog = (string)OnUi(() => OpenForms().Where(f => f.Modal && f.Visible && !(f is WaitDialog)).Select(f => f.Text).LastOrDefault());
                 if (strDialog != null) throw new InvalidOperationException("the program shows \"" + strDialog + "\" instead of calling " + strFunction);
                 Thread.Sleep(50);
             }
@@ -258,7 +268,7 @@ namespace Priderex.MemoduxPlus.Tests
         {
             OnUi(() =>
             {
-                Form oDialog = Application.OpenForms.Cast<Form>().Last(f => f.Modal && f.Visible && !(f is WaitDialog));
+                Form oDialog = OpenForms().Last(f => f.Modal && f.Visible && !(f is WaitDialog));
                 if (oDialog is MDMessageBox)
                 {
                     MessageBoxButtons oButtons = (MessageBoxButtons)typeof(MDMessageBox).GetField("s_oButtons", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
@@ -275,7 +285,7 @@ namespace Priderex.MemoduxPlus.Tests
         {
             return Await(() =>
             {
-                Form oForm = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible) ?? Frame();
+                Form oForm = OpenForms().LastOrDefault(f => f.Modal && f.Visible) ?? Frame();
                 Control oControl = All(oForm).First(c => c.Name == strControl || c.Text == strControl);
                 typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oControl, new object[] { EventArgs.Empty });
             });
